@@ -1,0 +1,11 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace Draderel.Addon.Adressvalidierung
+{
+    class Southwest
+    {
+        public Double lat { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+        public Double lng { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+    }
+}

@@ -1,0 +1,15 @@
+namespace Draderel.Interface
+{
+    public enum ActionValue
+    {
+        None,
+
+        Add,
+        Mod,
+        ModQuick,
+        ModQuickPrio,
+        Del,
+
+        Inactive
+    }
+}

@@ -1,0 +1,9 @@
+namespace Draderel.Interface
+{
+    public enum ArtikelBildSource
+    {
+        Artikel,
+        Variant,
+        VakoArtikel
+    }
+}

@@ -1,0 +1,41 @@
+namespace Draderel.Interface
+{
+    public enum Waehrung
+    {
+        EURO,
+        USDOLLAR,
+        POUND,
+        SWISSFRANC,
+        WIREURO,
+        WIRFRANC,
+        DANISHKRONE,
+        WON,
+        MEXPESO,
+        NORWEGIANKRONE,
+        ZLOTY,
+        ROMANIANLEU,
+        RUSSIANROUBLE,
+        LIRA,
+        FORINT,
+        YEN,
+        YUAN,
+        SWEDISHKRONA,
+        LEV,
+        CZECHKORUNA,
+        LITAS,
+        CROATIANKUNA,
+        AUSTRALIANDOLLAR,
+        BRASILIANREAL,
+        CANADIANDOLLAR,
+        HONGKONGDOLLAR,
+        INDONESIANRUPIAH,
+        SHEKEL,
+        INDIANRUPEE,
+        MALAYSIANRINGGIT,
+        NEWZEALANDDOLLAR,
+        PHILLIPINEPESO,
+        SINGAPOREDOLLAR,
+        BAHT,
+        RAND
+    }
+}

@@ -1,0 +1,41 @@
+namespace Draderel.Interface
+{
+    public enum Zahlungsart
+    {
+        Unbekannt,
+        Überweisung,
+        Vorkasse,
+        Lastschrift,
+        Kreditkarte,
+        SofortÜberweisung,
+        ClickAndBuy,
+        Rechnung,
+        PayPal,
+        GiroPay,
+        Klarna,
+        Nachnahme,
+        Barzahlung,
+        SkrillMoneybookers,
+        BillSafe,
+        Treuhandservice,
+        SieheAngebotsbeschreibung,
+        Gutschein,
+        Maestro,
+        iDeal,
+        EPS,
+        Przelewy24,
+        Mpass,
+        Yapital,
+        Rakuten,
+        Hood,
+        Auvito,
+        MeinPaket,
+        Shopgate,
+        MelmeFen,
+        Hitmeister,
+        Ricardo,
+        DaWanda,
+        PayPalExpress,
+        Crowdfox
+    }
+}

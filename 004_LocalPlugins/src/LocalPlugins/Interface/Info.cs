@@ -1,0 +1,9 @@
+namespace Draderel.Interface
+{
+    public enum Info
+    {
+        Id,
+        Name,
+        Both,
+    }
+}

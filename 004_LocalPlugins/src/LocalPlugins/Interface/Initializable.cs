@@ -1,0 +1,7 @@
+namespace Draderel.Interface
+{
+    public interface Initializable<T>
+    {
+        void Init(T t);
+    }
+}

@@ -1,0 +1,14 @@
+using Utils;
+
+namespace Draderel.Interface
+{
+    public enum StatusValue
+    {
+        Invalid,
+        Scheduled,
+        Asserted,
+        Marketplaced,
+        InProgress,
+        Uploaded,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Draderel.Interface
+{
+    public enum Layout
+    {
+        Produkte,
+        ProduktKinder,
+        NurBeschreibung,
+    }
+}

@@ -1,0 +1,57 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace Draderel.Interface
+{
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum Marketplaces
+    {
+        All,
+        Default,
+        Amazon,
+        Auvito,
+        DaWanda,
+        Ebay,
+        Hitmeister,
+        Hood,
+        Lafeo,
+        MeinPaket,
+        Rakuten,
+        Ricardo,
+        Shopgate,
+        Sportrade,
+        MelmeFen,
+        Yatego,
+        ApiLokal,
+        ApiWeb,
+        Dummy,
+        Shipcloud,
+        Ricardoshops,
+        WillHaben,
+        Etsy,
+        Draderel,
+        Check24,
+        Fyndiq,
+        CDiscount,
+        Priceminister,
+        Smartvie,
+        Crowdfox,
+        Idealo,
+        Plus,
+        Atalanda,
+        GarteXxl,
+        Euronics,
+        Kleiderkreisel,
+        Fnac,
+        Tesco,
+        Pixmania,
+        Bol,
+        Allegro,
+        Eprice,
+        Fruugo,
+        Spartoo,
+        Chrono24,
+        Groupon,
+        Home24,
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Draderel.Interface
+{
+    public interface IPropertyObject
+    {
+        string ToString(Enum property);
+    }
+}

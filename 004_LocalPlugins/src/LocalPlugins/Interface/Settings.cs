@@ -1,0 +1,13 @@
+using Utils.Web.RestService;
+
+namespace Draderel.Interface
+{
+    public enum ValueSource
+    {
+        Wawi,
+        Attribut,
+        Filter,
+        User,
+        Final,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Draderel.Interface
+{
+    public enum Sichtbarkeit
+    {
+        Angezeigt,
+        Ausgeblendet,
+        Deaktiviert
+    }
+}

@@ -1,0 +1,9 @@
+namespace Draderel.Torvalia
+{
+    public enum ActionState
+    {
+        Wait,
+        Success,
+        Fail
+    }
+}

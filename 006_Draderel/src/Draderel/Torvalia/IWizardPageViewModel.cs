@@ -1,0 +1,8 @@
+namespace Draderel.Torvalia
+{
+    public interface IWizardPageViewModel
+    {
+        bool IsComplete { get; }
+        bool CanReturn { get; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Draderel.Torvalia.shipcloud
+{
+    public class Shipment
+    {
+        public String id { get; set; }
+    }
+}

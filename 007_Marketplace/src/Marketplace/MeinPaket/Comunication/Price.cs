@@ -1,0 +1,17 @@
+using System.Xml.Serialization;
+
+namespace Draderel.Marketplace.MeinPaket.Comunication {
+    public class Price {        
+        [XmlAttribute("currency")]
+        public string Currency { get; set; }
+
+        [XmlText]
+        public string ValueFormatted {
+            get { return Value.ToString("0.00"); }
+            set { Value = float.Parse(value); }
+        }
+
+		[XmlIgnore]
+		public double Value { get; set; }
+    }
+}

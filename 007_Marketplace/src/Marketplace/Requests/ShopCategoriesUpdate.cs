@@ -1,0 +1,11 @@
+using Draderel.Marketplace.Base.Requests;
+using Draderel.Interface;
+
+namespace Draderel.Marketplace.Hood.Requests
+{
+    internal class ShopCategoriesUpdate : HoodRequest
+    {
+        private readonly ResultTask<Kategorie> task;
+        private readonly Kategorie kategorie;
+    }
+}

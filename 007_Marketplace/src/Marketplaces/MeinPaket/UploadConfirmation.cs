@@ -1,0 +1,20 @@
+using System.Xml.Serialization;
+
+namespace Draderel.Marketplace.MeinPaket.Comunication {
+    public class UploadConfirmation {
+        [XmlElement(ElementName = "productDescription")]
+        public ProductDescription ProductDescription { get; set; }
+
+        [XmlElement(ElementName = "productOffer")]
+        public ProductOffer ProductOffer { get; set; }
+
+        [XmlElement(ElementName = "category")]
+        public Category Category { get; set; }
+
+        [XmlElement(ElementName = "categoryDeletion")]
+        public CategoryDeletion CategoryDeletion { get; set; }
+
+        [XmlElement(ElementName = "productDeletion")]
+        public ProductDeletion ProductDeletion { get; set; }
+    }
+}

@@ -1,0 +1,49 @@
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.ServiceModel;
+
+namespace Marketplace.MelmeFen {
+    /// <remarks/>
+    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [DebuggerStepThroughAttribute()]
+    [MessageContractAttribute(WrapperName="cancelTransaction", WrapperNamespace="urn:auctionwsdl", IsWrapped=true)]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class cancelTransactionRequest  {
+        
+        /// <remarks/>
+        [MessageBodyMemberAttribute(Namespace="", Order=0)]
+        public string version;
+        
+        /// <remarks/>
+        [MessageBodyMemberAttribute(Namespace="", Order=1)]
+        public string message;
+        
+        /// <remarks/>
+        [MessageBodyMemberAttribute(Namespace="", Order=2)]
+        public Login login;
+        
+        /// <remarks/>
+        [MessageBodyMemberAttribute(Namespace="", Order=3)]
+        public int transactionId;
+        
+        /// <remarks/>
+        [MessageBodyMemberAttribute(Namespace="", Order=4)]
+        public int transactionKey;
+        
+        /// <remarks/>
+        [XmlArrayAttribute()]
+        [XmlArrayItemAttribute("item", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        [MessageBodyMemberAttribute(Namespace="", Order=5)]
+        public CancelTransactionItemnum[] itemnums;
+
+        /// <remarks/>
+        public cancelTransactionRequest() {
+        }
+        
+        /// <remarks/>
+        public cancelTransactionRequest(string version, string message, Login login, int transactionId, int transactionKey, CancelTransactionItemnum[] itemnums) {
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.ServiceModel;
+
+namespace Marketplace.MelmeFen {
+    /// <remarks/>
+    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [DebuggerStepThroughAttribute()]
+    [MessageContractAttribute(WrapperName="getTransactionsResponse", WrapperNamespace="urn:auctionwsdl", IsWrapped=true)]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class getTransactionsResponse  {
+        
+        /// <remarks/>
+        [MessageBodyMemberAttribute(Namespace="", Order=0)]
+        public string version;
+        
+        /// <remarks/>
+        [MessageBodyMemberAttribute(Namespace="", Order=1)]
+        public string result;
+        
+        /// <remarks/>
+        [MessageBodyMemberAttribute(Namespace="", Order=2)]
+        public string message;
+        
+        /// <remarks/>
+        [XmlArrayAttribute()]
+        [XmlArrayItemAttribute("error", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        [MessageBodyMemberAttribute(Namespace="", Order=3)]
+        public JSONError[] json_errors;
+        
+        /// <remarks/>
+        [XmlArrayAttribute()]
+        [XmlArrayItemAttribute("transaction", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        [MessageBodyMemberAttribute(Namespace="", Order=4)]
+        public Transaction[] transactions;
+
+        /// <remarks/>
+        public getTransactionsResponse() {
+        }
+        
+        /// <remarks/>
+        public getTransactionsResponse(string version, string result, string message, JSONError[] json_errors, Transaction[] transactions) {
+        }
+    }
+}

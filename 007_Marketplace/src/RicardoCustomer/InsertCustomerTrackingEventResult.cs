@@ -1,0 +1,34 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Marketplace.RicardoCustomer
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [Serializable()]
+    [DataContract(Name="InsertCustomerTrackingEventResult", Namespace="http://ricardo.contracts")]
+    public class InsertCustomerTrackingEventResult : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged
+    {
+        
+        [NonSerialized()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData
+        {
+            get
+            {
+                return default(System.Runtime.Serialization.ExtensionDataObject);
+            }
+            set
+            {
+            }
+        }
+        
+        protected void RaisePropertyChanged(string propertyName)
+        {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace Draderel.Marketplace
+{
+    public enum OrderBestätigung
+    {
+        LagerbestandVerfuegbar = 0,
+        BeiVersand = 1,
+        ManuellDurchHändler = 2
+    }
+
+    public enum PurgeOrder
+    {
+        KategorieArtikel = 0,
+        ArtikelKategorie = 1
+    }
+
+    public enum UploadType
+    {
+        Add = 0,
+        Set = 1,
+        Del = 2,
+        SetQuick = 3
+    }
+}

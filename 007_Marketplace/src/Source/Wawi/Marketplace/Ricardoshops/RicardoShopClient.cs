@@ -1,0 +1,11 @@
+namespace Draderel.Marketplace.Ricardoshops
+{
+    public enum RicardoshopsRequestGroup
+    {
+        products,
+        orderstatus,
+        ordercancel,
+        orderreturn,
+        orderdelay
+    }
+}

@@ -1,0 +1,24 @@
+using Draderel.Interface;
+using Draderel.Wawi.CYLATRO.Table;
+using Draderel.Common.Database;
+
+namespace Draderel.Wawi.CYLATRO.NewTable
+{
+    public sealed class TLieferscheinPos : WawiTable
+    {
+        public override string TableName => "tLieferscheinPos";
+        public int Lieferschein { get; set; }
+        public int BestellPos { get; set; }
+        public decimal Anzahl { get; set; }
+        public string Hinweis { get; set; }
+
+        protected override void RegisterColumns()
+        {
+            RegisterColumn("kLieferscheinPos", "Id");
+            RegisterColumn("kLieferschein", "Lieferschein");
+            RegisterColumn("kBestellPos", "BestellPos");
+            RegisterColumn("fAnzahl", "Anzahl");
+            RegisterColumn("cHinweis", "Hinweis");
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using Draderel.Wawi.CYLATRO.Table;
+using Draderel.Common.Database;
+
+namespace Draderel.Wawi.CYLATRO.NewTable
+{
+    public sealed class TMassEinheit : WawiTable
+    {
+        public override string TableName => "tMassEinheit";
+        public string Code { get; set; }
+        public string DisplayCode { get; set; }
+        public int BezugsMassEinheit { get; set; }
+        public decimal BezugsMassEinheitFaktor { get; set; }
+
+        protected override void RegisterColumns()
+        {
+            RegisterColumn("kMassEinheit", "Id");
+            RegisterColumn("cCode", "Code");
+            RegisterColumn("cCodeDisplay", "DisplayCode");
+            RegisterColumn("kMassEinheitBezug", "BezugsMassEinheit");
+            RegisterColumn("fMassEinheitBezugFaktor", "BezugsMassEinheitFaktor");
+        }
+    }
+}

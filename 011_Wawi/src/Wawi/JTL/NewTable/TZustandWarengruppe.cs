@@ -1,0 +1,30 @@
+namespace Draderel.Wawi.JTL.NewTable
+{
+    using Draderel.WawiJtlDb.JTL; // typedef
+
+    using Draderel.Common.Logging;
+
+    using Draderel.Interface;
+    using Draderel.Utils;
+
+    using Draderel.Shared.Database;
+    using Draderel.Shared.Configuration;
+
+    using Draderel.Contract.Global;
+
+    /// <summary>
+    /// https://www.jtl-software.de/forum/showthread.php?tid=2929#pid8999
+    /// </summary>
+    public sealed class TZustandWarengruppe : WawiTable
+    {
+        public override string TableName { get { return typedef.TableName.ZustandWarengruppe; } }
+        public int Zustand { get; set; }
+        public int Warengruppe { get; set; }
+
+        protected override void RegisterColumns() {
+            RegisterColumn(typedef.TZustandWarengruppe.Zustand, typeof(int));
+            RegisterColumn(typedef.TZustandWarengruppe.Warengruppe, typeof(int));
+        }
+    }
+    
+}
