@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+
+namespace Draderel.Utils
+{
+    public static class CollectionUtils
+    {
+        /// <summary>
+        ///     The value of the key; a missing one is created and kept.
+        /// </summary>
+        public static V Get<K, V>(this IDictionary<K, V> dictionary, K key) where V : new()
+        {
+            V value;
+            if (!dictionary.TryGetValue(key, out value))
+            {
+                value = new V();
+                dictionary[key] = value;
+            }
+            return value;
+        }
+
+        /// <summary>
+        ///     The value of the key, or the default when it is missing.
+        /// </summary>
+        public static V Get<K, V>(this IDictionary<K, V> dictionary, K key, V defaultValue)
+        {
+            V value;
+            return dictionary.TryGetValue(key, out value) ? value : defaultValue;
+        }
+    }
+}
