@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using MySql.Data.MySqlClient;
+using Draderel.Common.Database.Unicorn;
+using Draderel.Common.Logging;
+using Draderel.Common.Settings;
+
+namespace Draderel.Common.Database
+{
+    /// <summary>
+    ///     A connection to one database (Unicorn, licence or a shop's JTL-Wawi) and the statements run on it.
+    /// </summary>
+    public class DatabaseConnector : IDisposable
+    {
+        private MySqlConnection connection;
+        private MySqlTransaction transaction;
+
+        public string ConnectionString { get; private set; }
+
+        public void Connect(Login login, bool pooling)
+        {
+            if (login == null)
+            {
+                throw new DatabaseException("No database declared", null);
+            }
+            Disconnect();
+            ConnectionString = login.ToConnectionString(pooling);
+            connection = new MySqlConnection(ConnectionString);
+            try
+            {
+                connection.Open();
+            }
+            catch (MySqlException e)
+            {
+                connection = null;
+                throw new DatabaseException(string.Format("Could not connect to {0} on {1}", login.Database, login.Instance), e);
+            }
+        }
+
+        public void Disconnect()
+        {
+            if (connection != null)
+            {
+                connection.Close();
+                connection = null;
+            }
+            transaction = null;
+        }
+
+        public void Dispose()
+        {
+            Disconnect();
+        }
+
+        /// <summary>
+        ///     Runs the action on a connection to the database of the login, closed afterwards.
+        /// </summary>
+        public static void DoWith(Action<DatabaseConnector> action, Login login)
+        {
+            using (var db = new DatabaseConnector())
+            {
+                db.Connect(login, true);
+                action(db);
+            }
+        }
+
+        public static void DoWithUnicorn(Action<DatabaseConnector> action)
+        {
+            DoWith(action, new UnicornLogin());
+        }
+
+        /// <summary>
+        ///     Runs the action on the JTL-Wawi of the shop; with <paramref name="catchErrors"/> a failure is logged, not thrown.
+        /// </summary>
+        public static void DoWithWawi(DatabaseConnector unicorn, UShop shop, Action<DatabaseConnector> action, bool catchErrors = false)
+        {
+            try
+            {
+                DoWith(action, SettingsConnector.LoadSettings(unicorn, shop, false).JtlAccess);
+            }
+            catch (Exception e) when (catchErrors)
+            {
+                Log.Error(string.Format("Wawi of shop {0}:", shop), e);
+            }
+        }
+
+        /// <summary>
+        ///     The version of the JTL-Wawi whose database the connection string names.
+        /// </summary>
+        public static string GetDatabaseVersion(string connectionString)
+        {
+            using (var db = new DatabaseConnector { ConnectionString = connectionString, connection = new MySqlConnection(connectionString) })
+            {
+                db.connection.Open();
+                return Convert.ToString(db.ExecuteScalar("SELECT cVersion FROM tversion LIMIT 1", null));
+            }
+        }
+
+        public SelectQuery<T> Select<T>() where T : TableObject, new()
+        {
+            return new SelectQuery<T>(this);
+        }
+
+        public AggregateQuery<T> AggregateFunction<T>() where T : TableObject, new()
+        {
+            return new AggregateQuery<T>(this);
+        }
+
+        public UpdateQuery Update(TableObject row)
+        {
+            return new UpdateQuery(this, row);
+        }
+
+        public void Insert(TableObject row)
+        {
+            row.PreInsert(this);
+            Write(row, false);
+        }
+
+        /// <summary>
+        ///     Inserts the row, or updates it where its key is taken.
+        /// </summary>
+        public void Save(TableObject row)
+        {
+            Write(row, true);
+        }
+
+        public int Execute(string sql)
+        {
+            return Execute(sql, null);
+        }
+
+        public string Escape(string text)
+        {
+            return MySqlHelper.EscapeString(text);
+        }
+
+        public IDbTransaction BeginTransaction()
+        {
+            return transaction = connection.BeginTransaction();
+        }
+
+        internal int Execute(string sql, IEnumerable<KeyValuePair<string, object>> parameters)
+        {
+            return Run(sql, parameters, command => command.ExecuteNonQuery());
+        }
+
+        internal object ExecuteScalar(string sql, IEnumerable<KeyValuePair<string, object>> parameters)
+        {
+            return Run(sql, parameters, command => command.ExecuteScalar());
+        }
+
+        internal void Read(string sql, IEnumerable<KeyValuePair<string, object>> parameters, Action<IDataRecord> onRow)
+        {
+            Run(sql, parameters, command =>
+            {
+                using (MySqlDataReader reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        onRow(reader);
+                    }
+                }
+                return 0;
+            });
+        }
+
+        private void Write(TableObject row, bool update)
+        {
+            string key = row.KeyName;
+            bool generateKey = key != null && row.AutoIncrement && row.Id == 0;
+            var conditions = new Conditions(row);
+            var columns = row.ColumnMap.Where(c => !(generateKey && c.Key == key)).ToList();
+            string sql = "INSERT INTO " + row.TableName + " (" + string.Join(", ", columns.Select(c => "`" + c.Key + "`")) + ") VALUES ("
+                         + string.Join(", ", columns.Select(c => conditions.AddParameter(c.Value.GetValue(row)))) + ")";
+            if (update && !generateKey)
+            {
+                sql += " ON DUPLICATE KEY UPDATE " + string.Join(", ", columns.Select(c => "`" + c.Key + "` = VALUES(`" + c.Key + "`)"));
+            }
+            Run(sql, conditions.Parameters, command =>
+            {
+                command.ExecuteNonQuery();
+                if (generateKey)
+                {
+                    row.Id = (int)command.LastInsertedId;
+                }
+                return 0;
+            });
+        }
+
+        private TResult Run<TResult>(string sql, IEnumerable<KeyValuePair<string, object>> parameters, Func<MySqlCommand, TResult> run)
+        {
+            if (connection == null)
+            {
+                throw new DatabaseException("Not connected", null);
+            }
+            using (var command = new MySqlCommand(sql, connection))
+            {
+                if (transaction != null && transaction.Connection != null)
+                {
+                    command.Transaction = transaction;
+                }
+                foreach (var parameter in parameters ?? Enumerable.Empty<KeyValuePair<string, object>>())
+                {
+                    command.Parameters.AddWithValue(parameter.Key, parameter.Value ?? DBNull.Value);
+                }
+                try
+                {
+                    return run(command);
+                }
+                catch (MySqlException e)
+                {
+                    throw new DatabaseException(e.Message + " in: " + sql, e);
+                }
+            }
+        }
+    }
+}

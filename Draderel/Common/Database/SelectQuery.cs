@@ -1,0 +1,71 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Draderel.Common.Database
+{
+    /// <summary>
+    ///     Reads rows of one table: <c>db.Select&lt;T&gt;().Where(column, value).Execute()</c>.
+    /// </summary>
+    public class SelectQuery<T> where T : TableObject, new()
+    {
+        private readonly DatabaseConnector db;
+        private readonly T table = new T();
+        private readonly Conditions conditions;
+        private string order = string.Empty;
+
+        internal SelectQuery(DatabaseConnector db)
+        {
+            this.db = db;
+            conditions = new Conditions(table);
+        }
+
+        public SelectQuery<T> Where(Column column, object value)
+        {
+            return Where(column, "=", value);
+        }
+
+        public SelectQuery<T> Where(Column column, string op, object value)
+        {
+            conditions.Add(column, op, value);
+            return this;
+        }
+
+        public SelectQuery<T> WhereRaw(string sql)
+        {
+            conditions.AddRaw(sql);
+            return this;
+        }
+
+        public SelectQuery<T> OrderBy(Column column, bool descending = false)
+        {
+            order = " ORDER BY `" + table.ColumnOf(column.Name) + "`" + (descending ? " DESC" : string.Empty);
+            return this;
+        }
+
+        public List<T> Execute()
+        {
+            return Read(string.Empty);
+        }
+
+        public T ExecuteFirst()
+        {
+            return Read(" LIMIT 1").FirstOrDefault();
+        }
+
+        private List<T> Read(string limit)
+        {
+            var rows = new List<T>();
+            string sql = "SELECT * FROM " + table.TableName + conditions + order + limit;
+            db.Read(sql, conditions.Parameters, record =>
+            {
+                var row = new T();
+                for (int i = 0; i < record.FieldCount; i++)
+                {
+                    row.SetColumn(record.GetName(i), record.GetValue(i));
+                }
+                rows.Add(row);
+            });
+            return rows;
+        }
+    }
+}

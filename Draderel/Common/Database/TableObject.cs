@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+
+namespace Draderel.Common.Database
+{
+    /// <summary>
+    ///     Base of a row: the table it lives in and which of its properties stand for which column.
+    /// </summary>
+    public abstract class TableObject
+    {
+        private static readonly ConcurrentDictionary<Type, TableObject> prototypes = new ConcurrentDictionary<Type, TableObject>();
+        private static readonly Regex identifier = new Regex(@"^[A-Za-z_][A-Za-z0-9_]*(\.[A-Za-z_][A-Za-z0-9_]*)?$");
+
+        private List<KeyValuePair<string, PropertyInfo>> columnMap;
+
+        public abstract string TableName { get; }
+
+        public int Id { get; set; }
+
+        /// <summary>The column of <see cref="Id"/>, or null when the row has none.</summary>
+        public virtual string KeyName
+        {
+            get { return HasId ? ColumnMap.Where(c => c.Value.Name == nameof(Id)).Select(c => c.Key).FirstOrDefault() : null; }
+        }
+
+        public virtual bool HasId
+        {
+            get { return true; }
+        }
+
+        public virtual bool AutoIncrement
+        {
+            get { return false; }
+        }
+
+        public virtual void PreInsert(DatabaseConnector databaseConnector)
+        {
+        }
+
+        protected abstract void RegisterColumns();
+
+        protected void RegisterColumn(string column, string property)
+        {
+            PropertyInfo info = GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .Where(p => p.Name == property)
+                .OrderBy(p => p.DeclaringType == GetType() ? 0 : 1)
+                .First();
+            (columnMap ?? (columnMap = new List<KeyValuePair<string, PropertyInfo>>())).Add(new KeyValuePair<string, PropertyInfo>(column, info));
+        }
+
+        /// <summary>
+        ///     Refuses table and key names that are not plain identifiers, since they are pasted into SQL.
+        /// </summary>
+        public static void AssertNoInjection(DatabaseConnector databaseConnector, string tableName, string keyName)
+        {
+            foreach (string name in new[] { tableName, keyName })
+            {
+                if (name == null || !identifier.IsMatch(name))
+                {
+                    throw new ArgumentException("Not a table or column name: " + name);
+                }
+            }
+        }
+
+        /// <summary>The columns as the table registers them, kept once per table.</summary>
+        internal IList<KeyValuePair<string, PropertyInfo>> ColumnMap
+        {
+            get
+            {
+                TableObject prototype = Prototype(GetType());
+                lock (prototype)
+                {
+                    if (prototype.columnMap == null)
+                    {
+                        prototype.RegisterColumns();
+                    }
+                    return prototype.columnMap ?? (prototype.columnMap = new List<KeyValuePair<string, PropertyInfo>>());
+                }
+            }
+        }
+
+        internal static TableObject Prototype(Type type)
+        {
+            return prototypes.GetOrAdd(type, t => (TableObject)Activator.CreateInstance(t, true));
+        }
+
+        /// <summary>
+        ///     The database column of a column or property name.
+        /// </summary>
+        internal string ColumnOf(string name)
+        {
+            foreach (var column in ColumnMap)
+            {
+                if (column.Value.Name == name || string.Equals(column.Key, name, StringComparison.OrdinalIgnoreCase))
+                {
+                    return column.Key;
+                }
+            }
+            return name;
+        }
+
+        internal void SetColumn(string column, object value)
+        {
+            foreach (var entry in ColumnMap.Where(c => string.Equals(c.Key, column, StringComparison.OrdinalIgnoreCase)))
+            {
+                entry.Value.SetValue(this, ToType(value, entry.Value.PropertyType));
+            }
+        }
+
+        internal static object ToDatabase(object value)
+        {
+            return value != null && value.GetType().IsEnum ? value.ToString() : value;
+        }
+
+        private static object ToType(object value, Type type)
+        {
+            Type target = Nullable.GetUnderlyingType(type) ?? type;
+            if (value == null || value is DBNull)
+            {
+                return type.IsValueType && target == type ? Activator.CreateInstance(type) : null;
+            }
+            if (target.IsInstanceOfType(value))
+            {
+                return value;
+            }
+            if (target.IsEnum)
+            {
+                string text = value as string;
+                return text != null ? Enum.Parse(target, text, true) : Enum.ToObject(target, Convert.ToInt64(value));
+            }
+            if (target == typeof(bool) && value is string)
+            {
+                string text = ((string)value).Trim();
+                return text == "1" || text.Equals("Y", StringComparison.OrdinalIgnoreCase) || text.Equals("true", StringComparison.OrdinalIgnoreCase);
+            }
+            if (target == typeof(Guid))
+            {
+                return value is byte[] ? new Guid((byte[])value) : Guid.Parse(value.ToString());
+            }
+            return Convert.ChangeType(value, target, CultureInfo.InvariantCulture);
+        }
+    }
+}

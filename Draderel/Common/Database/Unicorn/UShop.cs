@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.Linq;
+using Draderel.Interface;
+
+namespace Draderel.Common.Database.Unicorn
+{
+    /// <summary>
+    ///     A shop or marketplace account that the Unicorn serves. Two rows are the same shop when their ids are.
+    /// </summary>
+    public class UShop : TableObject
+    {
+        private static List<UShop> cache;
+
+        public override string TableName => "tShop";
+
+        public override bool AutoIncrement => true;
+
+        /// <summary>The shop's own id at its marketplace.</summary>
+        public long? ShopId { get; set; }
+
+        public string Name { get; set; }
+
+        public Marketplaces Marketplace { get; set; }
+
+        public bool Active { get; set; }
+
+        protected override void RegisterColumns()
+        {
+            RegisterColumn("kShop", "Id");
+            RegisterColumn("nShopId", "ShopId");
+            RegisterColumn("cName", "Name");
+            RegisterColumn("cMarketplace", "Marketplace");
+            RegisterColumn("nAktiv", "Active");
+        }
+
+        /// <summary>
+        ///     All shops; with <paramref name="cached"/> the ones read last time, where there are.
+        /// </summary>
+        public static List<UShop> GetShops(DatabaseConnector unicorn, bool cached = false)
+        {
+            List<UShop> shops = cached ? cache : null;
+            if (shops == null)
+            {
+                shops = cache = unicorn.Select<UShop>().Execute();
+            }
+            return new List<UShop>(shops);
+        }
+
+        public static List<UShop> GetActiveShops(DatabaseConnector unicorn, bool cached)
+        {
+            return GetShops(unicorn, cached).Where(shop => shop.Active).ToList();
+        }
+
+        public static UShop GetShop(DatabaseConnector unicorn, long id)
+        {
+            return unicorn.Select<UShop>().Where(new Column("Id"), id).ExecuteFirst();
+        }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as UShop;
+            return other != null && other.Id == Id;
+        }
+
+        public override int GetHashCode()
+        {
+            return Id;
+        }
+
+        public override string ToString()
+        {
+            return string.Format("{0} ({1}, {2})", Name, Id, Marketplace);
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using Draderel.Common.Database;
+using Draderel.Common.Database.Unicorn;
+using Draderel.Common.Settings;
+using Draderel.Interface;
+
+namespace Draderel.Tests.Common
+{
+    /// <summary>
+    ///     Rows a test puts into the Unicorn database of the MariaDB stand-in, removed again when it ends.
+    /// </summary>
+    public sealed class UnicornDatabase : IDisposable
+    {
+        private readonly string prefix = "test-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-";
+
+        public UShop AddShop(string name, Marketplaces marketplace, bool active, ShopSettings settings)
+        {
+            var shop = new UShop { Name = prefix + name, Marketplace = marketplace, Active = active };
+            DatabaseConnector.DoWithUnicorn(unicorn =>
+            {
+                unicorn.Insert(shop);
+                if (settings != null)
+                {
+                    SettingsConnector.SaveSettings(unicorn, SettingsConnector.SETTINGS_SHOP + shop.Id, settings, false);
+                }
+            });
+            return shop;
+        }
+
+        public bool Owns(UShop shop)
+        {
+            return shop.Name.StartsWith(prefix, StringComparison.Ordinal);
+        }
+
+        public void Dispose()
+        {
+            DatabaseConnector.DoWithUnicorn(unicorn =>
+            {
+                foreach (UShop shop in UShop.GetShops(unicorn).FindAll(Owns))
+                {
+                    unicorn.Execute("DELETE FROM tSettings WHERE cKey = '" + SettingsConnector.SETTINGS_SHOP + shop.Id + "'");
+                    unicorn.Execute("DELETE FROM tShop WHERE kShop = " + shop.Id);
+                }
+            });
+        }
+    }
+}
