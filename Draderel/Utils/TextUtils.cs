@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace Draderel.Utils
 {
@@ -28,6 +29,25 @@ namespace Draderel.Utils
             }
             onParsed(value);
             return true;
+        }
+
+        /// <summary>
+        ///     The value parsed from the text, or the fallback when it can't be parsed.
+        /// </summary>
+        public static T CatchParseErrors<T>(string text, Func<string, T> parse, T fallback)
+        {
+            T value = fallback;
+            TryParse(text, parse, parsed => value = parsed);
+            return value;
+        }
+
+        /// <summary>
+        ///     The number that the first nine digits in the text make, or 0 when it holds none.
+        /// </summary>
+        public static int ExtractDigitsToInt(string text)
+        {
+            string digits = new string((text ?? string.Empty).Where(char.IsDigit).Take(9).ToArray());
+            return digits.Length == 0 ? 0 : int.Parse(digits);
         }
     }
 }
