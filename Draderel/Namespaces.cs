@@ -527,3 +527,27 @@ namespace komBAS.Common.Text.Homonyms
 namespace nEXT.JTL
 {
 }
+
+namespace Draderel.Common.Debug
+{
+}
+
+namespace Draderel.Common.Marketplace
+{
+}
+
+namespace Draderel.Shared.Cache
+{
+}
+
+namespace Draderel.Shared.MarktplatzVerwaltung.Atikelubertragung
+{
+}
+
+namespace Utils
+{
+}
+
+namespace Utils.Web.RestService
+{
+}

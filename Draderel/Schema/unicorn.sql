@@ -18,3 +18,26 @@ CREATE TABLE IF NOT EXISTS tLicence (
     nThreadCount INT NULL,
     nThrottleAction INT NULL
 );
+
+-- What the Unicorn handed to each shop: articles, and their pictures and Vakos (kParent: the article's row).
+CREATE TABLE IF NOT EXISTS tArtikel (
+    kArtikel INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kShop INT NOT NULL,
+    cTyp VARCHAR(32) NOT NULL,
+    kWawi BIGINT NOT NULL DEFAULT 0,
+    kParent INT NULL,
+    cShopId VARCHAR(255) NULL,
+    cStatus VARCHAR(32) NOT NULL,
+    cAction VARCHAR(32) NOT NULL,
+    KEY (kShop, cTyp, cShopId)
+);
+
+CREATE TABLE IF NOT EXISTS tKategorie (
+    kKategorie INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kShop INT NOT NULL,
+    kKategorieWawi BIGINT NOT NULL,
+    kParent BIGINT NULL,
+    cName VARCHAR(255) NULL,
+    cPictureFile VARCHAR(255) NULL,
+    cPictureBase64 LONGTEXT NULL
+);

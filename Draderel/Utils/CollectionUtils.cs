@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Draderel.Utils
 {
@@ -25,6 +27,19 @@ namespace Draderel.Utils
         {
             V value;
             return dictionary.TryGetValue(key, out value) ? value : defaultValue;
+        }
+
+        public static IEnumerable<R> Map<T, R>(this IEnumerable<T> values, Func<T, R> map)
+        {
+            return values.Select(map);
+        }
+
+        /// <summary>
+        ///     The values as text, with the separator between them.
+        /// </summary>
+        public static string Implode<T>(this IEnumerable<T> values, string separator)
+        {
+            return string.Join(separator, values);
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using Draderel.Common;
 using Draderel.Common.Db;
+using Draderel.Common.Database.Unicorn;
 using Draderel.Common.Settings;
 using Draderel.Interface;
 using Draderel.Interface.Exceptions;
@@ -15,6 +16,8 @@ namespace Draderel.Marketplace.Draderel
 	{
 		private string connectionString;
 		private readonly Dictionary<string, decimal> rabattCodes;
+
+		public DraderelConnector(UShop shop) : base(shop) { }
 
 		public override void OnCreate()
 		{
@@ -271,7 +274,7 @@ namespace Draderel.Marketplace.Draderel
 
 		public static decimal CalcBrutto(decimal netto, Steuer steuer)
 		{
-			return netto + (netto * steuer.Steuersatz / 100.0m);
+			return netto + (netto * steuer.Satz / 100.0m);
 		}
 
 		public override bool ValidateCredentials(ShopSettings shopSettings)

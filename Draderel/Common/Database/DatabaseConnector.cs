@@ -12,7 +12,7 @@ namespace Draderel.Common.Database
     /// <summary>
     ///     A connection to one database (Unicorn, licence or a shop's JTL-Wawi) and the statements run on it.
     /// </summary>
-    public class DatabaseConnector : IDisposable
+    public partial class DatabaseConnector : IDisposable
     {
         private MySqlConnection connection;
         private MySqlTransaction transaction;
@@ -106,6 +106,11 @@ namespace Draderel.Common.Database
         public AggregateQuery<T> AggregateFunction<T>() where T : TableObject, new()
         {
             return new AggregateQuery<T>(this);
+        }
+
+        public DeleteQuery<T> Delete<T>() where T : TableObject, new()
+        {
+            return new DeleteQuery<T>(this);
         }
 
         public UpdateQuery Update(TableObject row)

@@ -26,6 +26,9 @@ namespace Draderel.Common.Settings
 
         public int MarketplacesWithOrderSyncActive { get; set; }
 
+        /// <summary>The weight an article without one is uploaded with.</summary>
+        public string dummyWeight { get; set; } = "1";
+
         public override bool Equals(object obj)
         {
             return obj is ApplicationSettings && obj.ToString() == ToString();

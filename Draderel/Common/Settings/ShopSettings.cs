@@ -27,6 +27,18 @@ namespace Draderel.Common.Settings
 
         public JtlAccess JtlAccess { get; set; }
 
+        /// <summary>The shop's id in its shop software.</summary>
+        public string ShopID { get; set; }
+
+        /// <summary>The version of the shop software.</summary>
+        public string Version { get; set; }
+
+        /// <summary>The client (Mandant) of the shop software, from 1.</summary>
+        public int MandantNr { get; set; } = 1;
+
+        /// <summary>Whether an article needs a link to its offer (yes/no).</summary>
+        public string autoAngebotLink { get; set; }
+
         public static ShopSettings Load(DatabaseConnector unicorn, UShop shop)
         {
             return SettingsConnector.LoadSettings(unicorn, shop);

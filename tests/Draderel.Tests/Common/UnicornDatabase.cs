@@ -27,6 +27,13 @@ namespace Draderel.Tests.Common
             return shop;
         }
 
+        public UArtikel AddArtikel(UShop shop, string type, string shopId, StatusValue status, UArtikel parent = null)
+        {
+            var row = new UArtikel { Shop = shop.Id, Type = type, ShopId = shopId, Status = status, Parent = parent?.Id };
+            DatabaseConnector.DoWithUnicorn(unicorn => unicorn.Insert(row));
+            return row;
+        }
+
         public bool Owns(UShop shop)
         {
             return shop.Name.StartsWith(prefix, StringComparison.Ordinal);
@@ -39,6 +46,7 @@ namespace Draderel.Tests.Common
                 foreach (UShop shop in UShop.GetShops(unicorn).FindAll(Owns))
                 {
                     unicorn.Execute("DELETE FROM tSettings WHERE cKey = '" + SettingsConnector.SETTINGS_SHOP + shop.Id + "'");
+                    unicorn.Execute("DELETE FROM tArtikel WHERE kShop = " + shop.Id);
                     unicorn.Execute("DELETE FROM tShop WHERE kShop = " + shop.Id);
                 }
             });

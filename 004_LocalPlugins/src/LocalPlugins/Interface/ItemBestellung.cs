@@ -10,5 +10,7 @@ namespace Draderel.Interface
         Marketplaced,
         InProgress,
         Uploaded,
+        Archive,
+        Pending,
     }
 }

@@ -21,39 +21,16 @@ namespace Draderel.Marketplace
         {
             switch (shop.Marketplace)
             {
-                case Marketplaces.Shopware:
-                    return new Shopware(shop);
+                case Marketplaces.Draderel:
+                    return new Draderel.DraderelConnector(shop);
 
-                case Marketplaces.Magento:
-                    return new Magento(shop);
-
-                case Marketplaces.Shopify:
-                    return new Shopify(shop);
-
-                case Marketplaces.OXID:
-                    return new OXID(shop);
-
-                case Marketplaces.PrestaShop:
-                    return new PrestaShop(shop);
-
-                case Marketplaces.Jtl:
-                    return new Jtl(shop);
-
-                case Marketplaces.WooCommerce:
-                    return new WooCommerce(shop);
+                case Marketplaces.Dummy:
+                    return new Dummy.DummyConnector(shop);
 
                 default:
                     if (CachedConnectors.ContainsKey(shop.Marketplace))
                     {
                         return CachedConnectors[shop.Marketplace];
-                    }
-
-                    // Don't remove! These are auto generated.
-                    {
-                        if (shop.Marketplace == Marketplaces.Marketplace1)
-                            return new Marketplace.MarketPlaceConnector(shop);
-                        if (shop.Marketplace == Marketplaces.Marketplace1Batch)
-                            return new Marketplace.BatchMarketPlaceConnector(shop);
                     }
 
                     throw new NotSupportedException("This Shop is not implemented");

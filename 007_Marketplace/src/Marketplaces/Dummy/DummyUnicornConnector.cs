@@ -8,6 +8,7 @@ using Draderel.Shared;
 
 namespace Draderel.Marketplace.Dummy {
     public class DummyConnector : MarketplaceConnector {
+        public DummyConnector(Common.Database.Unicorn.UShop shop) : base(shop) { }
 
         public override void AddArtikel(Artikel artikel, Action<string> onSuccess, Action<List<ItemError>> onError) {
         }

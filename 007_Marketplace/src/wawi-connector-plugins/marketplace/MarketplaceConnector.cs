@@ -8,6 +8,7 @@ using Draderel.Interface.Exceptions;
 using Draderel.Interface.Queries;
 using Draderel.Common;
 using Draderel.Common.Database;
+using Draderel.Common.Logging;
 using Draderel.Common.Debug;
 using Draderel.Common.Export;
 using Draderel.Common.Settings;
@@ -108,6 +109,7 @@ namespace Draderel.Marketplace
 
         public void Dispose()
         {
+            unicorn?.Disconnect();
             GC.SuppressFinalize(this);
         }
 
@@ -129,7 +131,7 @@ namespace Draderel.Marketplace
 
         public void PurgeKategorien()
         {
-            Logging.Info("Purging all categories.");
+            Log.Info("Purging all categories.");
             DeleteKategorieRequest request = new DeleteKategorieRequest(0, "");
             request.Shop = Shop;
             unicorn.DeleteKategorie(request);
@@ -137,7 +139,7 @@ namespace Draderel.Marketplace
 
         public void PurgeArtikel()
         {
-            Logging.Info("Purging all items.");
+            Log.Info("Purging all items.");
             DeleteArtikelRequest request = new DeleteArtikelRequest("");
             request.Shop = Shop;
             unicorn.DeleteArtikel(request);
@@ -408,7 +410,7 @@ namespace Draderel.Marketplace
         {
             CheckImages(vakoArtikel.ArtikelBild);
             if (vakoArtikel.ArtikelBild.Count == 0)
-                Logging.Info(vakoArtikel.Artikelnummer + ": Vako has 0 images");
+                Log.Info(vakoArtikel.Artikelnummer + ": Vako has 0 images");
             AddVako(artikel, vakoArtikel, onSuccess, (List<ItemError> rawErrorList) => {
                 onError(HandleError("AddVako", rawErrorList));
             });
@@ -423,7 +425,7 @@ namespace Draderel.Marketplace
         {
             CheckImages(vakoArtikel.ArtikelBild);
             if (vakoArtikel.ArtikelBild.Count == 0)
-                Logging.Info(vakoArtikel.Artikelnummer + ": Vako has 0 images");
+                Log.Info(vakoArtikel.Artikelnummer + ": Vako has 0 images");
             SetVako(artikel, vakoArtikel, onSuccess, (List<ItemError> rawErrorList) => {
                 onError(HandleError("SetVako", rawErrorList));
             });
@@ -771,7 +773,7 @@ namespace Draderel.Marketplace
             return true;
         }
 
-        public virtual OrderBestätigung OrderBestätigungsMethode
+        public virtual OrderBestätigung? OrderBestätigungsMethode
         {
             get { return null; }
         }

@@ -34,6 +34,8 @@ namespace Draderel.Marketplace
         private readonly BatchList<Storno> setStornoBatch;
 		protected virtual int BatchSize { get; }
 
+		protected BatchMarketplaceConnector(Common.Database.Unicorn.UShop shop, params Features[] supportedFeatures) : base(shop, supportedFeatures) { }
+
 
 		public override void Flush()
 		{

@@ -9,6 +9,7 @@ namespace Draderel.Interface
         ModQuick,
         ModQuickPrio,
         Del,
+        Delete = Del,
 
         Inactive
     }

@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+
+namespace Draderel.Interface
+{
+    /// <summary>
+    ///     An article as the Wawi and the marketplaces see it. Its <see cref="Id"/> is its id in the shop.
+    /// </summary>
+    [Serializable]
+    public class Artikel : ArtikelBase
+    {
+        public enum Types
+        {
+            Single,
+            Parent,
+            Child,
+        }
+
+        /// <summary>The fields a marketplace requires of an article beside <see cref="ArtikelBase.Fields"/>.</summary>
+        public enum ArtikelFields
+        {
+            Herkunftsland,
+        }
+
+        public Artikel()
+            : this(Types.Single)
+        {
+        }
+
+        public Artikel(Types type)
+        {
+            Type = type;
+            Vakos = new List<VakoArtikel>();
+        }
+
+        public Types Type { get; set; }
+
+        public string Id
+        {
+            get { return ShopId; }
+            set { ShopId = value; }
+        }
+
+        public string Nummer { get; set; }
+
+        public string Sku { get; set; }
+
+        public string Herkunftsland { get; set; }
+
+        /// <summary>The weight, as the Wawi writes it.</summary>
+        public string Gewicht { get; set; }
+
+        public string AngebotLink { get; set; }
+
+        public bool IsArtikelImage { get; set; }
+
+        public List<ArtikelBild> ArtikelBilder
+        {
+            get { return ArtikelBild; }
+            set { ArtikelBild = value; }
+        }
+
+        public List<VakoArtikel> Vakos { get; set; }
+
+        /// <summary>
+        ///     Makes the article the parent of its pictures and variation combinations.
+        /// </summary>
+        public void AdaptCombinations()
+        {
+            foreach (ArtikelBild bild in ArtikelBild)
+            {
+                bild.Parent = this;
+            }
+            foreach (VakoArtikel vako in Vakos)
+            {
+                vako.Parent = this;
+                foreach (ArtikelBild bild in vako.ArtikelBild)
+                {
+                    bild.Parent = this;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+
+namespace Draderel.Interface
+{
+    /// <summary>
+    ///     What articles and variation combinations (Vakos) have in common: number and pictures.
+    /// </summary>
+    [Serializable]
+    public class ArtikelBase : MappingObject
+    {
+        /// <summary>The fields a marketplace requires of every article.</summary>
+        public enum Fields
+        {
+            Artikelnr,
+            Bezeichnung,
+            EAN,
+            Menge,
+            VKBrutto,
+        }
+
+        private List<ArtikelBild> artikelBild = new List<ArtikelBild>();
+
+        public string Artikelnummer { get; set; }
+
+        public List<ArtikelBild> ArtikelBild
+        {
+            get { return artikelBild; }
+            set { artikelBild = value ?? new List<ArtikelBild>(); }
+        }
+    }
+}

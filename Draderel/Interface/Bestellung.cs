@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+
+namespace Draderel.Interface
+{
+    /// <summary>
+    ///     An order placed at a marketplace.
+    /// </summary>
+    [Serializable]
+    public class Bestellung : MappingObject
+    {
+        public string Id
+        {
+            get { return ShopId; }
+            set { ShopId = value; }
+        }
+
+        /// <summary>Which shop the order came from.</summary>
+        public string Shopinfo { get; set; }
+
+        public List<Bestellposition> Bestellposition { get; set; } = new List<Bestellposition>();
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace Draderel.Interface
+{
+    /// <summary>
+    ///     Something that happened to an order (paid, cancelled, returned).
+    /// </summary>
+    [Serializable]
+    public class BestellungsInfo : MappingObject
+    {
+        public BestellungsInfo(Bestellung bestellung)
+        {
+            Bestellung = bestellung;
+        }
+
+        public Bestellung Bestellung { get; set; }
+    }
+}

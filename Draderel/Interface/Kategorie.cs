@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+
+namespace Draderel.Interface
+{
+    /// <summary>
+    ///     A shop category, with the ones below it.
+    /// </summary>
+    [Serializable]
+    public class Kategorie : MappingObject
+    {
+        /// <summary>The fields a marketplace requires of a category.</summary>
+        public enum Fields
+        {
+            KategorieName,
+            VaterKategorie,
+        }
+
+        public long KategorieID { get; set; }
+
+        public string Name { get; set; }
+
+        public string AngezeigterName { get; set; }
+
+        public bool Aktiv { get; set; }
+
+        public long? ParentId { get; set; }
+
+        public long? UnicornId { get; set; }
+
+        public Kategorie OberKategorie { get; set; }
+
+        public IEnumerable<Kategorie> SubCategories { get; set; }
+
+        public string PictureName { get; set; }
+
+        public string PictureBase64 { get; set; }
+
+        /// <summary>1 while the category is handed on as the link of another (<see cref="KategorieLinkID"/>).</summary>
+        public int IsKategorieLink { get; set; }
+
+        public long? KategorieLinkID { get; set; }
+
+        public override string ToString()
+        {
+            return string.Format("Kategorie({0}, {1})", KategorieID, Name);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Draderel.Marketplace
+{
+    public enum MessageType
+    {
+        Info,
+        Warning,
+        Error,
+    }
+}
