@@ -24,6 +24,9 @@ namespace Draderel.Marketplace
                 case Marketplaces.Draderel:
                     return new Draderel.DraderelConnector(shop);
 
+                case Marketplaces.Crowdfox:
+                    return new Crowdfox.CrowdfoxConnector(shop);
+
                 case Marketplaces.Dummy:
                     return new Dummy.DummyConnector(shop);
 

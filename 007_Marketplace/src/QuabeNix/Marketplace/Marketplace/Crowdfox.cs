@@ -32,7 +32,9 @@ namespace Draderel.Marketplace.Crowdfox
         {
         }
 
-        public override OrderBestätigung OrderBestätigungsMethode
+        public CrowdfoxConnector(Common.Database.Unicorn.UShop shop) : base(shop) { }
+
+        public override OrderBestätigung? OrderBestätigungsMethode
         {
             get { return OrderBestätigung.admin; }
         }

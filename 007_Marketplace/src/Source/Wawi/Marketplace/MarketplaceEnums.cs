@@ -4,7 +4,8 @@ namespace Draderel.Marketplace
     {
         LagerbestandVerfuegbar = 0,
         BeiVersand = 1,
-        ManuellDurchHändler = 2
+        ManuellDurchHändler = 2,
+        admin = ManuellDurchHändler
     }
 
     public enum PurgeOrder

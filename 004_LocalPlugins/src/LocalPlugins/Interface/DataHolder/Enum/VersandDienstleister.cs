@@ -18,6 +18,12 @@ namespace Draderel.Interface
         Öp,
         Sp,
 
-        Other
+        Other,
+
+        DHL = Dhl,
+        UPS = Ups,
+        DPD = Dpd,
+        GLS = Gls,
+        HERMES = Hermes,
     }
 }
