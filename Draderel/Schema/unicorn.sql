@@ -41,3 +41,11 @@ CREATE TABLE IF NOT EXISTS tKategorie (
     cPictureFile VARCHAR(255) NULL,
     cPictureBase64 LONGTEXT NULL
 );
+
+-- The tasks the task executors took.
+CREATE TABLE IF NOT EXISTS tTask (
+    kTask INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cExecutor VARCHAR(255) NOT NULL,
+    cTask VARCHAR(1024) NOT NULL,
+    dCreated DATETIME NOT NULL
+);

@@ -29,6 +29,11 @@ namespace Draderel.Utils
             return new None<T>();
         }
 
+        public static implicit operator Option<T>(EmptyOption empty)
+        {
+            return new None<T>();
+        }
+
         public static implicit operator Option<T>(T value)
         {
             return value == null ? (Option<T>)new None<T>() : new Some<T>(value);
@@ -37,6 +42,8 @@ namespace Draderel.Utils
 
     public static class Option
     {
+        public static readonly EmptyOption Empty = new EmptyOption();
+
         public static Option<T> New<T>(T value)
         {
             return value;

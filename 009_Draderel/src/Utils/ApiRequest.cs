@@ -168,13 +168,13 @@ namespace Draderel.Utils
             string hash = string.Format("{0} on {1}", method, PreparedQueryUrl).GetHashCode().ToString();
             lock (cacheLocker)
             {
-                cache.RemoveAll(co => (DateTime.Now - co.reqestTime).TotalSeconds > CacheLifetimeSeconds);
-                ApiRequestCacheObjet cacheObject = cache.Find(co => co.hash == hash);
+                cache.RemoveAll(co => (DateTime.Now - co.LifeTime).TotalSeconds > CacheLifetimeSeconds);
+                ApiRequestCacheObjet cacheObject = cache.Find(co => co.Hash == hash);
                 if (cacheObject != null)
                 {
                     // if found in cache
-                    T entity = (T)parser((string)cacheObject.cacheObject);
-                    return new ApiResponse<T>(200, null, (string)cacheObject.cacheObject, null, entity);
+                    T entity = (T)parser(cacheObject.ApiResponse.Body.Get());
+                    return new ApiResponse<T>(200, null, cacheObject.ApiResponse.Body.Get(), null, entity);
                 }
             }
             HttpWebRequest r = (HttpWebRequest)WebRequest.Create(new Uri(PreparedQueryUrl));
@@ -212,7 +212,7 @@ namespace Draderel.Utils
                     int responseCode = response.StatusCode;
                     lock (cacheLocker)
                     {
-                        cache.Add(new ApiRequestCacheObjet(hash, responseFromServer));
+                        cache.Add(new ApiRequestCacheObjet { Hash = hash, LifeTime = DateTime.Now, ApiResponse = new ApiResponse(200, null, responseFromServer) });
                     }
                     return new ApiResponse<T>(responseCode, responseCode == 200 ? null : response_obj.StatusDescription, responseFromServer, null, entity);
                 }

@@ -27,9 +27,9 @@ namespace Draderel.Tests.Common
             return shop;
         }
 
-        public UArtikel AddArtikel(UShop shop, string type, string shopId, StatusValue status, UArtikel parent = null)
+        public UArtikel AddArtikel(UShop shop, string type, string shopId, StatusValue status, UArtikel parent = null, ActionValue action = ActionValue.None)
         {
-            var row = new UArtikel { Shop = shop.Id, Type = type, ShopId = shopId, Status = status, Parent = parent?.Id };
+            var row = new UArtikel { Shop = shop.Id, Type = type, ShopId = shopId, Status = status, Parent = parent?.Id, Action = action };
             DatabaseConnector.DoWithUnicorn(unicorn => unicorn.Insert(row));
             return row;
         }

@@ -9,8 +9,10 @@ namespace Draderel.Interface
         ModQuick,
         ModQuickPrio,
         Del,
-        Delete = Del,
 
-        Inactive
+        Inactive,
+
+        Delete = Del,
+        PRODUCT_QUICK_PRIO = ModQuickPrio,
     }
 }
