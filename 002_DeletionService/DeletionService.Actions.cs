@@ -62,10 +62,8 @@ namespace DeletionService
                 }
                 try
                 {
-                    MarketplaceConnector connector = MarketplaceConnectors.Create(marked);
-                    try
+                    MarketplaceConnector.Use(marked, connector =>
                     {
-                        connector.OnCreate();
                         foreach (UArtikel row in rows)
                         {
                             Artikel artikel = row.ToSubArtikel<Artikel>();
@@ -81,12 +79,7 @@ namespace DeletionService
                                 Log.Warning("{0}: {1} could not be {2}: {3}", marked, artikel, done, failed.Implode("; "));
                             }
                         }
-                        connector.OnDestroy();
-                    }
-                    finally
-                    {
-                        connector.Dispose();
-                    }
+                    });
                 }
                 catch (Exception e)
                 {

@@ -551,3 +551,7 @@ namespace Utils
 namespace Utils.Web.RestService
 {
 }
+
+namespace Draderel.Shop
+{
+}

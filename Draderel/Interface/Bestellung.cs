@@ -15,6 +15,9 @@ namespace Draderel.Interface
             set { ShopId = value; }
         }
 
+        /// <summary>The order's number as the customer sees it.</summary>
+        public string BestellNr { get; set; }
+
         /// <summary>Which shop the order came from.</summary>
         public string Shopinfo { get; set; }
 

@@ -12,6 +12,16 @@ namespace Draderel.Interface
 
         public string Trackingnummer { get; set; }
 
+        /// <summary>The tracking number as the carrier writes it.</summary>
+        public string TrackingNo { get; set; }
+
+        /// <summary>The code the Wawi recorded for the shipment.</summary>
+        public string IdentCode { get; set; }
+
+        public string PLZ { get; set; }
+
+        public DateTime? SendDate { get; set; }
+
         public string TrackingUrl { get; set; }
     }
 }

@@ -25,6 +25,25 @@ namespace Draderel.Marketplace
             marketplaceSettings = new MarketplaceSettings();
         }
 
+        /// <summary>
+        ///     Runs the action with a connector for the shop, set up before and torn down after.
+        /// </summary>
+        public static void Use(UShop shop, System.Action<MarketplaceConnector> action)
+        {
+            MarketplaceConnector connector = MarketplaceConnectors.Create(shop);
+            try
+            {
+                connector.OnCreate();
+                action(connector);
+                connector.Flush();
+                connector.OnDestroy();
+            }
+            finally
+            {
+                connector.Dispose();
+            }
+        }
+
         public ShopSettings ShopSettings => shopSettings;
 
         /// <summary>The texts the shop shows about itself.</summary>

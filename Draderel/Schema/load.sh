@@ -9,3 +9,4 @@ fi
 mariadb < "$here/databases.sql"
 mariadb unicorn < "$here/unicorn.sql"
 mariadb licence < "$here/licence.sql"
+mariadb dbo < "$here/wawi.sql"

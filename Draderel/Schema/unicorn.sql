@@ -49,3 +49,19 @@ CREATE TABLE IF NOT EXISTS tTask (
     cTask VARCHAR(1024) NOT NULL,
     dCreated DATETIME NOT NULL
 );
+
+-- The orders of the shops, as far as the Unicorn got with them.
+CREATE TABLE IF NOT EXISTS tBestellungen (
+    kBestellung INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    IDShop INT NOT NULL,
+    NummerInShop VARCHAR(255) NOT NULL,
+    NummerInWawi BIGINT NOT NULL DEFAULT 0,
+    cStatus VARCHAR(32) NOT NULL,
+    nBezahlt TINYINT(1) NOT NULL DEFAULT 0,
+    nVersendet TINYINT(1) NOT NULL DEFAULT 0,
+    nStorniert TINYINT(1) NOT NULL DEFAULT 0,
+    nAbgeschlossen TINYINT(1) NOT NULL DEFAULT 0,
+    dErstellt DATETIME NOT NULL,
+    cData LONGTEXT NULL,
+    KEY (IDShop, NummerInShop)
+);

@@ -1,11 +1,11 @@
 using Draderel.Common.Database.Unicorn;
 using Draderel.Common.Exchange;
 using Draderel.Interface;
-using Draderel.Wawi.CYLATRO.Table;
+using Draderel.Wawi.JTL.Table;
 using Draderel.Common.Database;
 using System;
 
-namespace Draderel.Wawi.CYLATRO.NewTable
+namespace Draderel.Wawi.JTL.NewTable
 {
     public sealed class TLieferadresse : WawiTable, ITransformable<Anschrift>
     {

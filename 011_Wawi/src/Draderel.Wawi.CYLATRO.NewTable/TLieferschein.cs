@@ -1,7 +1,7 @@
 using Draderel.Interface;
-using Draderel.Wawi.CYLATRO.Table;
+using Draderel.Wawi.JTL.Table;
 
-namespace Draderel.Wawi.CYLATRO.NewTable
+namespace Draderel.Wawi.JTL.NewTable
 {
     public sealed class TLieferschein : WawiTable
     {

@@ -1,8 +1,8 @@
 using Draderel.Interface;
-using Draderel.Wawi.CYLATRO.Table;
+using Draderel.Wawi.JTL.Table;
 using Draderel.Common.Database;
 
-namespace Draderel.Wawi.CYLATRO.NewTable
+namespace Draderel.Wawi.JTL.NewTable
 {
     public sealed class TLieferscheinPos : WawiTable
     {

@@ -1,7 +1,7 @@
-using Draderel.Wawi.CYLATRO.Table;
+using Draderel.Wawi.JTL.Table;
 using Draderel.Common.Database;
 
-namespace Draderel.Wawi.CYLATRO.NewTable
+namespace Draderel.Wawi.JTL.NewTable
 {
     public sealed class TMerkmal : WawiTable
     {

@@ -1,8 +1,8 @@
-using Draderel.Wawi.CYLATRO.Table;
+using Draderel.Wawi.JTL.Table;
 using Draderel.Common.Database;
 using Draderel.Common.Database.Unicorn;
 
-namespace Draderel.Wawi.CYLATRO.NewTable
+namespace Draderel.Wawi.JTL.NewTable
 {
     public sealed class TMerkmalWertSprache : WawiTable
     {

@@ -15,7 +15,7 @@ using Draderel.CYLATRO.Impl;
 using Unicorn = Draderel.Common.Database.Unicorn;
 using USegment = Draderel.Common.Database.Unicorn.USegment;
 
-namespace Draderel.Wawi.CYLATRO.Table
+namespace Draderel.Wawi.JTL.Table
 {
     public class TArtikel2 : WawiTable
     {

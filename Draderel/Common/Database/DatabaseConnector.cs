@@ -108,6 +108,11 @@ namespace Draderel.Common.Database
             return new AggregateQuery<T>(this);
         }
 
+        public TableQuery<T> Table<T>() where T : TableObject, new()
+        {
+            return new TableQuery<T>(this);
+        }
+
         public DeleteQuery<T> Delete<T>() where T : TableObject, new()
         {
             return new DeleteQuery<T>(this);
@@ -140,6 +145,25 @@ namespace Draderel.Common.Database
         public string Escape(string text)
         {
             return MySqlHelper.EscapeString(text);
+        }
+
+        /// <summary>
+        ///     A reader over the rows of the query; the caller disposes it.
+        /// </summary>
+        public ISqlReader CreateReader(string sql)
+        {
+            if (connection == null)
+            {
+                throw new DatabaseException("Not connected", null);
+            }
+            try
+            {
+                return new SqlReader(new MySqlCommand(sql, connection, transaction?.Connection != null ? transaction : null));
+            }
+            catch (MySqlException e)
+            {
+                throw new DatabaseException(e.Message + " in: " + sql, e);
+            }
         }
 
         public IDbTransaction BeginTransaction()
@@ -177,7 +201,7 @@ namespace Draderel.Common.Database
             string key = row.KeyName;
             bool generateKey = key != null && row.AutoIncrement && row.Id == 0;
             var conditions = new Conditions(row);
-            var columns = row.ColumnMap.Where(c => !(generateKey && c.Key == key)).ToList();
+            var columns = row.WriteColumns().Where(c => !(generateKey && c.Key == key)).ToList();
             string sql = "INSERT INTO " + row.TableName + " (" + string.Join(", ", columns.Select(c => "`" + c.Key + "`")) + ") VALUES ("
                          + string.Join(", ", columns.Select(c => conditions.AddParameter(c.Value.GetValue(row)))) + ")";
             if (update && !generateKey)

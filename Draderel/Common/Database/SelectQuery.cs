@@ -58,11 +58,8 @@ namespace Draderel.Common.Database
             string sql = "SELECT * FROM " + table.TableName + conditions + order + limit;
             db.Read(sql, conditions.Parameters, record =>
             {
-                var row = new T();
-                for (int i = 0; i < record.FieldCount; i++)
-                {
-                    row.SetColumn(record.GetName(i), record.GetValue(i));
-                }
+                var row = record.GetTableObject<T>();
+                row.WawiDatabase = db;
                 rows.Add(row);
             });
             return rows;

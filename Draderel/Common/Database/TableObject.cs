@@ -18,14 +18,47 @@ namespace Draderel.Common.Database
 
         private List<KeyValuePair<string, PropertyInfo>> columnMap;
 
+        /// <summary>The kinds of column, as the older tables register them.</summary>
+        public enum DbType
+        {
+            Integer,
+            String,
+            Decimal,
+            DateTime,
+            Date,
+            Byte,
+        }
+
         public abstract string TableName { get; }
 
         public int Id { get; set; }
 
-        /// <summary>The column of <see cref="Id"/>, or null when the row has none.</summary>
+        /// <summary>The database the row was read from.</summary>
+        public DatabaseConnector WawiDatabase { get; internal set; }
+
+        /// <summary>
+        ///     The column of <see cref="Id"/>: the one registered for it, or by the JTL convention "k" and the table's name
+        ///     (tVersand: kVersand); null when the row has none.
+        /// </summary>
         public virtual string KeyName
         {
-            get { return HasId ? ColumnMap.Where(c => c.Value.Name == nameof(Id)).Select(c => c.Key).FirstOrDefault() : null; }
+            get
+            {
+                if (!HasId)
+                {
+                    return null;
+                }
+                return ColumnMap.Where(c => c.Value.Name == nameof(Id)).Select(c => c.Key).FirstOrDefault() ?? ConventionalKey;
+            }
+        }
+
+        private string ConventionalKey
+        {
+            get
+            {
+                string table = TableName.Substring(TableName.LastIndexOf('.') + 1);
+                return "k" + (table.StartsWith("t", StringComparison.OrdinalIgnoreCase) ? table.Substring(1) : table);
+            }
         }
 
         public virtual bool HasId
@@ -44,13 +77,31 @@ namespace Draderel.Common.Database
 
         protected abstract void RegisterColumns();
 
-        protected void RegisterColumn(string column, string property)
+        /// <param name="key">Whether the column is (part of) the key; the key of <see cref="Id"/> is known anyway.</param>
+        protected void RegisterColumn(string column, string property, bool key = false)
         {
             PropertyInfo info = GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                 .Where(p => p.Name == property)
                 .OrderBy(p => p.DeclaringType == GetType() ? 0 : 1)
-                .First();
-            (columnMap ?? (columnMap = new List<KeyValuePair<string, PropertyInfo>>())).Add(new KeyValuePair<string, PropertyInfo>(column, info));
+                .FirstOrDefault();
+            if (info != null)
+            {
+                (columnMap ?? (columnMap = new List<KeyValuePair<string, PropertyInfo>>())).Add(new KeyValuePair<string, PropertyInfo>(column, info));
+            }
+        }
+
+        /// <summary>
+        ///     Registers a JTL column for the property of its name without the type prefix (cIdentCode: IdentCode), or for
+        ///     <see cref="Id"/> when it is the table's key.
+        /// </summary>
+        protected void RegisterColumn(string column)
+        {
+            RegisterColumn(column, string.Equals(column, ConventionalKey, StringComparison.OrdinalIgnoreCase) ? nameof(Id) : column.TrimStart('k', 'c', 'n', 'f', 'd', 'b', 'l'));
+        }
+
+        protected void RegisterColumn(string column, DbType type, int length = -1, bool nullable = true)
+        {
+            RegisterColumn(column);
         }
 
         /// <summary>
@@ -94,7 +145,7 @@ namespace Draderel.Common.Database
         /// </summary>
         internal string ColumnOf(string name)
         {
-            foreach (var column in ColumnMap)
+            foreach (var column in WriteColumns())
             {
                 if (column.Value.Name == name || string.Equals(column.Key, name, StringComparison.OrdinalIgnoreCase))
                 {
@@ -104,9 +155,23 @@ namespace Draderel.Common.Database
             return name;
         }
 
+        /// <summary>
+        ///     The columns written for the row: the registered ones, and the key where it is not registered.
+        /// </summary>
+        internal List<KeyValuePair<string, PropertyInfo>> WriteColumns()
+        {
+            var columns = new List<KeyValuePair<string, PropertyInfo>>(ColumnMap);
+            string key = KeyName;
+            if (key != null && !columns.Any(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)))
+            {
+                columns.Insert(0, new KeyValuePair<string, PropertyInfo>(key, typeof(TableObject).GetProperty(nameof(Id))));
+            }
+            return columns;
+        }
+
         internal void SetColumn(string column, object value)
         {
-            foreach (var entry in ColumnMap.Where(c => string.Equals(c.Key, column, StringComparison.OrdinalIgnoreCase)))
+            foreach (var entry in WriteColumns().Where(c => string.Equals(c.Key, column, StringComparison.OrdinalIgnoreCase)))
             {
                 entry.Value.SetValue(this, ToType(value, entry.Value.PropertyType));
             }

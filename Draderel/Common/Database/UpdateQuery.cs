@@ -21,7 +21,7 @@ namespace Draderel.Common.Database
         {
             string key = row.KeyName;
             var conditions = new Conditions(row);
-            List<string> sets = row.ColumnMap.Where(c => c.Key != key)
+            List<string> sets = row.WriteColumns().Where(c => !string.Equals(c.Key, key, System.StringComparison.OrdinalIgnoreCase))
                 .Select(c => "`" + c.Key + "` = " + conditions.AddParameter(c.Value.GetValue(row)))
                 .ToList();
             conditions.Add(new Column(key), "=", row.Id);

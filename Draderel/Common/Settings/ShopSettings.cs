@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Draderel.Common.Database;
 using Draderel.Common.Database.Unicorn;
 
@@ -15,6 +16,9 @@ namespace Draderel.Common.Settings
         public bool SyncBestellungen { get; set; }
 
         public long ShopInsteadOfTrigger { get; set; }
+
+        /// <summary>When in the day orders are synced; none means always.</summary>
+        public List<OrderTimeSpan> OrderTimeSpans { get; set; }
 
         public string PackageActive { get; set; } = SettingsConnector.PACKAGE_STATUS_NO;
 

@@ -50,7 +50,7 @@ namespace Draderel.Scheduler.Tasks
             var result = new Result();
             var artikelByShopId = new Dictionary<string, Artikel>();
             var bildRowsSeen = new HashSet<string>();
-            Catched("read the articles of " + shop, () => WithConnector(shop, connector => connector.GetArtikel(artikel =>
+            Catched("read the articles of " + shop, () => MarketplaceConnector.Use(shop, connector => connector.GetArtikel(artikel =>
             {
                 result.ArtikelCount++;
                 artikelByShopId[artikel.ShopId] = artikel;
@@ -120,7 +120,7 @@ namespace Draderel.Scheduler.Tasks
         /// </summary>
         public static void Delete(DatabaseConnector unicorn, UShop shop, Result result)
         {
-            WithConnector(shop, connector =>
+            MarketplaceConnector.Use(shop, connector =>
             {
                 foreach (Artikel artikel in result.ArtikelErrors.Keys)
                 {
@@ -149,21 +149,6 @@ namespace Draderel.Scheduler.Tasks
             foreach (Tuple<Artikel, UArtikel> key in result.UArtikelBildErrors.Keys)
             {
                 Catched("delete " + key.Item2, () => key.Item2.Delete(unicorn));
-            }
-        }
-
-        private static void WithConnector(UShop shop, Action<MarketplaceConnector> action)
-        {
-            MarketplaceConnector connector = MarketplaceConnectors.Create(shop);
-            try
-            {
-                connector.OnCreate();
-                action(connector);
-                connector.OnDestroy();
-            }
-            finally
-            {
-                connector.Dispose();
             }
         }
 

@@ -6,7 +6,7 @@ using Draderel.Common.Database.WaWi1_8;
 using Draderel.Utils.Extension;
 using Draderel.Utils;
 
-namespace Draderel.Wawi.CYLATRO.NewTable
+namespace Draderel.Wawi.JTL.NewTable
 {
     public sealed class TKonfigitemsprache : WawiTable
     {

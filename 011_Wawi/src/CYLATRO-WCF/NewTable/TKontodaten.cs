@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Data;
 using Draderel.Utils.Extension;
 
-namespace Draderel.Wawi.CYLATRO.NewTable
+namespace Draderel.Wawi.JTL.NewTable
 {
     public sealed class TKontodaten : WawiTable
     {

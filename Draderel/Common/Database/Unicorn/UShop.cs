@@ -24,6 +24,9 @@ namespace Draderel.Common.Database.Unicorn
 
         public bool Active { get; set; }
 
+        /// <summary>The shop's id in the Unicorn.</summary>
+        public int kUnicorn => Id;
+
         protected override void RegisterColumns()
         {
             RegisterColumn("kShop", "Id");

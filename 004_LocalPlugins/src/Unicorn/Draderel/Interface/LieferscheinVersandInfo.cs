@@ -10,6 +10,9 @@ namespace Draderel.Interface
     {
         public string Hinweis;
         public string LieferscheinNr;
+        public long Id;
+        public long Bestellung;
+        public string IdentCode;
 
         public List<Artikel> Artikel
         {

@@ -4,7 +4,7 @@ using Draderel.Transfer;
 using Draderel.Utils;
 using Draderel.Common.Database;
 
-namespace Draderel.Wawi.CYLATRO.NewTable
+namespace Draderel.Wawi.JTL.NewTable
 {
     public sealed class TInetzahlungsinfo
         : WawiTable

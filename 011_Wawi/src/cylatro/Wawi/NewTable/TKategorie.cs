@@ -10,10 +10,10 @@ using Draderel.Transfer;
 using Draderel.Transfer.SQLQuery;
 using Draderel.Utils;
 using Draderel.Utils.Logging;
-using Draderel.Wawi.CYLATRO.Data;
-using Draderel.Wawi.CYLATRO.Table;
+using Draderel.Wawi.JTL.Data;
+using Draderel.Wawi.JTL.Table;
 
-namespace Draderel.Wawi.CYLATRO.NewTable
+namespace Draderel.Wawi.JTL.NewTable
 {
     public sealed partial class TKategorie
         : WawiTable

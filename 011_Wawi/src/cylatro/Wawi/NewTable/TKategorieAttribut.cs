@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 
-using Draderel.Wawi.CYLATRO;
+using Draderel.Wawi.JTL;
 using Draderel.Interface;
 using Draderel.Common.Database;
 using Draderel.Common.Database.SQLQuery;
 using Draderel.Common.Database.Unicorn;
 using Draderel.Transfer;
 
-namespace Draderel.Wawi.CYLATRO.NewTable
+namespace Draderel.Wawi.JTL.NewTable
 {
     public sealed class TKategorieAttribut
         : WawiTable

@@ -5,9 +5,9 @@ using Draderel.Common.Database.SQLQuery;
 using Draderel.Common.Database.Unicorn;
 using Draderel.Interface;
 using Draderel.Transfer;
-using Draderel.Wawi.CYLATRO;
+using Draderel.Wawi.JTL;
 
-namespace Draderel.Wawi.CYLATRO.NewTable
+namespace Draderel.Wawi.JTL.NewTable
 {
     public sealed class TKategorieAttributSprache : WawiTable
     {

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 using Draderel.Common.Database;
 using Draderel.Common.Database.SQLQuery;
 using Draderel.Transfer;
-using Draderel.Wawi.CYLATRO.Table;
+using Draderel.Wawi.JTL.Table;
 
-namespace Draderel.Wawi.CYLATRO.NewTable
+namespace Draderel.Wawi.JTL.NewTable
 {
     public sealed class TKategorieRabatt : WawiTable
     {

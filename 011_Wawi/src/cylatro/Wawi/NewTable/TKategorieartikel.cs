@@ -3,7 +3,7 @@ using System;
 using Draderel.Transfer;
 using Draderel.Common.Database;
 
-namespace Draderel.Wawi.CYLATRO.NewTable
+namespace Draderel.Wawi.JTL.NewTable
 {
     public sealed class TKategorieartikel
         : WawiTable

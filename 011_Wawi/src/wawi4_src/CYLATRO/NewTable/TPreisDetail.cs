@@ -1,7 +1,7 @@
 using Draderel.Common.Database;
 using Draderel.Shared.Utilities;
 
-namespace Draderel.Wawi.CYLATRO.NewTable;
+namespace Draderel.Wawi.JTL.NewTable;
 public sealed class TPreisDetail : WawiTable
 {
 

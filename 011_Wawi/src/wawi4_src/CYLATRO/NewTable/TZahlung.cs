@@ -2,7 +2,7 @@ using Draderel.Common.Database;
 using Draderel.Interface;
 using Draderel.Shared.Utilities;
 
-namespace Draderel.Wawi.CYLATRO.NewTable;
+namespace Draderel.Wawi.JTL.NewTable;
 using System;
 
 public sealed class TZahlung : WawiTable

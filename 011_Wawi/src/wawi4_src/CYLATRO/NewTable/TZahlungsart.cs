@@ -2,9 +2,9 @@ using Draderel.Common.Database;
 using Draderel.Interface;
 using Draderel.Interface.Containers;
 using Draderel.Shared.Utilities;
-using Draderel.Wawi.CYLATRO.OldTable;
+using Draderel.Wawi.JTL.OldTable;
 
-namespace Draderel.Wawi.CYLATRO.NewTable
+namespace Draderel.Wawi.JTL.NewTable
 {
 	public sealed class TZahlungsart : WawiTable
 	{

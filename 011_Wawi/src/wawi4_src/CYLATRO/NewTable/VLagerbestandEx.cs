@@ -1,7 +1,7 @@
 using Draderel.Common.Database;
 using Draderel.Interface;
 
-namespace Draderel.Wawi.CYLATRO.NewTable;
+namespace Draderel.Wawi.JTL.NewTable;
 
 using Draderel.Shared.Utilities;
 public class VLagerbestandEx : WawiTable

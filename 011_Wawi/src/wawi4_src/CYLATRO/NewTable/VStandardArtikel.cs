@@ -1,10 +1,10 @@
 using Draderel.Common.Database;
 using Draderel.Interface;
 using Draderel.Shared.Utilities;
-using Draderel.Wawi.CYLATRO.NewTable;
-using Draderel.Wawi.CYLATRO.OldTable;
+using Draderel.Wawi.JTL.NewTable;
+using Draderel.Wawi.JTL.OldTable;
 
-namespace Draderel.Wawi.CYLATRO.NewTable
+namespace Draderel.Wawi.JTL.NewTable
 {
   public class VStandardArtikel : WawiTable
   {

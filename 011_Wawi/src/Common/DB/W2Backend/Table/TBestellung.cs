@@ -145,7 +145,7 @@ namespace Draderel.Wawi.JTL.Table
 
         public static TBestellung GetByShopId(DatabaseConnector wawi, DatabaseConnector unicorn, UShop shop, Interface.Bestellung bestellung)
         {
-            return wawi.Table<TBestellung>().From<UBestellungen>(unicorn, "tBestellungen", "NummerInWawi")
+            return wawi.Table<TBestellung>().From<UBestellung>(unicorn, "tBestellungen", "NummerInWawi")
                 .Where("cBApplication = 'Internet' AND tBestellungen.NummerInShop = @shopBestellnummer AND tBestellungen.IDSHop = @shopid", new { shopBestellnummer = bestellung.BestellNr, shopid = shop.Id })
                 .ExecuteFirst<TBestellung>();
         }
