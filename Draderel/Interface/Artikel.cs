@@ -41,6 +41,16 @@ namespace Draderel.Interface
             set { ShopId = value; }
         }
 
+        /// <summary>The article's id in the Wawi (kArtikel).</summary>
+        public long ArtikelId
+        {
+            get { return WawiId; }
+            set { WawiId = value; }
+        }
+
+        /// <summary>How many the shop has in stock.</summary>
+        public decimal Menge { get; set; }
+
         public string Nummer { get; set; }
 
         public string Sku { get; set; }

@@ -23,6 +23,18 @@ namespace Draderel.Marketplace
             shopSettings = SettingsConnector.LoadSettings(unicorn, shop);
             appSettings = SettingsConnector.LoadSettings(unicorn, SettingsConnector.SETTINGS_APPLICATION, false);
             marketplaceSettings = new MarketplaceSettings();
+            wawi = new DatabaseConnector();
+            if (shopSettings.JtlAccess != null)
+            {
+                try
+                {
+                    wawi.Connect(shopSettings.JtlAccess, true);
+                }
+                catch (DatabaseException e)
+                {
+                    Log.Warning("{0}: the Wawi is not reachable: {1}", shop, e.Message);
+                }
+            }
         }
 
         /// <summary>

@@ -65,3 +65,12 @@ CREATE TABLE IF NOT EXISTS tBestellungen (
     cData LONGTEXT NULL,
     KEY (IDShop, NummerInShop)
 );
+
+-- The MD5 filetime list: what the stock module last handed to each shop.
+CREATE TABLE IF NOT EXISTS tMD5Filetime (
+    kShop INT NOT NULL,
+    cKey VARCHAR(255) NOT NULL,
+    cMD5 CHAR(32) NOT NULL,
+    dFiletime DATETIME NOT NULL,
+    PRIMARY KEY (kShop, cKey)
+);

@@ -80,3 +80,35 @@ CREATE TABLE IF NOT EXISTS tVersand (
     nVerpackZeitSek INT NULL,
     dVersendet DATETIME NULL
 );
+
+-- Stock per article and warehouse (a view in the JTL-Wawi).
+CREATE TABLE IF NOT EXISTS vLagerbestandEx (
+    kArtikel INT NOT NULL,
+    kWarenLager INT NOT NULL,
+    fVerfuegbar DECIMAL(18,4) NOT NULL DEFAULT 0,
+    fReserviert DECIMAL(18,4) NOT NULL DEFAULT 0,
+    fEigenerBestand DECIMAL(18,4) NOT NULL DEFAULT 0,
+    PRIMARY KEY (kArtikel, kWarenLager)
+);
+
+-- The version of the Wawi.
+CREATE TABLE IF NOT EXISTS tversion (
+    cVersion VARCHAR(32) NOT NULL
+);
+
+-- Pictures and their properties, as StockService fixes them up.
+CREATE TABLE IF NOT EXISTS picture (
+    picturekey INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    importkey VARCHAR(255) NULL,
+    mdpropertysubvaluekey INT NULL
+);
+
+CREATE TABLE IF NOT EXISTS mdproperty (
+    mdpropertykey INT NOT NULL PRIMARY KEY,
+    mdproperty VARCHAR(255) NULL
+);
+
+CREATE TABLE IF NOT EXISTS mdpropertysubvalue (
+    mdpropertysubvaluekey INT NOT NULL PRIMARY KEY,
+    value VARCHAR(255) NULL
+);

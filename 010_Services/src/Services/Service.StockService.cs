@@ -6,6 +6,7 @@ using System.Reflection;
 using System.ServiceProcess;
 using System.Threading;
 using System.Timers;
+using Newtonsoft.Json.Linq;
 using Draderel.Common;
 using Draderel.Common.Database;
 using Draderel.Common.Database.Licence;

@@ -11,7 +11,7 @@ namespace Draderel.Common.Database
     public partial class DatabaseConnector
     {
         /// <summary>What is known of the database: its short name.</summary>
-        public DatabaseInfo Info => new DatabaseInfo(new MySqlConnectionStringBuilder(ConnectionString).Database);
+        public DatabaseInfo Info => new DatabaseInfo(new MySqlConnectionStringBuilder(ConnectionString ?? string.Empty).Database);
 
         public List<UKategorie> GetKategorie(GetKategorieRequest request)
         {

@@ -103,6 +103,12 @@ namespace Draderel.Common.Database
             return new SelectQuery<T>(this);
         }
 
+        /// <summary>The rows of the table that meet the condition (SQL).</summary>
+        public List<T> Select<T>(string where) where T : TableObject, new()
+        {
+            return Select<T>().WhereRaw(where).Execute();
+        }
+
         public AggregateQuery<T> AggregateFunction<T>() where T : TableObject, new()
         {
             return new AggregateQuery<T>(this);

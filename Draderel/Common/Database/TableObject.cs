@@ -16,7 +16,10 @@ namespace Draderel.Common.Database
         private static readonly ConcurrentDictionary<Type, TableObject> prototypes = new ConcurrentDictionary<Type, TableObject>();
         private static readonly Regex identifier = new Regex(@"^[A-Za-z_][A-Za-z0-9_]*(\.[A-Za-z_][A-Za-z0-9_]*)?$");
 
+        private static readonly ConcurrentDictionary<Type, string> registeredKeys = new ConcurrentDictionary<Type, string>();
+
         private List<KeyValuePair<string, PropertyInfo>> columnMap;
+        private readonly Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>The kinds of column, as the older tables register them.</summary>
         public enum DbType
@@ -48,7 +51,9 @@ namespace Draderel.Common.Database
                 {
                     return null;
                 }
-                return ColumnMap.Where(c => c.Value.Name == nameof(Id)).Select(c => c.Key).FirstOrDefault() ?? ConventionalKey;
+                string registered;
+                return ColumnMap.Where(c => c.Value.Name == nameof(Id)).Select(c => c.Key).FirstOrDefault()
+                       ?? (registeredKeys.TryGetValue(GetType(), out registered) ? registered : ConventionalKey);
             }
         }
 
@@ -102,6 +107,32 @@ namespace Draderel.Common.Database
         protected void RegisterColumn(string column, DbType type, int length = -1, bool nullable = true)
         {
             RegisterColumn(column);
+        }
+
+        /// <summary>
+        ///     For the tables that keep their columns as values (<see cref="GetValue{T}"/>): every column read is kept, so
+        ///     there is nothing more to register.
+        /// </summary>
+        protected void RegisterColumn(object value)
+        {
+        }
+
+        /// <summary>The key column of the table of <typeparamref name="T"/>.</summary>
+        protected static void RegisterTable<T>(string keyColumn) where T : TableObject
+        {
+            registeredKeys[typeof(T)] = keyColumn;
+        }
+
+        /// <summary>The value read for a column that no property stands for.</summary>
+        protected T GetValue<T>(string column)
+        {
+            object value;
+            return values.TryGetValue(column, out value) ? (T)ToType(value, typeof(T)) : default(T);
+        }
+
+        protected void SetValue(string column, object value)
+        {
+            values[column] = value;
         }
 
         /// <summary>
@@ -171,9 +202,15 @@ namespace Draderel.Common.Database
 
         internal void SetColumn(string column, object value)
         {
+            bool mapped = false;
             foreach (var entry in WriteColumns().Where(c => string.Equals(c.Key, column, StringComparison.OrdinalIgnoreCase)))
             {
                 entry.Value.SetValue(this, ToType(value, entry.Value.PropertyType));
+                mapped = true;
+            }
+            if (!mapped)
+            {
+                values[column] = value is DBNull ? null : value;
             }
         }
 

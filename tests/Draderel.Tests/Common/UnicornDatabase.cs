@@ -48,6 +48,7 @@ namespace Draderel.Tests.Common
                     unicorn.Execute("DELETE FROM tSettings WHERE cKey = '" + SettingsConnector.SETTINGS_SHOP + shop.Id + "'");
                     unicorn.Execute("DELETE FROM tArtikel WHERE kShop = " + shop.Id);
                     unicorn.Execute("DELETE FROM tBestellungen WHERE IDShop = " + shop.Id);
+                    unicorn.Execute("DELETE FROM tMD5Filetime WHERE kShop = " + shop.Id);
                     unicorn.Execute("DELETE FROM tShop WHERE kShop = " + shop.Id);
                 }
             });

@@ -110,6 +110,7 @@ namespace Draderel.Marketplace
         public void Dispose()
         {
             unicorn?.Disconnect();
+            wawi?.Disconnect();
             GC.SuppressFinalize(this);
         }
 
