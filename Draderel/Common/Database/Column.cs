@@ -1,16 +1,30 @@
+using System;
+
 namespace Draderel.Common.Database
 {
     /// <summary>
-    ///     A column in a query: the database column, or the property that a table maps to one.
+    ///     A column: in a query its name, or the name of the property a table maps to it; in a table's registration the
+    ///     database column (<see cref="Field"/>), its property (<see cref="Name"/>) and whether it is the key.
     /// </summary>
-    public sealed class Column
+    public class Column
     {
+        public Column()
+        {
+        }
+
         public Column(string name)
         {
             Name = name;
         }
 
-        public string Name { get; }
+        public string Name { get; set; }
+
+        public string Field { get; set; }
+
+        /// <summary>Reads the property (the table's registration).</summary>
+        public Func<object> Property { get; set; }
+
+        public bool Key { get; set; }
 
         public override string ToString()
         {

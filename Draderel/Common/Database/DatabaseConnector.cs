@@ -205,21 +205,22 @@ namespace Draderel.Common.Database
         private void Write(TableObject row, bool update)
         {
             string key = row.KeyName;
-            bool generateKey = key != null && row.AutoIncrement && row.Id == 0;
+            object keyValue = key != null ? row.KeyValue : null;
+            bool generateKey = key != null && row.AutoIncrement && (keyValue == null || Convert.ToInt64(keyValue) == 0);
             var conditions = new Conditions(row);
-            var columns = row.WriteColumns().Where(c => !(generateKey && c.Key == key)).ToList();
-            string sql = "INSERT INTO " + row.TableName + " (" + string.Join(", ", columns.Select(c => "`" + c.Key + "`")) + ") VALUES ("
-                         + string.Join(", ", columns.Select(c => conditions.AddParameter(c.Value.GetValue(row)))) + ")";
+            var columns = row.WriteColumns().Where(c => !(generateKey && c.Column == key)).ToList();
+            string sql = "INSERT INTO " + row.TableName + " (" + string.Join(", ", columns.Select(c => "`" + c.Column + "`")) + ") VALUES ("
+                         + string.Join(", ", columns.Select(c => conditions.AddParameter(c.Get()))) + ")";
             if (update && !generateKey)
             {
-                sql += " ON DUPLICATE KEY UPDATE " + string.Join(", ", columns.Select(c => "`" + c.Key + "` = VALUES(`" + c.Key + "`)"));
+                sql += " ON DUPLICATE KEY UPDATE " + string.Join(", ", columns.Select(c => "`" + c.Column + "` = VALUES(`" + c.Column + "`)"));
             }
             Run(sql, conditions.Parameters, command =>
             {
                 command.ExecuteNonQuery();
                 if (generateKey)
                 {
-                    row.Id = (int)command.LastInsertedId;
+                    row.SetKeyValue(command.LastInsertedId);
                 }
                 return 0;
             });

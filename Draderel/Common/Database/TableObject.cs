@@ -9,18 +9,11 @@ using System.Text.RegularExpressions;
 namespace Draderel.Common.Database
 {
     /// <summary>
-    ///     Base of a row: the table it lives in and which of its properties stand for which column.
+    ///     Base of a row: the table it lives in and which of its properties stand for which column. A row registers its
+    ///     columns (<see cref="RegisterColumns"/>) when first used; columns no property stands for are kept as values.
     /// </summary>
     public abstract class TableObject
     {
-        private static readonly ConcurrentDictionary<Type, TableObject> prototypes = new ConcurrentDictionary<Type, TableObject>();
-        private static readonly Regex identifier = new Regex(@"^[A-Za-z_][A-Za-z0-9_]*(\.[A-Za-z_][A-Za-z0-9_]*)?$");
-
-        private static readonly ConcurrentDictionary<Type, string> registeredKeys = new ConcurrentDictionary<Type, string>();
-
-        private List<KeyValuePair<string, PropertyInfo>> columnMap;
-        private readonly Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-
         /// <summary>The kinds of column, as the older tables register them.</summary>
         public enum DbType
         {
@@ -32,6 +25,16 @@ namespace Draderel.Common.Database
             Byte,
         }
 
+        private static readonly ConcurrentDictionary<Type, TableObject> prototypes = new ConcurrentDictionary<Type, TableObject>();
+        private static readonly ConcurrentDictionary<Type, string> registeredKeys = new ConcurrentDictionary<Type, string>();
+        private static readonly Regex identifier = new Regex(@"^[A-Za-z_][A-Za-z0-9_]*(\.[A-Za-z_][A-Za-z0-9_]*)?$");
+
+        [ThreadStatic]
+        private static TableObject registering;
+
+        private List<ColumnAccessor> columnMap;
+        private readonly Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+
         public abstract string TableName { get; }
 
         public int Id { get; set; }
@@ -40,8 +43,24 @@ namespace Draderel.Common.Database
         public DatabaseConnector WawiDatabase { get; internal set; }
 
         /// <summary>
-        ///     The column of <see cref="Id"/>: the one registered for it, or by the JTL convention "k" and the table's name
-        ///     (tVersand: kVersand); null when the row has none.
+        ///     The columns: <c>TVersand.Columns.IdentCode</c> in queries; <c>Columns.Add(…)</c> or <c>Columns = new[] {…}</c>
+        ///     in a table's registration.
+        /// </summary>
+        public static ColumnSet Columns
+        {
+            get { return ColumnSet.Instance; }
+            set
+            {
+                foreach (Column column in value.Registered)
+                {
+                    Registering(column);
+                }
+            }
+        }
+
+        /// <summary>
+        ///     The key column: the one registered as key or for <see cref="Id"/>, or by the JTL convention "k" and the table's
+        ///     name (tVersand: kVersand); null when the row has none.
         /// </summary>
         public virtual string KeyName
         {
@@ -52,7 +71,7 @@ namespace Draderel.Common.Database
                     return null;
                 }
                 string registered;
-                return ColumnMap.Where(c => c.Value.Name == nameof(Id)).Select(c => c.Key).FirstOrDefault()
+                return ColumnMap.Where(c => c.Key || c.Property == nameof(Id)).Select(c => c.Column).FirstOrDefault()
                        ?? (registeredKeys.TryGetValue(GetType(), out registered) ? registered : ConventionalKey);
             }
         }
@@ -82,7 +101,7 @@ namespace Draderel.Common.Database
 
         protected abstract void RegisterColumns();
 
-        /// <param name="key">Whether the column is (part of) the key; the key of <see cref="Id"/> is known anyway.</param>
+        /// <param name="key">Whether the column is the table's key.</param>
         protected void RegisterColumn(string column, string property, bool key = false)
         {
             PropertyInfo info = GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
@@ -91,7 +110,8 @@ namespace Draderel.Common.Database
                 .FirstOrDefault();
             if (info != null)
             {
-                (columnMap ?? (columnMap = new List<KeyValuePair<string, PropertyInfo>>())).Add(new KeyValuePair<string, PropertyInfo>(column, info));
+                Add(new ColumnAccessor(column, info.Name, info.PropertyType, () => info.GetValue(this),
+                    info.CanWrite ? value => info.SetValue(this, value) : (Action<object>)(value => { }), key));
             }
         }
 
@@ -149,20 +169,50 @@ namespace Draderel.Common.Database
             }
         }
 
-        /// <summary>The columns as the table registers them, kept once per table.</summary>
-        internal IList<KeyValuePair<string, PropertyInfo>> ColumnMap
+        /// <summary>Adds the column to the row that registers its columns now.</summary>
+        internal static void Registering(Column column)
+        {
+            TableObject row = registering;
+            if (row == null)
+            {
+                throw new InvalidOperationException("Columns are added while a table registers its columns");
+            }
+            var generic = column as IGenericColumn;
+            if (generic != null)
+            {
+                row.Add(new ColumnAccessor(column.Field, column.Name, generic.Type, column.Property, generic.Setter, column.Key));
+            }
+            else
+            {
+                row.RegisterColumn(column.Field, column.Name, column.Key);
+            }
+        }
+
+        private void Add(ColumnAccessor accessor)
+        {
+            (columnMap ?? (columnMap = new List<ColumnAccessor>())).Add(accessor);
+        }
+
+        /// <summary>The columns of this row, as its table registers them.</summary>
+        internal IList<ColumnAccessor> ColumnMap
         {
             get
             {
-                TableObject prototype = Prototype(GetType());
-                lock (prototype)
+                if (columnMap == null)
                 {
-                    if (prototype.columnMap == null)
+                    columnMap = new List<ColumnAccessor>();
+                    TableObject previous = registering;
+                    registering = this;
+                    try
                     {
-                        prototype.RegisterColumns();
+                        RegisterColumns();
                     }
-                    return prototype.columnMap ?? (prototype.columnMap = new List<KeyValuePair<string, PropertyInfo>>());
+                    finally
+                    {
+                        registering = previous;
+                    }
                 }
+                return columnMap;
             }
         }
 
@@ -176,11 +226,11 @@ namespace Draderel.Common.Database
         /// </summary>
         internal string ColumnOf(string name)
         {
-            foreach (var column in WriteColumns())
+            foreach (ColumnAccessor column in WriteColumns())
             {
-                if (column.Value.Name == name || string.Equals(column.Key, name, StringComparison.OrdinalIgnoreCase))
+                if (column.Property == name || string.Equals(column.Column, name, StringComparison.OrdinalIgnoreCase))
                 {
-                    return column.Key;
+                    return column.Column;
                 }
             }
             return name;
@@ -189,23 +239,40 @@ namespace Draderel.Common.Database
         /// <summary>
         ///     The columns written for the row: the registered ones, and the key where it is not registered.
         /// </summary>
-        internal List<KeyValuePair<string, PropertyInfo>> WriteColumns()
+        internal List<ColumnAccessor> WriteColumns()
         {
-            var columns = new List<KeyValuePair<string, PropertyInfo>>(ColumnMap);
+            var columns = new List<ColumnAccessor>(ColumnMap);
             string key = KeyName;
-            if (key != null && !columns.Any(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)))
+            if (key != null && !columns.Any(c => string.Equals(c.Column, key, StringComparison.OrdinalIgnoreCase)))
             {
-                columns.Insert(0, new KeyValuePair<string, PropertyInfo>(key, typeof(TableObject).GetProperty(nameof(Id))));
+                columns.Insert(0, new ColumnAccessor(key, nameof(Id), typeof(int), () => Id, value => Id = (int)value, true));
             }
             return columns;
+        }
+
+        /// <summary>The value of the key column.</summary>
+        internal object KeyValue
+        {
+            get
+            {
+                string key = KeyName;
+                return WriteColumns().First(c => string.Equals(c.Column, key, StringComparison.OrdinalIgnoreCase)).Get();
+            }
+        }
+
+        internal void SetKeyValue(long value)
+        {
+            string key = KeyName;
+            ColumnAccessor column = WriteColumns().First(c => string.Equals(c.Column, key, StringComparison.OrdinalIgnoreCase));
+            column.Set(ToType(value, column.Type));
         }
 
         internal void SetColumn(string column, object value)
         {
             bool mapped = false;
-            foreach (var entry in WriteColumns().Where(c => string.Equals(c.Key, column, StringComparison.OrdinalIgnoreCase)))
+            foreach (ColumnAccessor entry in WriteColumns().Where(c => string.Equals(c.Column, column, StringComparison.OrdinalIgnoreCase)))
             {
-                entry.Value.SetValue(this, ToType(value, entry.Value.PropertyType));
+                entry.Set(ToType(value, entry.Type));
                 mapped = true;
             }
             if (!mapped)

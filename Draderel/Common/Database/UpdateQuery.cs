@@ -21,10 +21,10 @@ namespace Draderel.Common.Database
         {
             string key = row.KeyName;
             var conditions = new Conditions(row);
-            List<string> sets = row.WriteColumns().Where(c => !string.Equals(c.Key, key, System.StringComparison.OrdinalIgnoreCase))
-                .Select(c => "`" + c.Key + "` = " + conditions.AddParameter(c.Value.GetValue(row)))
+            List<string> sets = row.WriteColumns().Where(c => !string.Equals(c.Column, key, System.StringComparison.OrdinalIgnoreCase))
+                .Select(c => "`" + c.Column + "` = " + conditions.AddParameter(c.Get()))
                 .ToList();
-            conditions.Add(new Column(key), "=", row.Id);
+            conditions.Add(new Column(key), "=", row.KeyValue);
             return db.Execute("UPDATE " + row.TableName + " SET " + string.Join(", ", sets) + conditions, conditions.Parameters);
         }
     }

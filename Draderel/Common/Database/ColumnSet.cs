@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+
+namespace Draderel.Common.Database
+{
+    /// <summary>
+    ///     <see cref="TableObject.Columns"/>: in queries, the columns by the names of their properties
+    ///     (<c>TVersand.Columns.IdentCode</c>); in a table's registration, the columns it adds.
+    /// </summary>
+    public sealed class ColumnSet
+    {
+        internal static readonly ColumnSet Instance = new ColumnSet(null);
+
+        private readonly IEnumerable<Column> columns;
+
+        private ColumnSet(IEnumerable<Column> columns)
+        {
+            this.columns = columns;
+        }
+
+        public Column Id => new Column(nameof(Id));
+
+        public Column IdentCode => new Column(nameof(IdentCode));
+
+        public Column Lieferschein => new Column(nameof(Lieferschein));
+
+        public Column LieferscheinPos => new Column(nameof(LieferscheinPos));
+
+        public Column Versand => new Column(nameof(Versand));
+
+        internal IEnumerable<Column> Registered => columns ?? new Column[0];
+
+        /// <summary>Registers the column with the table that registers its columns now.</summary>
+        public void Add(Column column)
+        {
+            TableObject.Registering(column);
+        }
+
+        public static implicit operator ColumnSet(Column[] columns)
+        {
+            return new ColumnSet(columns);
+        }
+    }
+}
