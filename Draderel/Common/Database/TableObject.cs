@@ -95,6 +95,12 @@ namespace Draderel.Common.Database
             get { return false; }
         }
 
+        /// <summary>Whether the Wawi hands out the keys of the table through a procedure.</summary>
+        public virtual bool UsePkProcedure
+        {
+            get { return false; }
+        }
+
         public virtual void PreInsert(DatabaseConnector databaseConnector)
         {
         }
@@ -206,6 +212,14 @@ namespace Draderel.Common.Database
                     try
                     {
                         RegisterColumns();
+                        foreach (PropertyInfo property in GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                        {
+                            var attribute = (TableColumnAttribute)Attribute.GetCustomAttribute(property, typeof(TableColumnAttribute));
+                            if (attribute != null)
+                            {
+                                RegisterColumn(attribute.Column, property.Name);
+                            }
+                        }
                     }
                     finally
                     {

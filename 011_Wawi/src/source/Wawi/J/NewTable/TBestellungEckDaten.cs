@@ -1,5 +1,4 @@
 using Draderel.Common.Database;
-using Draderel.Common.Log;
 
 
 namespace Draderel.Wawi.JTL.NewTable
