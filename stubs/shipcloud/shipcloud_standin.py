@@ -84,11 +84,13 @@ def check_shipment(b):
             if not is_number(p.get(key)):
                 errors.append(f"package.{key} must be a number > 0")
         dv = p.get("declared_value")
-        if dv is not None and not (is_number(dv.get("amount")) and isinstance(dv.get("currency"), str)):
+        if dv is not None and not (isinstance(dv, dict) and is_number(dv.get("amount")) and isinstance(dv.get("currency"), str)):
             errors.append("package.declared_value needs amount and currency")
     for s in b.get("additional_services") or []:
-        if s.get("name") == "cash_on_delivery":
-            props = s.get("properties") or {}
+        if not isinstance(s, dict):
+            errors.append("additional_services[] must be objects")
+        elif s.get("name") == "cash_on_delivery":
+            props = s.get("properties") if isinstance(s.get("properties"), dict) else {}
             errors += [f"cash_on_delivery.{k} is missing" for k in COD_REQUIRED if props.get(k) in (None, "")]
         elif not s.get("name"):
             errors.append("additional_services[].name is missing")
@@ -113,7 +115,7 @@ def label_pdf(sh):
             lines.append(("F2", 12, line))
     pkg = sh["package"]
     lines += [("F1", 9, ""), ("F1", 9, f"Package: {pkg['length']} x {pkg['width']} x {pkg['height']} cm, {pkg['weight']} kg"),
-              ("F1", 9, f"Reference: {sh.get('reference_number') or '-'}"), ("F1", 9, f"Shipment id: {sh['id']}"),
+              ("F1", 9, f"Reference: {sh.get('reference_number') or '-'}"), ("F1", 7, f"Shipment id: {sh['id']}"),
               ("F1", 9, f"Created: {sh['created_at']}")]
     content, y = [b"1 w 14 14 269.64 391.53 re S"], 390
     for font, size, text in lines:
@@ -175,9 +177,9 @@ class Handler(BaseHTTPRequestHandler):
                         {"WWW-Authenticate": 'Basic realm="shipcloud stand-in"'})
         return bool(user)
 
-    def read_json(self):
+    def read_json(self, raw):
         try:
-            body = json.loads(self.rfile.read(int(self.headers.get("Content-Length") or 0)) or b"null")
+            body = json.loads(raw or b"null")
         except (ValueError, UnicodeDecodeError) as e:
             return self.refuse(400, [f"request body is not valid JSON: {e}"])
         if not isinstance(body, dict):
@@ -207,11 +209,15 @@ class Handler(BaseHTTPRequestHandler):
 
     def do_POST(self):
         path = self.path.split("?")[0].rstrip("/")
+        try:  # read the body first, so that a refusal does not cut off a client still sending it
+            raw = self.rfile.read(int(self.headers.get("Content-Length") or 0))
+        except ValueError:
+            raw = b""
         if path not in ("/v1/shipments", "/v1/pickups"):
             return self.refuse(404, [f"no such resource: POST {self.path}"])
         if not self.authorized():
             return
-        body = self.read_json()
+        body = self.read_json(raw)
         if body is None:
             return
         if path == "/v1/shipments":
@@ -250,6 +256,7 @@ class Handler(BaseHTTPRequestHandler):
         elif day < datetime.date.today():
             errors.append(f"pickup date {day} is in the past")
         ids = [s.get("id") if isinstance(s, dict) else None for s in b.get("shipments") or []]
+        ids = [i if isinstance(i, str) else repr(i) for i in ids]
         if not ids:
             errors.append("shipments must list at least one {\"id\": ...}")
         for i in ids:
