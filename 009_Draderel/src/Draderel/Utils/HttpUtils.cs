@@ -121,6 +121,10 @@ namespace Draderel.Utils
             Encoding encoding, string contentType = "application/x-www-form-urlencoded", Dictionary<string, string> headerDictionary = null)
         {
             var request = WebRequest.Create(url) as HttpWebRequest;
+            if (basicUsername != null)
+                request.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(basicUsername + ":" + basicPassword));
+            foreach (var header in headerDictionary ?? new Dictionary<string, string>())
+                request.Headers[header.Key] = header.Value;
 
             var status = request.Send("POST", contentType, parameters);
 
