@@ -51,6 +51,15 @@ namespace Draderel.Interface
         /// <summary>How many the shop has in stock.</summary>
         public decimal Menge { get; set; }
 
+        /// <summary>The price (gross) the article sells for.</summary>
+        public decimal Preis { get; set; }
+
+        /// <summary>The weight (kg) shipping counts; 0 when the article's own weight counts.</summary>
+        public float VersandGewicht { get; set; }
+
+        /// <summary>The article's own weight (kg).</summary>
+        public float ArtikelGewicht { get; set; }
+
         public string Nummer { get; set; }
 
         public string Sku { get; set; }

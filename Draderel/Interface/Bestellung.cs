@@ -22,5 +22,22 @@ namespace Draderel.Interface
         public string Shopinfo { get; set; }
 
         public List<Bestellposition> Bestellposition { get; set; } = new List<Bestellposition>();
+
+        public DateTime Bestelldatum { get; set; }
+
+        public Status BestellStatus { get; set; }
+
+        /// <summary>Whether the order counts in the statistics.</summary>
+        public bool Statistic { get; set; }
+
+        public bool Paid { get; set; }
+
+        public bool Send { get; set; }
+
+        public bool Canceled { get; set; }
+
+        public bool Finished { get; set; }
+
+        public Anschrift Lieferanschrift { get; set; }
     }
 }

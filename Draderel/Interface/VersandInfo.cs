@@ -22,6 +22,18 @@ namespace Draderel.Interface
 
         public DateTime? SendDate { get; set; }
 
+        /// <summary>
+        ///     The carrier the <see cref="Versanddienstleister"/> names (its enum name in any case, "DHL Paket" too); Other when none.
+        /// </summary>
+        public VersandDienstleister TryMapVersandDienstleister()
+        {
+            string name = (Versanddienstleister ?? string.Empty).Trim().Split(' ')[0];
+            VersandDienstleister versandDienstleister;
+            return Enum.TryParse(name, true, out versandDienstleister) && Enum.IsDefined(typeof(VersandDienstleister), versandDienstleister)
+                ? versandDienstleister
+                : VersandDienstleister.Other;
+        }
+
         public string TrackingUrl { get; set; }
     }
 }

@@ -49,5 +49,17 @@ namespace Draderel.Utils
             string digits = new string((text ?? string.Empty).Where(char.IsDigit).Take(9).ToArray());
             return digits.Length == 0 ? 0 : int.Parse(digits);
         }
+
+        /// <summary>The text cut to at most the length given.</summary>
+        public static string Cut(this string text, int length)
+        {
+            return text == null || text.Length <= length ? text : text.Substring(0, length);
+        }
+
+        /// <summary>The text without any of the parts given.</summary>
+        public static string Remove(this string text, params string[] parts)
+        {
+            return parts.Aggregate(text ?? string.Empty, (current, part) => current.Replace(part, string.Empty));
+        }
     }
 }

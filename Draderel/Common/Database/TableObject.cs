@@ -149,17 +149,19 @@ namespace Draderel.Common.Database
             registeredKeys[typeof(T)] = keyColumn;
         }
 
-        /// <summary>The value read for a column that no property stands for.</summary>
-        protected T GetValue<T>(string column)
+        /// <summary>The value read for a column that no property stands for; null when the row holds none.</summary>
+        protected TableValue<T> GetValue<T>(string column)
         {
             object value;
-            return values.TryGetValue(column, out value) ? (T)ToType(value, typeof(T)) : default(T);
+            return values.TryGetValue(column, out value) && value != null ? new TableValue<T>((T)ToType(value, typeof(T))) : null;
         }
 
         protected void SetValue(string column, object value)
         {
             values[column] = value;
         }
+
+
 
         /// <summary>
         ///     Refuses table and key names that are not plain identifiers, since they are pasted into SQL.
@@ -260,6 +262,10 @@ namespace Draderel.Common.Database
             if (key != null && !columns.Any(c => string.Equals(c.Column, key, StringComparison.OrdinalIgnoreCase)))
             {
                 columns.Insert(0, new ColumnAccessor(key, nameof(Id), typeof(int), () => Id, value => Id = (int)value, true));
+            }
+            foreach (string column in values.Keys.Where(k => !columns.Any(c => string.Equals(c.Column, k, StringComparison.OrdinalIgnoreCase))).ToList())
+            {
+                columns.Add(new ColumnAccessor(column, column, typeof(object), () => values[column], value => values[column] = value, false));
             }
             return columns;
         }

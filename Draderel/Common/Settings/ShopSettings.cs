@@ -7,8 +7,18 @@ namespace Draderel.Common.Settings
     /// <summary>
     ///     What the Unicorn does for one shop: which syncs run, its package, and where its JTL-Wawi is.
     /// </summary>
-    public class ShopSettings
+    public class ShopSettings : SettingsBase
     {
+        /// <summary>When Torvalia books the pickup of a label's parcel.</summary>
+        public enum TorvaliaPickupEnum
+        {
+            None,
+            Today,
+            Tomorrow,
+            DayAfterTomorrow,
+            NextWeek,
+        }
+
         public bool ShopAktiv { get; set; }
 
         public bool SyncArtikel { get; set; }
@@ -39,6 +49,36 @@ namespace Draderel.Common.Settings
 
         /// <summary>The client (Mandant) of the shop software, from 1.</summary>
         public int MandantNr { get; set; } = 1;
+
+        /// <summary>The shop's login at its marketplace or carrier service (read with <see cref="SettingsBase.To{T}"/>).</summary>
+        public SettingsBase Access { get; set; } = new SettingsBase();
+
+        /// <summary>Whether the marketplace's test system is used.</summary>
+        public bool UsePlayground { get; set; }
+
+        /// <summary>Whether Torvalia prints only what this workstation exported from the Wawi.</summary>
+        public bool TorvaliaConsiderWorkstation { get; set; }
+
+        public List<string> TorvaliaAllowedLogistiker { get; set; } = new List<string>();
+
+        public List<Paket> TorvaliaParcel { get; set; } = new List<Paket>();
+
+        public bool TorvaliaShowWeight { get; set; }
+
+        public bool TorvaliaClearWeight { get; set; }
+
+        public bool TorvaliaSetWeightMinimum100Gramm { get; set; }
+
+        public bool TorvaliaUseDefaultPrinter { get; set; } = true;
+
+        public TorvaliaPickupEnum TorvaliaPickup { get; set; }
+
+        public bool TorvaliaPickupNextMonday { get; set; }
+        public bool TorvaliaPickupNextTuesday { get; set; }
+        public bool TorvaliaPickupNextWednesday { get; set; }
+        public bool TorvaliaPickupNextThursday { get; set; }
+        public bool TorvaliaPickupNextFriday { get; set; }
+        public bool TorvaliaPickupNextSaturday { get; set; }
 
         /// <summary>Whether an article needs a link to its offer (yes/no).</summary>
         public string autoAngebotLink { get; set; }

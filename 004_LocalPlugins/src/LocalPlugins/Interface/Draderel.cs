@@ -199,6 +199,8 @@ namespace Draderel.Interface
         OnlyOrders, // Portal liefert nur offene Bestellung und ja keinen versendeten/bezahlten Status
 
         All,
+
+        GET_LETTER,
     }
 
     public enum Condition

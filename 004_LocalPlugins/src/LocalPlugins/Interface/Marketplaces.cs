@@ -53,5 +53,6 @@ namespace Draderel.Interface
         Chrono24,
         Groupon,
         Home24,
+        WAWI,
     }
 }

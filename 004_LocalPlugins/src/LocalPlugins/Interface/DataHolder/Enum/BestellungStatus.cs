@@ -36,6 +36,8 @@ namespace Draderel.Interface
         /// <summary>
         /// Bezahlten Bestellung wurde storniert
         /// </summary>
-        Storniert
+        Storniert,
+
+        Paid,
     }
 }

@@ -1,0 +1,19 @@
+using System;
+
+namespace Draderel.Interface
+{
+    /// <summary>
+    ///     A postal address.
+    /// </summary>
+    [Serializable]
+    public class Adresse
+    {
+        public string Straße { get; set; }
+        public string Hausnummer { get; set; }
+        public string PLZ { get; set; }
+        public string Ort { get; set; }
+        public string Bundesland { get; set; }
+        public Land Land { get; set; }
+        public string Anmerkung { get; set; }
+    }
+}
