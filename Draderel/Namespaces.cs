@@ -555,3 +555,11 @@ namespace Utils.Web.RestService
 namespace Draderel.Shop
 {
 }
+
+namespace Draderel.Common.Lang
+{
+}
+
+namespace Draderel.Wawi.JTL.OldTable
+{
+}

@@ -48,6 +48,12 @@ namespace Draderel.Interface
             set { WawiId = value; }
         }
 
+        public long ArtikelID
+        {
+            get { return WawiId; }
+            set { WawiId = value; }
+        }
+
         /// <summary>How many the shop has in stock.</summary>
         public decimal Menge { get; set; }
 

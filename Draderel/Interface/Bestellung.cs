@@ -18,6 +18,12 @@ namespace Draderel.Interface
         /// <summary>The order's number as the customer sees it.</summary>
         public string BestellNr { get; set; }
 
+        public string BestellNummer
+        {
+            get { return BestellNr; }
+            set { BestellNr = value; }
+        }
+
         /// <summary>Which shop the order came from.</summary>
         public string Shopinfo { get; set; }
 

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using System.Text.RegularExpressions;
 
@@ -101,6 +102,12 @@ namespace Draderel.Common.Database
             get { return false; }
         }
 
+        /// <summary>Inserts the row into the database.</summary>
+        public void Insert(DatabaseConnector databaseConnector)
+        {
+            databaseConnector.Insert(this);
+        }
+
         public virtual void PreInsert(DatabaseConnector databaseConnector)
         {
         }
@@ -161,6 +168,24 @@ namespace Draderel.Common.Database
             values[column] = value;
         }
 
+        protected void SetValue<T>(string column, T value)
+        {
+            values[column] = value;
+        }
+
+        public ColumnValidation<TRow, TValue> Validation<TRow, TValue>()
+        {
+            return new ColumnValidation<TRow, TValue>();
+        }
+
+        /// <summary>Registers the column for the property the expression reads (<c>x =&gt; this.Versand</c>), written by the rules given.</summary>
+        protected void RegisterColumn<TValue, TRow, TRule>(Expression<Func<TableObject, TValue>> property, string column, ColumnValidation<TRow, TRule> validation)
+        {
+            PropertyInfo info = (PropertyInfo)((MemberExpression)property.Body).Member;
+            Add(new ColumnAccessor(column, info.Name, info.PropertyType, () => validation.Apply(column, info.GetValue(this)),
+                value => info.SetValue(this, value), false));
+        }
+
 
 
         /// <summary>
@@ -216,7 +241,7 @@ namespace Draderel.Common.Database
                         RegisterColumns();
                         foreach (PropertyInfo property in GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
                         {
-                            var attribute = (TableColumnAttribute)Attribute.GetCustomAttribute(property, typeof(TableColumnAttribute));
+                            var attribute = (global::Draderel.Wawi.JTL.NewTable.TableColumnAttribute)Attribute.GetCustomAttribute(property, typeof(global::Draderel.Wawi.JTL.NewTable.TableColumnAttribute));
                             if (attribute != null)
                             {
                                 RegisterColumn(attribute.Column, property.Name);

@@ -1,6 +1,6 @@
 using System;
 
-namespace Draderel.Common.Database
+namespace Draderel.Wawi.JTL.NewTable
 {
     /// <summary>
     ///     Marks the property that stands for a column of the table.
