@@ -37,7 +37,7 @@ namespace Draderel.Utils
         /// <summary>
         ///     The values as text, with the separator between them.
         /// </summary>
-        public static string Implode<T>(this IEnumerable<T> values, string separator)
+        public static string Implode<T>(this IEnumerable<T> values, string separator = ", ")
         {
             return string.Join(separator, values);
         }
