@@ -98,6 +98,12 @@ namespace Draderel.Common.Database
             }
         }
 
+        /// <summary>Whether the Wawi of this connection (tversion.cVersion) is newer than the version.</summary>
+        public bool IsWawiVersionGreater(string version)
+        {
+            return new Version(Convert.ToString(ExecuteScalar("SELECT cVersion FROM tversion LIMIT 1", null))) > new Version(version);
+        }
+
         public SelectQuery<T> Select<T>() where T : TableObject, new()
         {
             return new SelectQuery<T>(this);

@@ -168,6 +168,30 @@ namespace Draderel.Common.Database
             values[column] = value;
         }
 
+        /// <summary>The value read for a column; null when the row holds none.</summary>
+        protected object GetValue(string column)
+        {
+            object value;
+            return values.TryGetValue(column, out value) ? value : null;
+        }
+
+        /// <summary>
+        ///     Adds a column by its definition: its name, then its SQL type (<c>"cName varchar(255)"</c>), or
+        ///     <c>"namePk(kExportVorlage)"</c> for the key. Its value is kept as the row's value (<see cref="GetValue(string)"/>).
+        /// </summary>
+        protected void AddColumn(string definition, TableColumn.Type type)
+        {
+            Match key = Regex.Match(definition, @"^namePk\((\w+)\)");
+            string column = key.Success ? key.Groups[1].Value : definition.Split(' ')[0];
+            if (type.HasFlag(TableColumn.Type.PrimaryKey_ID))
+            {
+                Add(new ColumnAccessor(column, nameof(Id), typeof(int), () => Id, value => Id = (int)value, true));
+                return;
+            }
+            Add(new ColumnAccessor(column, column, typeof(object), () => GetValue(column), value => values[column] = value,
+                key.Success || type.HasFlag(TableColumn.Type.PrimaryKey)));
+        }
+
         protected void SetValue<T>(string column, T value)
         {
             values[column] = value;

@@ -3,7 +3,6 @@ namespace Draderel.Wawi.JTL.NewTable
 using System;
 using System.Runtime.CompilerServices;
 using Draderel.Common;
-using Draderel.Common.Log;
 using Draderel.Common.Database;
 
     public sealed class TWaehrung : WawiTable

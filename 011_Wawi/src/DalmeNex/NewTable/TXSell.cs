@@ -2,7 +2,6 @@ namespace Draderel.Wawi.JTL.NewTable
 {
 using System.Runtime.CompilerServices;
 using Draderel.Common;
-using Draderel.Common.Log;
 using Draderel.Common.Database;
 
     public sealed class TXSell : WawiTable

@@ -2,7 +2,6 @@ using System;
 using Draderel.Common;
 using Draderel.Common.Database;
 using Draderel.Interface;
-using Draderel.Common.Exception;
 
 namespace Draderel.Wawi.JTL.Table
 {

@@ -1,6 +1,5 @@
 using System;
 using Draderel.Common.Database;
-using Draderel.Common.Log;
 using Draderel.Utils;
 
 
