@@ -484,10 +484,6 @@ namespace Draderel.Wawi.JTL.Utils
 {
 }
 
-namespace Draderel.WawiJtlDb.JTL
-{
-}
-
 namespace Fenrolix.Draderel.Shared
 {
 }

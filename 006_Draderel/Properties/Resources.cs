@@ -63,6 +63,19 @@ namespace Draderel.Torvalia.Properties
             }
         }
 
+        /// <summary>Cash on delivery: a gold coin.</summary>
+        internal static Bitmap nachnahme
+        {
+            get
+            {
+                return Draw(48, graphics =>
+                {
+                    graphics.FillEllipse(new SolidBrush(Color.FromArgb(230, 180, 30)), 2, 2, 44, 44);
+                    graphics.FillEllipse(new SolidBrush(Color.FromArgb(250, 210, 80)), 9, 9, 30, 30);
+                });
+            }
+        }
+
         private static Bitmap Draw(int size, Action<Graphics> paint)
         {
             Bitmap bitmap = new Bitmap(size, size);

@@ -8,7 +8,25 @@ namespace Draderel.Interface
     [Serializable]
     public class EigenschaftBase : WawiObject, IComparable, IComparable<EigenschaftBase>
     {
+        /// <summary>How the value is given: chosen from a list, or typed in freely.</summary>
+        public enum EigenschaftTyp
+        {
+            Auswahl,
+            Freifeld,
+        }
+
         public string Name { get; set; }
+
+        /// <summary>The article the property belongs to (kArtikel).</summary>
+        public long ArtikelId { get; set; }
+
+        public string Waehlbar { get; set; }
+
+        public int Sort { get; set; }
+
+        public EigenschaftTyp Typ { get; set; }
+
+        public string Aktiv { get; set; }
 
         public virtual int CompareTo(object obj)
         {

@@ -137,6 +137,18 @@ namespace Draderel.Common.Database
             RegisterColumn(column, string.Equals(column, ConventionalKey, StringComparison.OrdinalIgnoreCase) ? nameof(Id) : column.TrimStart('k', 'c', 'n', 'f', 'd', 'b', 'l'));
         }
 
+        /// <summary>Registers the column as <see cref="RegisterColumn(string)"/> does.</summary>
+        protected void Register(string column)
+        {
+            RegisterColumn(column);
+        }
+
+        /// <summary>Registers the column as <see cref="RegisterColumn(string)"/> does; the property says its type.</summary>
+        protected void RegisterColumn(string column, Type type)
+        {
+            RegisterColumn(column);
+        }
+
         protected void RegisterColumn(string column, DbType type, int length = -1, bool nullable = true)
         {
             RegisterColumn(column);

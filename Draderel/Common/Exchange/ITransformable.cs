@@ -1,4 +1,4 @@
-namespace Draderel.Common.Database
+namespace Draderel.Common.Exchange
 {
     /// <summary>
     ///     A Wawi row that can be turned into the Unicorn's object of it.
