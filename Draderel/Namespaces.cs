@@ -260,10 +260,6 @@ namespace Draderel.Interface.MarketPlace
 {
 }
 
-namespace Draderel.Interface.Marketplace
-{
-}
-
 namespace Draderel.Interface.Presets
 {
 }

@@ -23,6 +23,12 @@ namespace Draderel.Interface
 
         public string Artikelnummer { get; set; }
 
+        public string ArtikelNr
+        {
+            get { return Artikelnummer; }
+            set { Artikelnummer = value; }
+        }
+
         public List<ArtikelBild> ArtikelBild
         {
             get { return artikelBild; }

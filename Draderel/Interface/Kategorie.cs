@@ -22,6 +22,9 @@ namespace Draderel.Interface
 
         public string AngezeigterName { get; set; }
 
+        /// <summary>The code of the category's goods group (Warengruppe) at the marketplace.</summary>
+        public string WarengruppenCode { get; set; }
+
         public bool Aktiv { get; set; }
 
         public long? ParentId { get; set; }

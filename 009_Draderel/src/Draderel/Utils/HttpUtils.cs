@@ -77,7 +77,7 @@ namespace Draderel.Utils
             if (string.IsNullOrEmpty(result)) return default(T);
 
             var output = new T();
-            output.Read(result);
+            output.Read(url, result);
             return output;
         }
 
