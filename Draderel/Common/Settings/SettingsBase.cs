@@ -6,7 +6,7 @@ namespace Draderel.Common.Settings
 {
     /// <summary>
     ///     Settings kept as JSON; what one settings class does not know is kept too, so that another can read it
-    ///     (<c>shopSettings.To&lt;ShipcloudShopSettings&gt;()</c>).
+    ///     (<c>shopSettings.To&lt;OtherSettings&gt;()</c>).
     /// </summary>
     public class SettingsBase
     {

@@ -54,12 +54,6 @@ namespace Draderel.Common.Database.Unicorn
             return GetShops(unicorn, cached).Where(shop => shop.Active).ToList();
         }
 
-        /// <summary>The active shops that print their labels through shipcloud (Torvalia).</summary>
-        public static List<UShop> GetActiveTorvalia(DatabaseConnector unicorn)
-        {
-            return GetActiveShops(unicorn, false).Where(shop => shop.Marketplace == Marketplaces.Shipcloud).ToList();
-        }
-
         /// <summary>The shop as the objects handed to connectors name it.</summary>
         public ShopBase Convert()
         {
