@@ -86,6 +86,9 @@ namespace Draderel.Common.Database
             }
         }
 
+        /// <summary>The Wawi's version, as its database records it.</summary>
+        private const string WawiVersionSql = "SELECT cVersion FROM tversion LIMIT 1";
+
         /// <summary>
         ///     The version of the JTL-Wawi whose database the connection string names.
         /// </summary>
@@ -94,14 +97,14 @@ namespace Draderel.Common.Database
             using (var db = new DatabaseConnector { ConnectionString = connectionString, connection = new MySqlConnection(connectionString) })
             {
                 db.connection.Open();
-                return Convert.ToString(db.ExecuteScalar("SELECT cVersion FROM tversion LIMIT 1", null));
+                return Convert.ToString(db.ExecuteScalar(WawiVersionSql, null));
             }
         }
 
         /// <summary>Whether the Wawi of this connection (tversion.cVersion) is newer than the version.</summary>
         public bool IsWawiVersionGreater(string version)
         {
-            return new Version(Convert.ToString(ExecuteScalar("SELECT cVersion FROM tversion LIMIT 1", null))) > new Version(version);
+            return new Version(Convert.ToString(ExecuteScalar(WawiVersionSql, null))) > new Version(version);
         }
 
         public SelectQuery<T> Select<T>() where T : TableObject, new()
@@ -206,6 +209,19 @@ namespace Draderel.Common.Database
                 }
                 return 0;
             });
+        }
+
+        /// <summary>The rows the query reads, each knowing the database it was read from.</summary>
+        internal List<T> ReadRows<T>(string sql, IEnumerable<KeyValuePair<string, object>> parameters) where T : TableObject, new()
+        {
+            var rows = new List<T>();
+            Read(sql, parameters, record =>
+            {
+                var row = record.GetTableObject<T>();
+                row.WawiDatabase = this;
+                rows.Add(row);
+            });
+            return rows;
         }
 
         private void Write(TableObject row, bool update)

@@ -54,15 +54,7 @@ namespace Draderel.Common.Database
 
         private List<T> Read(string limit)
         {
-            var rows = new List<T>();
-            string sql = "SELECT * FROM " + table.TableName + conditions + order + limit;
-            db.Read(sql, conditions.Parameters, record =>
-            {
-                var row = record.GetTableObject<T>();
-                row.WawiDatabase = db;
-                rows.Add(row);
-            });
-            return rows;
+            return db.ReadRows<T>("SELECT * FROM " + table.TableName + conditions + order + limit, conditions.Parameters);
         }
     }
 }

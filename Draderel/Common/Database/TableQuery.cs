@@ -58,14 +58,7 @@ namespace Draderel.Common.Database
 
         public List<R> Execute<R>() where R : TableObject, new()
         {
-            var rows = new List<R>();
-            db.Read("SELECT " + table.TableName + ".* FROM " + table.TableName + join + conditions, conditions.Parameters, record =>
-            {
-                var row = record.GetTableObject<R>();
-                row.WawiDatabase = db;
-                rows.Add(row);
-            });
-            return rows;
+            return db.ReadRows<R>("SELECT " + table.TableName + ".* FROM " + table.TableName + join + conditions, conditions.Parameters);
         }
 
         public R ExecuteFirst<R>() where R : TableObject, new()
