@@ -280,10 +280,6 @@ namespace Draderel.Licence
 {
 }
 
-namespace Draderel.Logic
-{
-}
-
 namespace Draderel.Marketplace.Access
 {
 }
@@ -333,10 +329,6 @@ namespace Draderel.Shared
 }
 
 namespace Draderel.Shared.Configuration
-{
-}
-
-namespace Draderel.Shared.Database
 {
 }
 

@@ -1,12 +1,14 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.IO;
+using System.Text;
 
 namespace Draderel.Torvalia.Properties
 {
     /// <summary>
     ///     Torvalia's resources that the compiled forms show, written by hand in place of the designer's class: simple
-    ///     pictures drawn here (the original art is lost). Each picture asked for is a new object, as the designer's
+    ///     pictures and sounds made here (the original art is lost). Each picture asked for is a new object, as the designer's
     ///     resource manager gives them.
     /// </summary>
     internal static class Resources
@@ -74,6 +76,56 @@ namespace Draderel.Torvalia.Properties
                     graphics.FillEllipse(new SolidBrush(Color.FromArgb(250, 210, 80)), 9, 9, 30, 30);
                 });
             }
+        }
+
+        /// <summary>The tray icon: the program's colour with a white "D".</summary>
+        internal static Icon draderel
+        {
+            get
+            {
+                Bitmap bitmap = Draw(32, graphics =>
+                {
+                    graphics.FillEllipse(new SolidBrush(Orange), 1, 1, 30, 30);
+                    using (Font font = new Font(FontFamily.GenericSansSerif, 15, FontStyle.Bold, GraphicsUnit.Pixel))
+                    {
+                        graphics.DrawString("D", font, Brushes.White, 8, 6);
+                    }
+                });
+                return Icon.FromHandle(bitmap.GetHicon());
+            }
+        }
+
+        /// <summary>The sound of a label printed: a short high tone.</summary>
+        internal static Stream success => Tone(880, 0.15);
+
+        /// <summary>The sound of a failure: a longer low tone.</summary>
+        internal static Stream error => Tone(220, 0.4);
+
+        /// <summary>A sine tone as a WAV file (8 kHz, 16 bit, mono).</summary>
+        private static Stream Tone(double frequency, double seconds)
+        {
+            const int rate = 8000;
+            int samples = (int)(rate * seconds);
+            var stream = new MemoryStream();
+            var writer = new BinaryWriter(stream);
+            writer.Write(Encoding.ASCII.GetBytes("RIFF"));
+            writer.Write(36 + samples * 2);
+            writer.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+            writer.Write(16);
+            writer.Write((short)1);
+            writer.Write((short)1);
+            writer.Write(rate);
+            writer.Write(rate * 2);
+            writer.Write((short)2);
+            writer.Write((short)16);
+            writer.Write(Encoding.ASCII.GetBytes("data"));
+            writer.Write(samples * 2);
+            for (int i = 0; i < samples; i++)
+            {
+                writer.Write((short)(Math.Sin(2 * Math.PI * frequency * i / rate) * 8000));
+            }
+            stream.Position = 0;
+            return stream;
         }
 
         private static Bitmap Draw(int size, Action<Graphics> paint)

@@ -213,7 +213,7 @@ namespace Draderel.Torvalia {
 											}
 										}
 										//Für alle Logistiker
-										foreach (var logistiker in wawi.Select<TLogistik>().Execute()) {
+										foreach (var logistiker in wawi.Select<Wawi.JTL.Table.TLogistik>().Execute()) {
 											//ILogistker hollen
 											var iLogistiker = LogistikerUtils.GetLogistiker(shop, logistiker.Name);
 											//prüfen in Liste der Logistiker vorhanden?
@@ -238,7 +238,7 @@ namespace Draderel.Torvalia {
 											}
 										}
 										//Für alle Logistiker
-										foreach (var logistiker in wawi.Select<TLogistik>().Execute()) {
+										foreach (var logistiker in wawi.Select<Wawi.JTL.Table.TLogistik>().Execute()) {
 											//ILogistker hollen
 											var iLogistiker = LogistikerUtils.GetLogistiker(shop, logistiker.Name);
 											//prüfen in Liste der Logistiker vorhanden?

@@ -14,6 +14,12 @@ namespace Draderel.Interface
         public string Ort { get; set; }
         public string Bundesland { get; set; }
         public Land Land { get; set; }
+
+        public Land Country
+        {
+            get { return Land; }
+            set { Land = value; }
+        }
         public string Anmerkung { get; set; }
     }
 }

@@ -45,5 +45,23 @@ namespace Draderel.Interface
         public bool Finished { get; set; }
 
         public Anschrift Lieferanschrift { get; set; }
+
+        /// <summary>The key of the delivery address in the Wawi (tLieferadresse).</summary>
+        public long LieferadresseID { get; set; }
+
+        /// <summary>The billing address.</summary>
+        public Adresse BillingAddress { get; set; }
+
+        /// <summary>Whether the marketplace ships the order with Amazon Prime; null where it does not say.</summary>
+        public bool? AmazonPrime { get; set; }
+
+        /// <summary>The gross price of all the order's articles.</summary>
+        public decimal ArtikelGesamtPreisBrutto { get; set; }
+
+        public Anschrift Liefer
+        {
+            get { return Lieferanschrift; }
+            set { Lieferanschrift = value; }
+        }
     }
 }

@@ -75,3 +75,20 @@ CREATE TABLE IF NOT EXISTS tMD5Filetime (
     PRIMARY KEY (kShop, cKey)
 );
 
+-- The shipping labels Torvalia made, with their state and PDF.
+CREATE TABLE IF NOT EXISTS tLabel (
+    kLabel INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kShop INT NOT NULL,
+    kVersand BIGINT NOT NULL,
+    cStatus VARCHAR(32) NOT NULL,
+    cInfo VARCHAR(1024) NULL,
+    bPdf LONGBLOB NULL,
+    dGeaendert DATETIME NOT NULL,
+    UNIQUE KEY (kShop, kVersand)
+);
+
+-- First names and the gender they stand for.
+CREATE TABLE IF NOT EXISTS tSex (
+    cVorname VARCHAR(255) NOT NULL PRIMARY KEY,
+    cGeschlecht VARCHAR(32) NOT NULL
+);

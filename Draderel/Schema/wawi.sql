@@ -113,3 +113,12 @@ CREATE TABLE IF NOT EXISTS mdpropertysubvalue (
     value VARCHAR(255) NULL
 );
 
+-- The Wawi's change cache: what changed and waits to be handed on (cType Versand: shipments for labels).
+CREATE TABLE IF NOT EXISTS tChangeCache (
+    kChangeCache INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    nAction VARCHAR(32) NULL,
+    cType VARCHAR(32) NOT NULL,
+    cProperty VARCHAR(32) NULL,
+    kId BIGINT NOT NULL,
+    dErstellDatum DATETIME NULL
+);

@@ -12,6 +12,18 @@ namespace Draderel.WawiJtlDb.JTL
             public const string ZustandKategorie = "tZustandKategorie";
             public const string ZustandSprache = "tZustandSprache";
             public const string ZustandWarengruppe = "tZustandWarengruppe";
+            public const string VersandExportVorlage = "tVersandExportVorlage";
+        }
+
+        public static class TVersandExportVorlage
+        {
+            public const string Name = "cName";
+            public const string ContentXml = "cContentXML";
+            public const string FilenameTemplate = "cFilenameTemplate";
+            public const string ExistingFileAction = "nExistingFileAction";
+            public const string AdressExportVorlage = "kAdressExportVorlage";
+            public const string Expertenmodus = "nExpertenmodus";
+            public const string PathTemplate = "cPathTemplate";
         }
 
         public static class TSteuerklasse

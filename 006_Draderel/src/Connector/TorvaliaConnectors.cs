@@ -14,7 +14,7 @@ namespace Draderel.Torvalia
 
         public static TorvaliaConnector Create(UShop shop)
         {
-            string name = $"Draderel.{shop.Marketplace}.";
+            string name = $"{shop.Marketplace}Connector";
 
             try
             {

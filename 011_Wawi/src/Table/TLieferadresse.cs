@@ -9,7 +9,7 @@ using Draderel.Interface;
 namespace Draderel.Wawi.JTL.Table
 {
 
-    public sealed class TLieferadresse : WawiTable, ITransformable<Anschrift>
+    public sealed partial class TLieferadresse : WawiTable, ITransformable<Anschrift>
     {
         public override string TableName { get { return "tlieferadresse"; } }
 

@@ -51,7 +51,7 @@ namespace Draderel.Wawi.JTL.Table
         {
             string conditions = "cStandard = '1'";
 
-            return (TWaehrung)Select(wawi, ColumnGroup.AllColumns, conditions)[0];
+            return (TWaehrung)Select<TWaehrung>(wawi, ColumnGroup.AllColumns, conditions)[0];
         }
 
         public static double GetKurs(DatabaseConnector wawi, Waehrung waehrung)
@@ -66,7 +66,7 @@ namespace Draderel.Wawi.JTL.Table
             string name = waehrung.Name == null ? null : waehrung.Name.Replace("\\", "\\\\").Replace("'", "''");
             string conditions = "cName = '" + name + "'";
 
-            return ((TWaehrung)TWaehrung.Select(wawi, ColumnGroup.AllColumns, conditions)[0]).Faktor;
+            return ((TWaehrung)TWaehrung.Select<TWaehrung>(wawi, ColumnGroup.AllColumns, conditions)[0]).Faktor;
         }
 
         #endregion

@@ -26,6 +26,16 @@ namespace Draderel.Common.Database
 
         public bool Key { get; set; }
 
+        /// <summary>The row's value of the column (<c>this.Columns</c> of a row).</summary>
+        public object Value { get; set; }
+
+        /// <summary>The condition that compares the column with the value, as SQL.</summary>
+        public string FormatCompareTo(EComparisonOperator comparison, object value)
+        {
+            return "`" + (Field ?? Name) + "` " + (comparison == EComparisonOperator.EQUALS ? "=" : "<>") + " '"
+                   + MySql.Data.MySqlClient.MySqlHelper.EscapeString(Convert.ToString(value)) + "'";
+        }
+
         public override string ToString()
         {
             return Name;

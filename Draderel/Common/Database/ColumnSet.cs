@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 
 namespace Draderel.Common.Database
@@ -6,13 +7,13 @@ namespace Draderel.Common.Database
     ///     <see cref="TableObject.Columns"/>: in queries, the columns by the names of their properties
     ///     (<c>TVersand.Columns.IdentCode</c>); in a table's registration, the columns it adds.
     /// </summary>
-    public sealed class ColumnSet
+    public sealed class ColumnSet : IEnumerable<Column>
     {
         internal static readonly ColumnSet Instance = new ColumnSet(null);
 
         private readonly IEnumerable<Column> columns;
 
-        private ColumnSet(IEnumerable<Column> columns)
+        internal ColumnSet(IEnumerable<Column> columns)
         {
             this.columns = columns;
         }
@@ -29,10 +30,26 @@ namespace Draderel.Common.Database
 
         internal IEnumerable<Column> Registered => columns ?? new Column[0];
 
+        /// <summary>Registers the column of the name; its value is kept as the row's value.</summary>
+        public void Add(string column)
+        {
+            TableObject.Registering(new Column { Field = column, Name = column });
+        }
+
         /// <summary>Registers the column with the table that registers its columns now.</summary>
         public void Add(Column column)
         {
             TableObject.Registering(column);
+        }
+
+        public IEnumerator<Column> GetEnumerator()
+        {
+            return Registered.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
 
         public static implicit operator ColumnSet(Column[] columns)

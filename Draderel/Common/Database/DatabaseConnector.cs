@@ -19,6 +19,11 @@ namespace Draderel.Common.Database
 
         public string ConnectionString { get; private set; }
 
+        /// <summary>Which database this is, where a cache keeps something per database (the shop's id for its Wawi).</summary>
+        public long Id { get; set; }
+
+        public SqlProcedureConnection SqlConnection => new SqlProcedureConnection(this);
+
         public void Connect(Login login, bool pooling)
         {
             if (login == null)
@@ -152,6 +157,31 @@ namespace Draderel.Common.Database
             Write(row, true);
         }
 
+        /// <summary>Inserts the row through the view of its table; the key it got.</summary>
+        public long InsertView(string view, TableObject row)
+        {
+            TableObject.AssertNoInjection(this, view, row.KeyName ?? view);
+            row.PreInsert(this);
+            Write(row, false, view);
+            return row.KeyName != null ? Convert.ToInt64(row.KeyValue) : 0;
+        }
+
+        /// <summary>The first row the query reads; the parameters are the properties of an object (<c>new { VorlageName = "x" }</c> for <c>@VorlageName</c>).</summary>
+        public T Read<T>(string sql, object parameters) where T : TableObject, new()
+        {
+            return ReadRows<T>(sql, parameters.GetType().GetProperties()
+                .Select(property => new KeyValuePair<string, object>("@" + property.Name, property.GetValue(parameters)))).FirstOrDefault();
+        }
+
+        /// <summary>This database, to write rows of the table to.</summary>
+        public TableConnection Clone(string tableName)
+        {
+            return new TableConnection(this, tableName);
+        }
+
+        /// <summary>The database itself, for the rows that connect to it (<see cref="TableObject.Connect"/>).</summary>
+        public DatabaseConnector Connection => this;
+
         public int Execute(string sql)
         {
             return Execute(sql, null);
@@ -160,6 +190,18 @@ namespace Draderel.Common.Database
         public string Escape(string text)
         {
             return MySqlHelper.EscapeString(text);
+        }
+
+        public string Escape(long? number)
+        {
+            return Convert.ToString(number);
+        }
+
+        /// <summary>The first row that meets the condition; the condition is a format (<see cref="string.Format(string, object[])"/>) of the values.</summary>
+        public T GetWhere<T>(string condition, params object[] values) where T : TableObject, new()
+        {
+            var prototype = new T();
+            return ReadRows<T>("SELECT * FROM " + prototype.TableName + " WHERE " + string.Format(condition, values), null).FirstOrDefault();
         }
 
         /// <summary>
@@ -211,6 +253,31 @@ namespace Draderel.Common.Database
             });
         }
 
+        /// <summary>The row of the table whose key is the id; null when there is none.</summary>
+        public T SelectRow<T>(long id) where T : TableObject, new()
+        {
+            return (T)GetByPrimaryKey(typeof(T), id);
+        }
+
+        /// <summary>The row of the table of the type whose key is the id; null when there is none.</summary>
+        public TableObject GetByPrimaryKey(Type type, long id)
+        {
+            TableObject prototype = TableObject.Prototype(type);
+            TableObject.AssertNoInjection(this, prototype.TableName, prototype.KeyName);
+            TableObject row = null;
+            Read("SELECT * FROM " + prototype.TableName + " WHERE " + prototype.KeyName + " = @id",
+                new[] { new KeyValuePair<string, object>("@id", id) }, record =>
+                {
+                    row = (TableObject)Activator.CreateInstance(type, true);
+                    for (int i = 0; i < record.FieldCount; i++)
+                    {
+                        row.SetColumn(record.GetName(i), record.GetValue(i));
+                    }
+                    row.WawiDatabase = this;
+                });
+            return row;
+        }
+
         /// <summary>The rows the query reads, each knowing the database it was read from.</summary>
         internal List<T> ReadRows<T>(string sql, IEnumerable<KeyValuePair<string, object>> parameters) where T : TableObject, new()
         {
@@ -224,14 +291,14 @@ namespace Draderel.Common.Database
             return rows;
         }
 
-        private void Write(TableObject row, bool update)
+        private void Write(TableObject row, bool update, string table = null)
         {
             string key = row.KeyName;
             object keyValue = key != null ? row.KeyValue : null;
             bool generateKey = key != null && row.AutoIncrement && (keyValue == null || Convert.ToInt64(keyValue) == 0);
             var conditions = new Conditions(row);
             var columns = row.WriteColumns().Where(c => !(generateKey && c.Column == key)).ToList();
-            string sql = "INSERT INTO " + row.TableName + " (" + string.Join(", ", columns.Select(c => "`" + c.Column + "`")) + ") VALUES ("
+            string sql = "INSERT INTO " + (table ?? row.TableName) + " (" + string.Join(", ", columns.Select(c => "`" + c.Column + "`")) + ") VALUES ("
                          + string.Join(", ", columns.Select(c => conditions.AddParameter(c.Get()))) + ")";
             if (update && !generateKey)
             {

@@ -36,6 +36,24 @@ namespace Draderel.Common.Database
             return this;
         }
 
+        /// <summary>The condition <paramref name="column"/> = <paramref name="value"/>, known by the name given.</summary>
+        public SelectQuery<T> Where(string name, Column column, object value)
+        {
+            return Where(column, value);
+        }
+
+        /// <summary>The condition <paramref name="column"/> <paramref name="op"/> <paramref name="value"/>, known by the name given.</summary>
+        public SelectQuery<T> Where(string name, Column column, string op, object value)
+        {
+            return Where(column, op, value);
+        }
+
+        /// <summary>The condition as SQL, about the column (<paramref name="column"/> <paramref name="op"/> …) it names.</summary>
+        public SelectQuery<T> WhereRaw(string sql, Column column, string op)
+        {
+            return WhereRaw(sql);
+        }
+
         public SelectQuery<T> OrderBy(Column column, bool descending = false)
         {
             order = " ORDER BY `" + table.ColumnOf(column.Name) + "`" + (descending ? " DESC" : string.Empty);

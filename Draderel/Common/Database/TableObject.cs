@@ -13,7 +13,7 @@ namespace Draderel.Common.Database
     ///     Base of a row: the table it lives in and which of its properties stand for which column. A row registers its
     ///     columns (<see cref="RegisterColumns"/>) when first used; columns no property stands for are kept as values.
     /// </summary>
-    public abstract class TableObject
+    public abstract class TableObject : TableRow
     {
         /// <summary>The kinds of column, as the older tables register them.</summary>
         public enum DbType
@@ -44,19 +44,12 @@ namespace Draderel.Common.Database
         public DatabaseConnector WawiDatabase { get; internal set; }
 
         /// <summary>
-        ///     The columns: <c>TVersand.Columns.IdentCode</c> in queries; <c>Columns.Add(…)</c> or <c>Columns = new[] {…}</c>
-        ///     in a table's registration.
+        ///     The row's columns with their values; in a table's registration, <c>this.Columns.Add(…)</c> adds one.
         /// </summary>
-        public static ColumnSet Columns
+        protected new ColumnSet Columns
         {
-            get { return ColumnSet.Instance; }
-            set
-            {
-                foreach (Column column in value.Registered)
-                {
-                    Registering(column);
-                }
-            }
+            get { return new ColumnSet(WriteColumns().Select(c => new Column(c.Column) { Field = c.Column, Value = c.Get() })); }
+            set { TableRow.Columns = value; }
         }
 
         /// <summary>
@@ -102,10 +95,66 @@ namespace Draderel.Common.Database
             get { return false; }
         }
 
-        /// <summary>Inserts the row into the database.</summary>
-        public void Insert(DatabaseConnector databaseConnector)
+        /// <summary>Inserts the row into the database; the number of rows inserted.</summary>
+        public long Insert(DatabaseConnector databaseConnector)
         {
             databaseConnector.Insert(this);
+            return 1;
+        }
+
+        /// <summary>Reads into this row the first row that meets the condition, with its one parameter; whether there was one.</summary>
+        public bool SelectFrom(DatabaseConnector databaseConnector, string condition, string parameter, object value)
+        {
+            bool found = false;
+            databaseConnector.Read("SELECT * FROM " + TableName + " WHERE " + condition + " LIMIT 1",
+                new[] { new KeyValuePair<string, object>("@" + parameter, value) }, record =>
+                {
+                    for (int i = 0; i < record.FieldCount; i++)
+                    {
+                        SetColumn(record.GetName(i), record.GetValue(i));
+                    }
+                    found = true;
+                });
+            return found;
+        }
+
+        /// <summary>The database <see cref="Search"/>, <see cref="Apply"/> work on.</summary>
+        public void Connect(DatabaseConnector databaseConnector)
+        {
+            WawiDatabase = databaseConnector;
+        }
+
+        /// <summary>Reads the first row whose column holds the value into this row; its key, or -1 when there is none.</summary>
+        public long Search(string column, object value)
+        {
+            AssertNoInjection(WawiDatabase, TableName, column);
+            return SelectFrom(WawiDatabase, column + " = @value", "value", value) ? PrimaryId : -1;
+        }
+
+        /// <summary>Makes this row a new one, to be inserted by <see cref="Apply"/>.</summary>
+        public void AddNew()
+        {
+            values.Clear();
+            Id = 0;
+        }
+
+        /// <summary>Writes the row to the database it is connected to: inserts a new one, updates one that has its key.</summary>
+        public void Apply()
+        {
+            if (PrimaryId > 0)
+            {
+                WawiDatabase.Save(this);
+            }
+            else
+            {
+                WawiDatabase.Insert(this);
+            }
+        }
+
+        /// <summary>The value of the key column.</summary>
+        public long PrimaryId
+        {
+            get { return Convert.ToInt64(KeyValue); }
         }
 
         public virtual void PreInsert(DatabaseConnector databaseConnector)
@@ -134,7 +183,12 @@ namespace Draderel.Common.Database
         /// </summary>
         protected void RegisterColumn(string column)
         {
-            RegisterColumn(column, string.Equals(column, ConventionalKey, StringComparison.OrdinalIgnoreCase) ? nameof(Id) : column.TrimStart('k', 'c', 'n', 'f', 'd', 'b', 'l'));
+            RegisterColumn(column, PropertyOf(column));
+        }
+
+        private string PropertyOf(string column)
+        {
+            return string.Equals(column, ConventionalKey, StringComparison.OrdinalIgnoreCase) ? nameof(Id) : column.TrimStart('k', 'c', 'n', 'f', 'd', 'b', 'l');
         }
 
         /// <summary>Registers the column as <see cref="RegisterColumn(string)"/> does.</summary>
@@ -160,6 +214,12 @@ namespace Draderel.Common.Database
         /// </summary>
         protected void RegisterColumn(object value)
         {
+        }
+
+        /// <summary>The key as a text (<see cref="Configuration.Value"/>): the key columns' values, joined.</summary>
+        protected static string BuildPrimaryKey(params object[] keys)
+        {
+            return string.Join("-", keys);
         }
 
         /// <summary>The key column of the table of <typeparamref name="T"/>.</summary>
@@ -204,9 +264,55 @@ namespace Draderel.Common.Database
                 key.Success || type.HasFlag(TableColumn.Type.PrimaryKey)));
         }
 
+        /// <summary>The value read for a column that no property stands for; the type's default when the row holds none.</summary>
+        protected T GetField<T>(string column)
+        {
+            object value = GetValue(column);
+            return value == null || value is DBNull ? default(T) : (T)ToType(value, typeof(T));
+        }
+
+        protected void SetField(string column, object value)
+        {
+            values[column] = value;
+        }
+
+        protected string GetString(string column)
+        {
+            return GetField<string>(column);
+        }
+
+        protected int GetInt(string column)
+        {
+            return GetField<int>(column);
+        }
+
+        protected Guid? GetGuid(string column)
+        {
+            return GetField<Guid?>(column);
+        }
+
         protected void SetValue<T>(string column, T value)
         {
             values[column] = value;
+        }
+
+        /// <summary>The groups of columns a table's columns are registered in, and that a select reads.</summary>
+        public enum ColumnGroup
+        {
+            Default,
+            AllColumns,
+        }
+
+        /// <summary>Registers the column as <see cref="RegisterColumn(string)"/> does; the property says its type.</summary>
+        protected void AddColumn(string column, ColumnGroup group, Type type, int? length, bool nullable)
+        {
+            RegisterColumn(column);
+        }
+
+        /// <summary>The rows of the table that meet the conditions (SQL).</summary>
+        protected static List<T> Select<T>(DatabaseConnector databaseConnector, ColumnGroup group, string conditions) where T : TableObject, new()
+        {
+            return databaseConnector.Select<T>(conditions);
         }
 
         public ColumnValidation<TRow, TValue> Validation<TRow, TValue>()
@@ -253,7 +359,7 @@ namespace Draderel.Common.Database
             }
             else
             {
-                row.RegisterColumn(column.Field, column.Name, column.Key);
+                row.RegisterColumn(column.Field ?? column.Name, column.Field == null ? row.PropertyOf(column.Name) : column.Name, column.Key);
             }
         }
 
@@ -356,7 +462,12 @@ namespace Draderel.Common.Database
                 entry.Set(ToType(value, entry.Type));
                 mapped = true;
             }
-            if (!mapped)
+            PropertyInfo property = mapped ? null : GetType().GetProperty(PropertyOf(column), BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase);
+            if (property != null && property.CanWrite && property.GetIndexParameters().Length == 0)
+            {
+                property.SetValue(this, ToType(value, property.PropertyType));
+            }
+            else if (!mapped)
             {
                 values[column] = value is DBNull ? null : value;
             }

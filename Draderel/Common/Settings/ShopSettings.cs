@@ -41,6 +41,12 @@ namespace Draderel.Common.Settings
 
         public JtlAccess JtlAccess { get; set; }
 
+        /// <summary>The shop's own shipping method in the Wawi (tVersandart.kVersandart).</summary>
+        public long DeliveryMethodWawiId { get; set; }
+
+        /// <summary>The country the shop ships to unless an order says otherwise (ISO code).</summary>
+        public string StandardLand { get; set; } = "DE";
+
         /// <summary>The shop's id in its shop software.</summary>
         public string ShopID { get; set; }
 

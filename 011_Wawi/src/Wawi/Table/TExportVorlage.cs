@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using Draderel.Common;
 using Draderel.Common.Database;
-using Draderel.Common.Exception;
 using Draderel.Common.Logging;
 
 namespace Draderel.Wawi.JTL.Table

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Draderel.Common.Settings;
 using Draderel.Interface;
 
 namespace Draderel.Common.Database.Unicorn
@@ -23,6 +24,23 @@ namespace Draderel.Common.Database.Unicorn
         public Marketplaces Marketplace { get; set; }
 
         public bool Active { get; set; }
+
+        private DatabaseConnector exportDatabaseConnection;
+
+        /// <summary>The connection to the shop's JTL-Wawi, opened when first used.</summary>
+        public DatabaseConnector ExportDatabaseConnection
+        {
+            get
+            {
+                if (exportDatabaseConnection == null)
+                {
+                    var wawi = new DatabaseConnector { Id = Id };
+                    DatabaseConnector.DoWithUnicorn(unicorn => wawi.Connect(SettingsConnector.LoadSettings(unicorn, this, false).JtlAccess, true));
+                    exportDatabaseConnection = wawi;
+                }
+                return exportDatabaseConnection;
+            }
+        }
 
         /// <summary>The shop's id in the Unicorn.</summary>
         public int kUnicorn => Id;
@@ -52,6 +70,12 @@ namespace Draderel.Common.Database.Unicorn
         public static List<UShop> GetActiveShops(DatabaseConnector unicorn, bool cached)
         {
             return GetShops(unicorn, cached).Where(shop => shop.Active).ToList();
+        }
+
+        /// <summary>The active shops that print their labels through shipcloud (Torvalia).</summary>
+        public static List<UShop> GetActiveTorvalia(DatabaseConnector unicorn)
+        {
+            return GetActiveShops(unicorn, false).Where(shop => shop.Marketplace == Marketplaces.Shipcloud).ToList();
         }
 
         /// <summary>The shop as the objects handed to connectors name it.</summary>

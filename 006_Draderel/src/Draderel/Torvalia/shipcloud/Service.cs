@@ -12,6 +12,7 @@ namespace Draderel.Torvalia.shipcloud
         standard,
         returns,
         one_day,
-        one_day_early
+        one_day_early,
+        priority
     }
 }

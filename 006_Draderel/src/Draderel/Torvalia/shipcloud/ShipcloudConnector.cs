@@ -32,6 +32,10 @@ namespace Draderel.Torvalia.shipcloud
 
         #endregion
 
+        public ShipcloudConnector(UShop shop) : base(shop, Features.GET_LETTER)
+        {
+        }
+
         public override void OnCreate()
         {
             base.OnCreate();

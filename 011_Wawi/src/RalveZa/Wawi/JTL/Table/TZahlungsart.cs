@@ -64,7 +64,7 @@ namespace Draderel.Wawi.JTL.Table
             TZahlungsart tZahlungsart = wawi.SelectRow<TZahlungsart>(zahlungsartId);
             return new Zahlungsart
                        {
-                           Id = tZahlungsart.id,
+                           Id = tZahlungsart.Id,
                            Name = tZahlungsart.Name,
                            Konto = tZahlungsart.Konto
                        };

@@ -4,7 +4,7 @@ using Draderel.Common.Database;
 
 namespace Draderel.Wawi.JTL.Table
 {
-    public sealed class TBenutzer : WawiTable
+    public sealed partial class TBenutzer : WawiTable
     {
         public override string TableName { get { return "tBenutzer"; } }
 

@@ -1,0 +1,10 @@
+namespace Draderel.Common.Database
+{
+    /// <summary>What a <see cref="WawiColumn"/> holds.</summary>
+    public enum ParameterType
+    {
+        Value,
+        Key,
+        PLZ,
+    }
+}

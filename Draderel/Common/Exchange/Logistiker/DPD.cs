@@ -1,0 +1,10 @@
+namespace Draderel.Common.Exchange.Logistiker
+{
+    public class DPD : LogistikerBase
+    {
+        public DPD()
+            : base("DPD")
+        {
+        }
+    }
+}

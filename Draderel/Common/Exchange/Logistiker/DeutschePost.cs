@@ -1,0 +1,10 @@
+namespace Draderel.Common.Exchange.Logistiker
+{
+    public class DeutschePost : LogistikerBase
+    {
+        public DeutschePost()
+            : base("DeutschePost", "Deutsche Post", "DP", "Post_DE")
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Draderel.Common.Exchange.Logistiker
+{
+    public class FedEx : LogistikerBase
+    {
+        public FedEx()
+            : base("FedEx", "Fedex")
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Draderel.Common.Exchange.Logistiker
+{
+    public class GLS : LogistikerBase
+    {
+        public GLS()
+            : base("GLS")
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Draderel.Common.Exchange.Logistiker
+{
+    public class Hermes : LogistikerBase
+    {
+        public Hermes()
+            : base("Hermes")
+        {
+        }
+    }
+}

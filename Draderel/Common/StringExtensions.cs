@@ -1,0 +1,11 @@
+namespace Draderel.Common
+{
+    public static class StringExtensions
+    {
+        /// <summary>The text without surrounding blanks, in lower case; null stays null.</summary>
+        public static string TrimToLower(this string text)
+        {
+            return text?.Trim().ToLower();
+        }
+    }
+}
