@@ -1,5 +1,7 @@
 # Stand-in for the shipcloud REST API (https://api.shipcloud.io/v1) as used by Torvalia's ShipcloudConnector.
-"""Usage: python3 shipcloud_standin.py [port=8750] [data_dir]   (data dir also via SHIPCLOUD_DATA_DIR)
+"""Usage: SHIPCLOUD_API_KEYS=key1,key2 python3 shipcloud_standin.py [port=8750] [data_dir]
+   (data dir also via SHIPCLOUD_DATA_DIR; only the keys in SHIPCLOUD_API_KEYS are accepted, as shipcloud accepts only
+   the keys it handed out)
 
 Endpoints (all under /v1, JSON, Basic auth with the API key as user name except the label download):
   GET  /v1/creditdetails          -> [{"package": {"carrier": "dhl", "type": "parcel"}}, ...]
@@ -27,6 +29,7 @@ DATA_DIR = (sys.argv[2] if len(sys.argv) > 2 else os.environ.get("SHIPCLOUD_DATA
             or os.path.join(os.path.dirname(os.path.abspath(__file__)), "data"))
 STATE_FILE = os.path.join(DATA_DIR, "state.json")
 LOCK = threading.Lock()
+API_KEYS = {k.strip() for k in os.environ.get("SHIPCLOUD_API_KEYS", "").split(",") if k.strip()}
 
 
 def load_state():
@@ -166,16 +169,16 @@ class Handler(BaseHTTPRequestHandler):
         self.send_json(status, {"error": errors[0], "errors": errors}, headers)
 
     def authorized(self):
-        """Basic auth with a non-empty user (the API key); 401 with a challenge so WebClient retries with it."""
+        """Basic auth with a known API key as user; 401 with a challenge so WebClient retries with it."""
         auth = self.headers.get("Authorization", "")
         try:
             user = base64.b64decode(auth[6:]).decode("utf-8").split(":", 1)[0] if auth.startswith("Basic ") else ""
         except ValueError:
             user = ""
-        if not user:
+        if user not in API_KEYS:
             self.refuse(401, ["Unauthorized: Basic auth with your API key as user name is required"],
                         {"WWW-Authenticate": 'Basic realm="shipcloud stand-in"'})
-        return bool(user)
+        return user in API_KEYS
 
     def read_json(self, raw):
         try:

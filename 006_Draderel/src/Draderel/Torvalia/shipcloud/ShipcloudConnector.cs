@@ -319,7 +319,7 @@ namespace Draderel.Torvalia.shipcloud
 
         private string RequestPost(string Group, object parameter, bool sendAffiliate = false)
         {
-            string Url = string.Format("https://{0}/{1}/{2}", APIURL, APIVERSION, Group);
+            string Url = string.Format("{0}/{1}", shipcloudSettings.ApiUrl, Group);
 
             if (sendAffiliate)
             {
@@ -334,7 +334,7 @@ namespace Draderel.Torvalia.shipcloud
 
         private string RequestGet(string Group, string Id)
         {
-            string Url = string.Format("https://{0}/{1}/{2}", APIURL, APIVERSION, Group);
+            string Url = string.Format("{0}/{1}", shipcloudSettings.ApiUrl, Group);
             if (TextUtils.HasContent(Id))
             {
                 Url += string.Format("/{0}", Id);
