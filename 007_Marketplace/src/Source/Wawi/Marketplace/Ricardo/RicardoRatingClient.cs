@@ -65,41 +65,41 @@ namespace Draderel.Marketplace.RicardoRatingService {
         [global::System.ServiceModel.OperationContractAttribute(Action="http://ricardo.contracts/IRatingService/GetRatingsCounters", ReplyAction="http://ricardo.contracts/IRatingService/GetRatingsCountersResponse")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.BusinessFault), Action="BaseFaultAction", Name="BusinessFault")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.TechnicalFault), Action="BaseFaultAction", Name="TechnicalFault")]
-        Draderel.Marketplace.RicardoRatingService.GetRatingsCountersResult GetRatingsCounters(Draderel.Marketplace.RicardoRatingService.GetRatingsCountersParameter getRatingCountersParameter);
+        global::Draderel.Marketplace.RicardoRatingService.GetRatingsCountersResult GetRatingsCounters(global::Draderel.Marketplace.RicardoRatingService.GetRatingsCountersParameter getRatingCountersParameter);
         
         [global::System.ServiceModel.OperationContractAttribute(Action="http://ricardo.contracts/IRatingService/GetRatingsOverview", ReplyAction="http://ricardo.contracts/IRatingService/GetRatingsOverviewResponse")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.BusinessFault), Action="BaseFaultAction", Name="BusinessFault")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.TechnicalFault), Action="BaseFaultAction", Name="TechnicalFault")]
-        Draderel.Marketplace.RicardoRatingService.GetRatingsOverviewResult GetRatingsOverview(Draderel.Marketplace.RicardoRatingService.GetRatingsOverviewParameter getRatingOverviewParameter);
+        global::Draderel.Marketplace.RicardoRatingService.GetRatingsOverviewResult GetRatingsOverview(global::Draderel.Marketplace.RicardoRatingService.GetRatingsOverviewParameter getRatingOverviewParameter);
         
         [global::System.ServiceModel.OperationContractAttribute(Action="http://ricardo.contracts/IRatingService/GetRatings", ReplyAction="http://ricardo.contracts/IRatingService/GetRatingsResponse")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.BusinessFault), Action="BaseFaultAction", Name="BusinessFault")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.TechnicalFault), Action="BaseFaultAction", Name="TechnicalFault")]
-        Draderel.Marketplace.RicardoRatingService.GetRatingsResult GetRatings(Draderel.Marketplace.RicardoRatingService.GetRatingsParameter getRatingsParameter);
+        global::Draderel.Marketplace.RicardoRatingService.GetRatingsResult GetRatings(global::Draderel.Marketplace.RicardoRatingService.GetRatingsParameter getRatingsParameter);
         
         [global::System.ServiceModel.OperationContractAttribute(Action="http://ricardo.contracts/IRatingService/GetRatingsToGive", ReplyAction="http://ricardo.contracts/IRatingService/GetRatingsToGiveResponse")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.BusinessFault), Action="BaseFaultAction", Name="BusinessFault")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.TechnicalFault), Action="BaseFaultAction", Name="TechnicalFault")]
-        Draderel.Marketplace.RicardoRatingService.GetRatingsToGiveResult GetRatingsToGive(Draderel.Marketplace.RicardoRatingService.GetRatingsToGiveParameter getRatingsToGiveParameter);
+        global::Draderel.Marketplace.RicardoRatingService.GetRatingsToGiveResult GetRatingsToGive(global::Draderel.Marketplace.RicardoRatingService.GetRatingsToGiveParameter getRatingsToGiveParameter);
         
         [global::System.ServiceModel.OperationContractAttribute(Action="http://ricardo.contracts/IRatingService/GetRatingsToReceive", ReplyAction="http://ricardo.contracts/IRatingService/GetRatingsToReceiveResponse")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.BusinessFault), Action="BaseFaultAction", Name="BusinessFault")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.TechnicalFault), Action="BaseFaultAction", Name="TechnicalFault")]
-        Draderel.Marketplace.RicardoRatingService.GetRatingsToReceiveResult GetRatingsToReceive(Draderel.Marketplace.RicardoRatingService.GetRatingsToReceiveParameter getRatingsToReceiveParameter);
+        global::Draderel.Marketplace.RicardoRatingService.GetRatingsToReceiveResult GetRatingsToReceive(global::Draderel.Marketplace.RicardoRatingService.GetRatingsToReceiveParameter getRatingsToReceiveParameter);
         
         [global::System.ServiceModel.OperationContractAttribute(Action="http://ricardo.contracts/IRatingService/InsertRating", ReplyAction="http://ricardo.contracts/IRatingService/InsertRatingResponse")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.BusinessFault), Action="BaseFaultAction", Name="BusinessFault")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.TechnicalFault), Action="BaseFaultAction", Name="TechnicalFault")]
-        Draderel.Marketplace.RicardoRatingService.InsertRatingResult InsertRating(Draderel.Marketplace.RicardoRatingService.InsertRatingParameter insertRatingParameter);
+        global::Draderel.Marketplace.RicardoRatingService.InsertRatingResult InsertRating(global::Draderel.Marketplace.RicardoRatingService.InsertRatingParameter insertRatingParameter);
         
         [global::System.ServiceModel.OperationContractAttribute(Action="http://ricardo.contracts/IRatingService/GetDetailedBrandingRatings", ReplyAction="http://ricardo.contracts/IRatingService/GetDetailedBrandingRatingsResponse")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.BusinessFault), Action="BaseFaultAction", Name="BusinessFault")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.TechnicalFault), Action="BaseFaultAction", Name="TechnicalFault")]
-        Draderel.Marketplace.RicardoRatingService.GetDetailedBrandingRatingsResult GetDetailedBrandingRatings(Draderel.Marketplace.RicardoRatingService.GetDetailedBrandingRatingsParameter getDetailedBrandingRatingsParameter);
+        global::Draderel.Marketplace.RicardoRatingService.GetDetailedBrandingRatingsResult GetDetailedBrandingRatings(global::Draderel.Marketplace.RicardoRatingService.GetDetailedBrandingRatingsParameter getDetailedBrandingRatingsParameter);
         
         [global::System.ServiceModel.OperationContractAttribute(Action="http://ricardo.contracts/IRatingService/GetBrandingRatings", ReplyAction="http://ricardo.contracts/IRatingService/GetBrandingRatingsResponse")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.BusinessFault), Action="BaseFaultAction", Name="BusinessFault")]
         [global::System.ServiceModel.FaultContractAttribute(typeof(global::Draderel.Marketplace.RicardoRatingService.TechnicalFault), Action="BaseFaultAction", Name="TechnicalFault")]
-        Draderel.Marketplace.RicardoRatingService.GetBrandingRatingsResult GetBrandingRatings(Draderel.Marketplace.RicardoRatingService.GetBrandingRatingsParameter getBrandingRatingsParameter);
+        global::Draderel.Marketplace.RicardoRatingService.GetBrandingRatingsResult GetBrandingRatings(global::Draderel.Marketplace.RicardoRatingService.GetBrandingRatingsParameter getBrandingRatingsParameter);
     }
 }

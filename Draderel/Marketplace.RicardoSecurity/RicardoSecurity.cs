@@ -1,0 +1,60 @@
+// Data contracts of the RicardoSecurity service reference that the first commit's generated pieces of it name but do not hold
+// (the rest of the generated Reference.cs). Written from what the generated code uses: each class is a parameter,
+// result or fault type of an operation, with no member the first commit reads.
+namespace Marketplace.RicardoSecurity
+{
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class BusinessFault
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class CreateAntiforgeryTokenParameter
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class CreateAntiforgeryTokenResult
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class CreateTemporaryCredentialParameter
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class CreateTemporaryCredentialResult
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class CreateTokenCredentialParameter
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class CreateTokenCredentialResult
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class RefreshTokenCredentialParameter
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class RefreshTokenCredentialResult
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class TechnicalFault
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class TokenCredentialResult
+    {
+    }
+}

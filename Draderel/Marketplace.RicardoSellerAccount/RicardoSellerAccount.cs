@@ -1,0 +1,90 @@
+// Data contracts of the RicardoSellerAccount service reference that the first commit's generated pieces of it name but do not hold
+// (the rest of the generated Reference.cs). Written from what the generated code uses: each class is a parameter,
+// result or fault type of an operation, with no member the first commit reads.
+namespace Marketplace.RicardoSellerAccount
+{
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class ArticleDeliveryResult
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class ArticleDescriptionResult
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class ArticleFieldValueModel
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class ArticleInternalReferenceResult
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class ArticlePictureResult
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class ArticleRelistInformationResult
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class ArticleTypeFilter
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class ArticlesTypes
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class BusinessFaultAdditionalInfo
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class CloseListStatus
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class ClosedArticleResult
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class LanguageCode
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class OpenArticlesSortBy
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class PaidStatusFilter
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class Picture
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class PremiumPackageType
+    {
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
+    public class SellerTransactionResult
+    {
+    }
+}
