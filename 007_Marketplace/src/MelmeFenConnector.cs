@@ -12,9 +12,9 @@ using Marketplace.MelmeFen;
 
 namespace Draderel.Marketplace.MelmeFen
 {
-	public class MelmeFenConnector : BatchMarketplaceConnector
+	public partial class MelmeFenConnector : BatchMarketplaceConnector
 	{
-		private readonly auctionwsdlPortType client;
+		private readonly auctionwsdlPortTypeClient client;
 		private readonly Login login;
 
 		#region CREATE SUMO CONNECTOR
@@ -76,13 +76,13 @@ namespace Draderel.Marketplace.MelmeFen
 		private Item CreateItem(Artikel artikel)
 		{
 			var title = string.Join(" ", Utility.GetLocValue(artikel.Lot_html.Locs, languages, "DE", artikel.Lot_html.Value));
-			var categories = new List<Category>();
+			var categories = new List<global::Marketplace.MelmeFen.Category>();
 
-			Utility.BuildStringList(artikel.StandardKategoriePfad, "/").ForEach(x => categories.Add(new Category { Category_name = x }));
+			Utility.BuildStringList(artikel.StandardKategoriePfad, "/").ForEach(x => categories.Add(new global::Marketplace.MelmeFen.Category { Category_name = x }));
 
 			if (categories.Count == 0)
 			{
-				categories.Add(new Category
+				categories.Add(new global::Marketplace.MelmeFen.Category
 				{
 					Category_name = "Alle Kategorien"
 				});

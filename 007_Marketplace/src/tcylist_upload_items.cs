@@ -8,7 +8,7 @@ namespace Marketplace.MelmeFen {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:auctionwsdl")]
-    public class Item : object, System.ComponentModel.INotifyPropertyChanged {
+    public partial class Item : object, System.ComponentModel.INotifyPropertyChanged {
         
         private int itemnumField;
         

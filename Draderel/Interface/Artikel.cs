@@ -87,6 +87,35 @@ namespace Draderel.Interface
 
         public List<VakoArtikel> Vakos { get; set; }
 
+        public string Name { get; set; }
+
+        public string Beschreibung { get; set; }
+
+        /// <summary>How many the shop has in stock, counted whole.</summary>
+        public int Bestand
+        {
+            get { return (int)Menge; }
+        }
+
+        /// <summary>The article's number at the marketplace: its id in the shop.</summary>
+        public string MarketplaceArtNr
+        {
+            get { return ShopId; }
+            set { ShopId = value; }
+        }
+
+        /// <summary>The article's pictures (<see cref="ArtikelBase.ArtikelBild"/>).</summary>
+        public List<ArtikelBild> Bilder
+        {
+            get { return ArtikelBild; }
+        }
+
+        /// <summary>The title of the lot, in HTML, by language.</summary>
+        public LocalizedText Lot_html { get; set; } = new LocalizedText();
+
+        /// <summary>The path of the article's standard category, its names divided by "/".</summary>
+        public string StandardKategoriePfad { get; set; }
+
         /// <summary>
         ///     Makes the article the parent of its pictures and variation combinations.
         /// </summary>

@@ -53,6 +53,16 @@ namespace Draderel.Common.Settings
         /// <summary>The shop's login at its marketplace or carrier service (read with <see cref="SettingsBase.To{T}"/>).</summary>
         public SettingsBase Access { get; set; } = new SettingsBase();
 
+        /// <summary>The shop's login at a marketplace that takes a user name and password (Auvito, MelmeFen).</summary>
+        public string Username { get; set; }
+
+        public string Password { get; set; }
+
+        public Currency Currency { get; set; } = new Currency { StringValue = "EUR" };
+
+        /// <summary>The address of the marketplace's web service (Auvito, MelmeFen).</summary>
+        public string ServiceUrl { get; set; }
+
         /// <summary>Whether the marketplace's test system is used.</summary>
         public bool UsePlayground { get; set; }
 

@@ -12,6 +12,10 @@ namespace Draderel.Interface.Exceptions
         public object param1;
         public object param2;
 
+        public ItemError()
+        {
+        }
+
         public ItemError(string message)
             : this(null, message, false)
         {
@@ -39,7 +43,38 @@ namespace Draderel.Interface.Exceptions
 
         public string Message => message;
 
-        public bool IsWarning { get; }
+        public bool IsWarning { get; set; }
+
+        /// <summary>What went wrong, in the words of the marketplace (the <see cref="Message"/>).</summary>
+        public string Description
+        {
+            get { return message; }
+            set { message = value; }
+        }
+
+        /// <summary>The field of the item the error concerns.</summary>
+        public Field ErrorField { get; set; }
+
+        public Type ErrorType { get; set; }
+
+        /// <summary>The value of the field that was refused.</summary>
+        public string ErrorValue { get; set; }
+
+        /// <summary>How many the error concerns.</summary>
+        public int Count { get; set; }
+
+        /// <summary>The fields of an item an error can concern.</summary>
+        public enum Field
+        {
+            None,
+            ItemLimit,
+        }
+
+        /// <summary>The kinds of error.</summary>
+        public enum Type
+        {
+            None,
+        }
 
         public override string ToString()
         {

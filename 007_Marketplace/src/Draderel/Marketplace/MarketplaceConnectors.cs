@@ -30,6 +30,12 @@ namespace Draderel.Marketplace
                 case Marketplaces.Dummy:
                     return new Dummy.DummyConnector(shop);
 
+                case Marketplaces.Auvito:
+                    return new Auvito.AuvitoConnector(shop);
+
+                case Marketplaces.MelmeFen:
+                    return new MelmeFen.MelmeFenConnector(shop);
+
                 default:
                     if (CachedConnectors.ContainsKey(shop.Marketplace))
                     {

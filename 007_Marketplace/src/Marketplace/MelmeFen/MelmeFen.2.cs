@@ -3,7 +3,7 @@ namespace Marketplace.MelmeFen {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class auctionwsdlPortTypeClient : System.ServiceModel.ClientBase<auctionwsdlPortType>, auctionwsdlPortType {
+    public partial class auctionwsdlPortTypeClient : System.ServiceModel.ClientBase<auctionwsdlPortType>, auctionwsdlPortType {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public auctionwsdlPortTypeClient() {

@@ -4,7 +4,7 @@ using Draderel.Interface.Exceptions;
 
 namespace Draderel.Interface
 {
-    public class ResultTask<T> : ResultTask<T, string, List<ItemError>>
+    public partial class ResultTask<T> : ResultTask<T, string, List<ItemError>>
     {
         public ResultTask(T item, Action<string> onSuccess, Action<List<ItemError>> onError):base(item, onSuccess, onError)
         {

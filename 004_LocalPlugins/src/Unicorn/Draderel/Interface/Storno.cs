@@ -3,7 +3,7 @@ using System;
 namespace Draderel.Interface
 {
     [Serializable]
-    public class Storno : BestellungsInfo
+    public partial class Storno : BestellungsInfo
     {
         public string Bemerkung { get; set; }
 

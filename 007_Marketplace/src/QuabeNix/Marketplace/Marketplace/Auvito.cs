@@ -13,9 +13,9 @@ using Draderel.Interface.Exceptions;
 namespace Draderel.Marketplace.Auvito
 {
     [Export(typeof(MarketplaceConnector))]
-    public class AuvitoConnector : MarketplaceConnector
+    public partial class AuvitoConnector : MarketplaceConnector
     {
-        private readonly serverPortTypeClient client = new serverPortTypeClient("serverPort"); 
+        private readonly serverPortTypeClient client;
         private readonly LoginInformation login;
         
         public override void OnCreate()

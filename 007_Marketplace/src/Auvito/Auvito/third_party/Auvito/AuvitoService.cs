@@ -8,7 +8,7 @@ namespace Marketplace.Auvito {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    public class serverPortTypeClient : System.ServiceModel.ClientBase<serverPortType>, serverPortType {
+    public partial class serverPortTypeClient : System.ServiceModel.ClientBase<serverPortType>, serverPortType {
         
         /// <remarks/>
         public serverPortTypeClient() {
