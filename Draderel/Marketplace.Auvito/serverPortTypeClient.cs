@@ -37,8 +37,11 @@ namespace Marketplace.Auvito
                 ItemName = i.name,
                 ItemDescription = i.description,
                 BuyNow = true,
+                BuyNowSpecified = true,
                 BuyNowPrice = i.price,
+                BuyNowPriceSpecified = true,
                 ItemCount = i.count,
+                ItemCountSpecified = true,
                 PicUploads = new PicUploadsType { PicUpload = (i.banners ?? new Banner[0]).Select(b => b.Banner1).ToArray() },
             });
             return Response(result, response == null ? 0 : response.AuctionID);

@@ -7,6 +7,7 @@ namespace Marketplace.MelmeFen
     [System.Xml.Serialization.XmlType(Namespace = "urn:auctionwsdl")]
     public class Transaction
     {
+        [System.Xml.Serialization.XmlElement(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public long item_id;
     }
 }

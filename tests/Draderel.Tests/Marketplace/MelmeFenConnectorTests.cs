@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using System.ServiceModel;
+using Draderel.Common.Database;
+using Draderel.Common.Database.Unicorn;
+using Draderel.Common.Logging;
+using Draderel.Common.Settings;
+using Draderel.Interface;
+using Draderel.Scheduler.Tasks;
+using Draderel.Tests.Common;
+using Marketplace.MelmeFen;
+using Xunit;
+
+namespace Draderel.Tests.Marketplace
+{
+    public class MelmeFenConnectorTests
+    {
+        private static ShopSettings Settings(SoapStandIn standIn)
+        {
+            return new ShopSettings { ShopAktiv = true, SyncBestellungen = true, ServiceUrl = standIn.Url + "/melmefen", Username = "seller", Password = "secret" };
+        }
+
+        /// <summary>Puts an item at MelmeFen through the service's own addItem (the connector's upload sends nothing).</summary>
+        private static int AddItem(SoapStandIn standIn)
+        {
+            auctionwsdlPortType service = new ChannelFactory<auctionwsdlPortType>(new BasicHttpBinding(), new EndpointAddress(standIn.Url + "/melmefen")).CreateChannel();
+            string version = "1.0", message = null, result;
+            var item = new Item { item_title = "Teekanne" };
+            service.addItem(ref version, out result, ref message, new global::Marketplace.MelmeFen.Login { username = "seller", password = "secret" }, ref item);
+            return item.itemnum;
+        }
+
+        private static void Delete(UShop shop)
+        {
+            DatabaseConnector.DoWithUnicorn(unicorn => new global::DeletionService.DeletionService().DelTaskAction(unicorn, shop));
+        }
+
+        [Fact]
+        public void TheDeletionServiceEndsTheSaleOfAnItem()
+        {
+            using (var standIn = new SoapStandIn())
+            using (var database = new UnicornDatabase())
+            {
+                UShop shop = database.AddShop("melmefen", Marketplaces.MelmeFen, true, Settings(standIn));
+                string itemnum = AddItem(standIn).ToString();
+                database.AddArtikel(shop, "Artikel", itemnum, StatusValue.Archive, action: ActionValue.Del);
+
+                Delete(shop);
+
+                Assert.Null(standIn.State()["melmefen"]["items"][itemnum]);
+                DatabaseConnector.DoWithUnicorn(unicorn => Assert.Empty(UArtikel.GetAll(unicorn, shop, "Artikel")));
+            }
+        }
+
+        [Fact]
+        public void AnItemTheServiceDoesNotKnowIsLoggedAndItsRecordKept()
+        {
+            using (var standIn = new SoapStandIn())
+            using (var database = new UnicornDatabase())
+            {
+                UShop shop = database.AddShop("melmefen", Marketplaces.MelmeFen, true, Settings(standIn));
+                string unknown = (DateTime.Now.Ticks % 1000000).ToString();
+                database.AddArtikel(shop, "Artikel", unknown, StatusValue.Archive, action: ActionValue.Del);
+
+                Delete(shop);
+
+                Assert.Contains("unknown item " + unknown, File.ReadAllText(Log.FilePath));
+                DatabaseConnector.DoWithUnicorn(unicorn => Assert.Single(UArtikel.GetAll(unicorn, shop, "Artikel")));
+            }
+        }
+
+        [Fact]
+        public void TheGetTaskFetchesTheNewSalesOnce()
+        {
+            using (var standIn = new SoapStandIn())
+            using (var database = new UnicornDatabase())
+            {
+                ShopSettings settings = Settings(standIn);
+                UShop shop = database.AddShop("melmefen", Marketplaces.MelmeFen, true, settings);
+                standIn.Post("/melmefen/purchase", "{\"itemnum\": " + AddItem(standIn) + ", \"buyer\": \"Erika\"}");
+
+                // The connector turns no sale into an order yet (its GetBestellung returns none): the sale is fetched, none saved.
+                Assert.Equal(0, new TaskSyncBestellungGet(shop, settings).Start());
+
+                Assert.True((bool)standIn.State()["melmefen"]["transactions"][0]["listed"]);
+            }
+        }
+    }
+}
