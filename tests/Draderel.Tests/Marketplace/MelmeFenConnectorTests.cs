@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.ServiceModel;
 using Draderel.Common.Database;
@@ -6,10 +7,12 @@ using Draderel.Common.Database.Unicorn;
 using Draderel.Common.Logging;
 using Draderel.Common.Settings;
 using Draderel.Interface;
+using Draderel.Interface.Exceptions;
 using Draderel.Scheduler.Tasks;
 using Draderel.Tests.Common;
 using Marketplace.MelmeFen;
 using Xunit;
+using Connector = Draderel.Marketplace.MarketplaceConnector;
 
 namespace Draderel.Tests.Marketplace
 {
@@ -66,6 +69,25 @@ namespace Draderel.Tests.Marketplace
 
                 Assert.Contains("unknown item " + unknown, File.ReadAllText(Log.FilePath));
                 DatabaseConnector.DoWithUnicorn(unicorn => Assert.Single(UArtikel.GetAll(unicorn, shop, "Artikel")));
+            }
+        }
+
+        [Fact]
+        public void AnArticleWithATitleShorterThan60CharactersFails()
+        {
+            using (var standIn = new SoapStandIn())
+            using (var database = new UnicornDatabase())
+            {
+                UShop shop = database.AddShop("melmefen", Marketplaces.MelmeFen, true, Settings(standIn));
+                var artikel = new Artikel { Nummer = "A-1", Menge = 4, Lot_html = new LocalizedText { Value = "Teekanne" } };
+                List<ItemError> errors = null;
+
+                Connector.Use(shop, c => c.SetArtikel(artikel, s => Assert.Fail("uploaded"), e => errors = e));
+
+                ItemError error = Assert.Single(errors);
+                Assert.Equal("Der Artikelname muss mindestens 60 Zeichen lang sein.", error.Description);
+                Assert.Equal("A-1", error.ErrorValue);
+                Assert.Equal(4, error.Count);
             }
         }
 
