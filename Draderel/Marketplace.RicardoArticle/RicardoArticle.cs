@@ -1,6 +1,6 @@
 // Data contracts of the RicardoArticle service reference that the first commit's generated pieces of it name but do not hold
-// (the rest of the generated Reference.cs). Written from what the generated code uses: each class is a parameter,
-// result or fault type of an operation, with no member the first commit reads.
+// (the rest of the generated Reference.cs). Written from what the generated code uses: each class is a type it names
+// (an operation's parameter, result or fault, or a member's type), with no member the first commit reads.
 namespace Marketplace.RicardoArticle
 {
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
