@@ -132,10 +132,6 @@ namespace Draderel.Common.Extension.Xml
 {
 }
 
-namespace Draderel.Common.Help.Communication
-{
-}
-
 namespace Draderel.Common.Helper
 {
 }
@@ -164,10 +160,6 @@ namespace Draderel.Common.Logger
 {
 }
 
-namespace Draderel.Common.Manager.ScheduledActions
-{
-}
-
 namespace Draderel.Common.Page.Impl
 {
 }
@@ -192,10 +184,6 @@ namespace Draderel.Common.Tools
 {
 }
 
-namespace Draderel.Common.Tools.DB
-{
-}
-
 namespace Draderel.Common.Upload
 {
 }
@@ -213,10 +201,6 @@ namespace Draderel.Contract.Global
 }
 
 namespace Draderel.Helpers
-{
-}
-
-namespace Draderel.Helpers.ZLibTyr.Core
 {
 }
 
@@ -504,18 +488,6 @@ namespace iTextSharp.text.pdf
 {
 }
 
-namespace komBAS.Common.Text
-{
-}
-
-namespace komBAS.Common.Text.BasicRules
-{
-}
-
-namespace komBAS.Common.Text.Homonyms
-{
-}
-
 namespace nEXT.JTL
 {
 }
@@ -549,6 +521,18 @@ namespace Draderel.Shop
 }
 
 namespace Draderel.Common.Lang
+{
+}
+
+namespace Draderel.Common.Mapping.Map
+{
+}
+
+namespace Draderel.Common.Registry
+{
+}
+
+namespace Draderel.Interface.Properties
 {
 }
 

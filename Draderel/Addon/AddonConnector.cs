@@ -1,4 +1,9 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using Draderel.Common.Database;
+using Draderel.Common.Database.Unicorn;
 using Draderel.Interface;
 
 namespace Draderel.Addon
@@ -9,10 +14,30 @@ namespace Draderel.Addon
     /// </summary>
     public abstract class AddonConnector
     {
+        /// <summary>Tells the addon of changes to its shop's settings.</summary>
+        protected readonly AddonListener listener = new AddonListener();
+
         /// <summary>Whether the addon is quick enough to run on the quick uploads too.</summary>
         public virtual bool Quick
         {
             get { return false; }
+        }
+
+        /// <summary>Whether the addon is set up for its shop, once <see cref="OnCreate"/> ran.</summary>
+        public bool Create { get; protected set; } = true;
+
+        /// <summary>
+        ///     The addons of the type that the shop has switched on (<see cref="Shops.ADDONS"/> names their classes), from
+        ///     the assembly (by default the one of <typeparamref name="T"/>).
+        /// </summary>
+        public static List<T> GetAllConnectors<T>(UShop shop, Assembly assembly = null) where T : AddonConnector
+        {
+            string[] names = shop.Value(Shops.ADDONS).Split(new[] { '|', ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            return (assembly ?? typeof(T).Assembly).GetTypes()
+                .Where(t => typeof(T).IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null)
+                .Where(t => names.Contains(t.Name, StringComparer.OrdinalIgnoreCase))
+                .Select(t => (T)Activator.CreateInstance(t))
+                .ToList();
         }
 
         public virtual void OnCreate(DatabaseConnector wawi, DatabaseConnector unicorn)
@@ -20,5 +45,10 @@ namespace Draderel.Addon
         }
 
         public abstract void Apply(DatabaseConnector wawi, DatabaseConnector unicorn, Artikel artikel);
+
+        protected void Log(string message)
+        {
+            Common.Logging.Log.Info("{0}: {1}", GetType().Name, message);
+        }
     }
 }

@@ -4,8 +4,6 @@ using Draderel.Common.Database;
 using Draderel.Common.Database.Unicorn;
 using Draderel.Common.Tools.DB;
 using System.Web.Services.Protocols;
-using Draderel.Common.Help.Communication;
-using Draderel.Common.Help;
 using Draderel.Common.Settings;
 using Draderel.Common.Registry;
 using Draderel.Common.Manager.ScheduledActions;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Draderel.Addon;
 using Draderel.Common.Database;
 using Draderel.Interface;
-using Draderel.Common.Help;
 using Draderel.Common.Settings;
 using Draderel.Addon.Katalogdaten.unicornEAN.Response;
 using Draderel.Common.Database.Unicorn;
@@ -24,7 +23,7 @@ namespace Draderel.Addon.Katalogdaten.unicornEAN
 
         public override void OnCreate(DatabaseConnector wawi, DatabaseConnector unicorn)
         {
-            var wUShop = unicorn.Query.table(UShop.TableName).where(UShop.QueryField.ACTIVE).readFirstRow();
+            var wUShop = unicorn.Query.table(new UShop().TableName).where(UShop.QueryField.ACTIVE).readFirstRow();
             if (wUShop != null)
             {
                 string apiKey = wUShop[0].Value(UShop.QueryField.EAN_APIKEY).Trim();

@@ -7,7 +7,7 @@ namespace Draderel.Common.Database.Unicorn
     ///     What the Unicorn handed to a shop: an article, or a picture or variation combination below one (<see cref="Parent"/>),
     ///     with the id the shop gave it, and where its upload stands.
     /// </summary>
-    public class UArtikel : TableObject
+    public partial class UArtikel : TableObject
     {
         public static readonly Column ShopColumn = new Column("kShop");
         public static readonly Column TypeColumn = new Column("cTyp");
