@@ -75,3 +75,47 @@ CREATE TABLE IF NOT EXISTS tMD5Filetime (
     PRIMARY KEY (kShop, cKey)
 );
 
+
+-- The addons (001). A shop's addon settings are columns of tShop: cAddons (the addon classes it switched on,
+-- "Icecat|Codecheck"), the EAN portal's key and address, and the EAN addon's switches ("boolean:true"/"boolean:false").
+ALTER TABLE tShop
+    ADD COLUMN IF NOT EXISTS cAddons VARCHAR(1024) NULL,
+    ADD COLUMN IF NOT EXISTS cEanApiKey VARCHAR(255) NULL,
+    ADD COLUMN IF NOT EXISTS cEanUrl VARCHAR(255) NULL,
+    ADD COLUMN IF NOT EXISTS cEanAufio VARCHAR(32) NULL,
+    ADD COLUMN IF NOT EXISTS cEanActiveMember VARCHAR(32) NULL,
+    ADD COLUMN IF NOT EXISTS cEanIntervall VARCHAR(32) NULL,
+    ADD COLUMN IF NOT EXISTS cEanUseDescription VARCHAR(32) NULL,
+    ADD COLUMN IF NOT EXISTS cEanUseAttribute VARCHAR(32) NULL;
+
+-- Who sells an article where (the EAN addon looks for marketplace sellers), and when its data went out.
+ALTER TABLE tArtikel
+    ADD COLUMN IF NOT EXISTS cFirmenname VARCHAR(255) NULL,
+    ADD COLUMN IF NOT EXISTS cKontakte VARCHAR(255) NULL,
+    ADD COLUMN IF NOT EXISTS cConnection VARCHAR(255) NULL,
+    ADD COLUMN IF NOT EXISTS cIP VARCHAR(64) NULL,
+    ADD COLUMN IF NOT EXISTS dWarenausgang DATETIME NULL;
+
+-- Manufacturers, with their id at the EAN portal and the shops they are enabled for ("|1|7|").
+CREATE TABLE IF NOT EXISTS tHersteller (
+    kHersteller INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(255) NOT NULL,
+    cEanId VARCHAR(64) NULL,
+    cShopArray VARCHAR(1024) NOT NULL DEFAULT ''
+);
+
+-- Attribute names the Unicorn knows, with their type and the shops that use them ("|1|7|").
+CREATE TABLE IF NOT EXISTS tAttribut (
+    kAttribut INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(255) NOT NULL,
+    cDataType VARCHAR(32) NOT NULL DEFAULT 'TEXT',
+    cShopArray VARCHAR(1024) NOT NULL DEFAULT ''
+);
+
+-- EAN checks of articles (fArticleId: tArtikel.kArtikel); the result group is -1 while unset.
+CREATE TABLE IF NOT EXISTS tEAN (
+    kEAN INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    fArticleId INT NOT NULL,
+    fArticleResultGroupId BIGINT NOT NULL DEFAULT -1,
+    KEY (fArticleId)
+);

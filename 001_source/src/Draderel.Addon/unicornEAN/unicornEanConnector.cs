@@ -90,6 +90,7 @@ namespace Draderel.Addon.Katalogdaten.unicornEAN
                 artikel.IsBlockedById = wUHersteller[0].Value(UHersteller.NAME);
 
                 Answer answer = request.Send("getByMPN", new Dictionary<string, string>() { { "mpn", MPN.Value().Trim() } });
+                if (!request.serverIsValid) Log("EAN-Portal refused or did not answer the request for MPN " + MPN.Value().Trim());
                 if (!request.answerIsValid) return;
                 if (!request.serverIsValid) return;
 
