@@ -26,6 +26,9 @@ namespace Draderel.Addon
         /// <summary>Whether the addon is set up for its shop, once <see cref="OnCreate"/> ran.</summary>
         public bool Create { get; protected set; } = true;
 
+        /// <summary>The shop the addon serves.</summary>
+        public UShop Shop { get; set; }
+
         /// <summary>
         ///     The addons of the type that the shop has switched on (<see cref="Shops.ADDONS"/> names their classes), from
         ///     the assembly (by default the one of <typeparamref name="T"/>).
@@ -36,7 +39,12 @@ namespace Draderel.Addon
             return (assembly ?? typeof(T).Assembly).GetTypes()
                 .Where(t => typeof(T).IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null)
                 .Where(t => names.Contains(t.Name, StringComparer.OrdinalIgnoreCase))
-                .Select(t => (T)Activator.CreateInstance(t))
+                .Select(t =>
+                {
+                    var connector = (T)Activator.CreateInstance(t);
+                    connector.Shop = shop;
+                    return connector;
+                })
                 .ToList();
         }
 

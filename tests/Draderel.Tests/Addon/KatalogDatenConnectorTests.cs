@@ -10,7 +10,6 @@ using Xunit;
 
 namespace Draderel.Tests.Addon
 {
-    [Collection(nameof(FirstActiveShop))]
     public class KatalogDatenConnectorTests
     {
         private const string Products = "[{\"Id\": \"H-1\", \"EAN\": \"4006381333931\", \"MPN\": \"STB-100\", \"Hersteller\": \"Beispielwerk\","

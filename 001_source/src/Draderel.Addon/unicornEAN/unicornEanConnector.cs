@@ -23,7 +23,7 @@ namespace Draderel.Addon.Katalogdaten.unicornEAN
 
         public override void OnCreate(DatabaseConnector wawi, DatabaseConnector unicorn)
         {
-            var wUShop = unicorn.Query.table(new UShop().TableName).where(UShop.QueryField.ACTIVE).readFirstRow();
+            var wUShop = unicorn.Query.table(Shop.TableName).where(UShop.QueryField.ACTIVE).and("kShop = " + Shop.Id).readFirstRow();
             if (wUShop != null)
             {
                 string apiKey = wUShop[0].Value(UShop.QueryField.EAN_APIKEY).Trim();

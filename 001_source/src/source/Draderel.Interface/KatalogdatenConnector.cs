@@ -22,7 +22,7 @@ namespace Draderel.Addon.Katalogdaten
             List<KatalogDatenConnector> addonlist = new List<KatalogDatenConnector>();
             addonlist.AddRange(AddonConnector.GetAllConnectors<KatalogDatenConnector>(shop, Assembly.GetExecutingAssembly()));
 
-            var unicornEanConnector = new UnicornEanConnector();
+            var unicornEanConnector = new UnicornEanConnector { Shop = shop };
             unicornEanConnector.OnCreate(BaseDaten.Get(), BaseDaten.Get());
             if (unicornEanConnector.unicornEanActive)
                 addonlist.Add(unicornEanConnector);
