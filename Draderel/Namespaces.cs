@@ -264,10 +264,6 @@ namespace Draderel.Licence
 {
 }
 
-namespace Draderel.Logic
-{
-}
-
 namespace Draderel.Marketplace.Access
 {
 }
@@ -317,10 +313,6 @@ namespace Draderel.Shared
 }
 
 namespace Draderel.Shared.Configuration
-{
-}
-
-namespace Draderel.Shared.Database
 {
 }
 
@@ -525,10 +517,6 @@ namespace Draderel.Common.Lang
 }
 
 namespace Draderel.Common.Mapping.Map
-{
-}
-
-namespace Draderel.Common.Registry
 {
 }
 

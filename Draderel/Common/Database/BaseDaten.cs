@@ -1,3 +1,5 @@
+using Draderel.Common.Database.Unicorn;
+
 namespace Draderel.Common.Database
 {
     /// <summary>

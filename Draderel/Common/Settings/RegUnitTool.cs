@@ -1,28 +1,22 @@
 using System.Collections.Generic;
-using Microsoft.Win32;
+using Draderel.Common.Utils;
 
 namespace Draderel.Common.Settings
 {
     /// <summary>
-    ///     The program's values in the registry (HKEY_CURRENT_USER\Software\Draderel\Unicorn; Mono keeps it in ~/.mono/registry).
+    ///     Numbers among the program's values in the registry (<see cref="RegistryAccess"/>).
     /// </summary>
     public static class RegUnitTool
     {
-        private const string KeyPath = @"Software\Draderel\Unicorn";
-
         /// <exception cref="KeyNotFoundException">The registry holds no number under the name.</exception>
         public static int getInt(string name)
         {
-            using (RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(KeyPath))
+            int number;
+            if (!int.TryParse(RegistryAccess.Get()[name], out number))
             {
-                object value = key?.GetValue(name);
-                int number;
-                if (value == null || !int.TryParse(value.ToString(), out number))
-                {
-                    throw new KeyNotFoundException(KeyPath + "\\" + name);
-                }
-                return number;
+                throw new KeyNotFoundException(RegistryAccess.KeyPath + "\\" + name);
             }
+            return number;
         }
     }
 }

@@ -5,7 +5,6 @@ using Draderel.Common.Database.Unicorn;
 using Draderel.Common.Tools.DB;
 using System.Web.Services.Protocols;
 using Draderel.Common.Settings;
-using Draderel.Common.Registry;
 using Draderel.Common.Manager.ScheduledActions;
 
 namespace Draderel.Addon.Katalogdaten.unicornEAN
