@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Draderel.Addon;
 using Draderel.Common.Database;
 using Draderel.Interface;
-using Draderel.Common.Help;
 using Draderel.Common.Settings;
 using Draderel.Addon.Katalogdaten.unicornEAN.Response;
 using Draderel.Common.Database.Unicorn;
@@ -24,7 +23,7 @@ namespace Draderel.Addon.Katalogdaten.unicornEAN
 
         public override void OnCreate(DatabaseConnector wawi, DatabaseConnector unicorn)
         {
-            var wUShop = unicorn.Query.table(UShop.TableName).where(UShop.QueryField.ACTIVE).readFirstRow();
+            var wUShop = unicorn.Query.table(Shop.TableName).where(UShop.QueryField.ACTIVE).and("kShop = " + Shop.Id).readFirstRow();
             if (wUShop != null)
             {
                 string apiKey = wUShop[0].Value(UShop.QueryField.EAN_APIKEY).Trim();
@@ -91,6 +90,7 @@ namespace Draderel.Addon.Katalogdaten.unicornEAN
                 artikel.IsBlockedById = wUHersteller[0].Value(UHersteller.NAME);
 
                 Answer answer = request.Send("getByMPN", new Dictionary<string, string>() { { "mpn", MPN.Value().Trim() } });
+                if (!request.serverIsValid) Log("EAN-Portal refused or did not answer the request for MPN " + MPN.Value().Trim());
                 if (!request.answerIsValid) return;
                 if (!request.serverIsValid) return;
 
