@@ -81,7 +81,7 @@ CREATE TABLE IF NOT EXISTS tLabel (
     kShop INT NOT NULL,
     kVersand BIGINT NOT NULL,
     cStatus VARCHAR(32) NOT NULL,
-    cInfo VARCHAR(1024) NULL,
+    cInfo TEXT NULL,
     bPdf LONGBLOB NULL,
     dGeaendert DATETIME NOT NULL,
     UNIQUE KEY (kShop, kVersand)

@@ -122,3 +122,209 @@ CREATE TABLE IF NOT EXISTS tChangeCache (
     kId BIGINT NOT NULL,
     dErstellDatum DATETIME NULL
 );
+
+-- Torvalia's label run: what it reads of a shipment (delivery note, order, address, articles, shipping method,
+-- carrier), what it writes back (tracking code, weight, date, cash on delivery payment) and the export templates it
+-- sets up. One table serves both Wawi schemas (PHB_VersionInformation: "1.0" old, "1.6" new).
+ALTER TABLE tBestellung ADD COLUMN IF NOT EXISTS kVersandArt INT NULL;
+ALTER TABLE tVersand ADD COLUMN IF NOT EXISTS nStatus INT NULL, ADD COLUMN IF NOT EXISTS cShipmentID VARCHAR(255) NULL;
+
+CREATE TABLE IF NOT EXISTS tBestellungEckdaten (
+    kBestellungEckdaten INT NOT NULL PRIMARY KEY,
+    fWert DECIMAL(18,4) NULL,
+    fZahlung DECIMAL(18,4) NULL,
+    fGutschrift DECIMAL(18,4) NULL,
+    fGutschein DECIMAL(18,4) NULL,
+    fFaktor DECIMAL(18,4) NULL,
+    cWaehrung VARCHAR(8) NULL
+);
+
+CREATE TABLE IF NOT EXISTS tLieferadresse (
+    kLieferAdresse INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kKunde INT NULL,
+    cFirma VARCHAR(255) NULL,
+    cAnrede VARCHAR(32) NULL,
+    cTitel VARCHAR(64) NULL,
+    cVorname VARCHAR(255) NULL,
+    cName VARCHAR(255) NULL,
+    cStrasse VARCHAR(255) NULL,
+    cPLZ VARCHAR(32) NULL,
+    cOrt VARCHAR(255) NULL,
+    cLand VARCHAR(255) NULL,
+    cTel VARCHAR(64) NULL,
+    cZusatz VARCHAR(255) NULL,
+    cAdressZusatz VARCHAR(255) NULL,
+    cPostID VARCHAR(64) NULL,
+    cMobil VARCHAR(64) NULL,
+    cMail VARCHAR(255) NULL,
+    cFax VARCHAR(64) NULL,
+    cBundesland VARCHAR(255) NULL,
+    cISO VARCHAR(8) NULL
+);
+
+CREATE TABLE IF NOT EXISTS tLieferscheinPos (
+    kLieferscheinPos INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kLieferschein INT NULL,
+    kBestellPos INT NULL,
+    fAnzahl DECIMAL(18,4) NULL,
+    cHinweis VARCHAR(255) NULL
+);
+
+CREATE TABLE IF NOT EXISTS tVersandPos (
+    kVersand INT NOT NULL,
+    kLieferscheinPos INT NOT NULL,
+    fAnzahl DECIMAL(18,4) NULL,
+    PRIMARY KEY (kVersand, kLieferscheinPos)
+);
+
+CREATE TABLE IF NOT EXISTS tBestellpos (
+    kBestellPos INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kBestellung INT NULL,
+    kArtikel INT NULL,
+    cString VARCHAR(255) NULL,
+    cArtikelName VARCHAR(255) NULL,
+    fVkPreis DECIMAL(18,4) NULL,
+    fVKNetto DECIMAL(18,4) NULL,
+    fMwSt DECIMAL(18,4) NULL,
+    fAnzahl DECIMAL(18,4) NULL,
+    fRabatt DECIMAL(18,4) NULL
+);
+
+CREATE TABLE IF NOT EXISTS tArtikel (
+    kArtikel INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cArtNr VARCHAR(255) NULL
+);
+ALTER TABLE tArtikel
+    ADD COLUMN IF NOT EXISTS cName VARCHAR(255) NULL,
+    ADD COLUMN IF NOT EXISTS fVKNetto DECIMAL(18,4) NULL,
+    ADD COLUMN IF NOT EXISTS fVKBrutto DECIMAL(18,4) NULL,
+    ADD COLUMN IF NOT EXISTS fGewicht DECIMAL(18,4) NULL,
+    ADD COLUMN IF NOT EXISTS fArtGewicht DECIMAL(18,4) NULL,
+    ADD COLUMN IF NOT EXISTS kStueckliste INT NULL;
+
+-- Shipping methods; the new schema keeps its carriers here too (NewTable.TLogistik), the old one in tspediteur.
+CREATE TABLE IF NOT EXISTS tVersandart (
+    kVersandart INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(255) NULL,
+    VersandInetKosten DECIMAL(18,4) NULL,
+    fPreis DECIMAL(18,4) NULL,
+    cAktiv VARCHAR(1) NULL,
+    cInet VARCHAR(1) NULL,
+    fVersandMwSt DECIMAL(18,4) NULL,
+    fZusatzGewicht DECIMAL(18,4) NULL,
+    nLogistik INT NULL,
+    nExpress INT NULL,
+    nAutomatischDhlExpress INT NULL,
+    nSort INT NULL,
+    nVerwiegePflicht INT NULL,
+    kVerpackung INT NULL,
+    kVersanddatenExportVorlage INT NULL,
+    cTrackingURL VARCHAR(255) NULL
+);
+
+CREATE TABLE IF NOT EXISTS tspediteur (
+    kSpediteur INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(255) NULL,
+    cURL VARCHAR(255) NULL,
+    nStandard INT NULL,
+    nExportVorlage INT NULL
+);
+
+CREATE TABLE IF NOT EXISTS twaehrung (
+    kWaehrung INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(32) NULL,
+    cNameHTML VARCHAR(75) NULL,
+    fFaktor DOUBLE NULL,
+    cEAMapping VARCHAR(8) NULL,
+    cStandard VARCHAR(1) NULL
+);
+
+CREATE TABLE IF NOT EXISTS tZahlungsart (
+    kZahlungsart INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(255) NULL,
+    cKonto VARCHAR(32) NULL,
+    nLastschrift INT NULL
+);
+
+CREATE TABLE IF NOT EXISTS tZahlung (
+    kZahlung INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(255) NULL,
+    dDatum DATETIME NULL,
+    fBetrag DECIMAL(18,4) NULL,
+    kBestellung INT NULL,
+    kBenutzer INT NULL,
+    nAnzahlung INT NULL,
+    cHinweis VARCHAR(255) NULL,
+    kZahlungsart INT NULL,
+    nKeinExport INT NULL,
+    cSKRManuell VARCHAR(12) NULL
+);
+
+CREATE TABLE IF NOT EXISTS tBenutzer (
+    kBenutzer INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(255) NULL,
+    cLogin VARCHAR(255) NULL,
+    cPasswort VARCHAR(255) NULL
+);
+INSERT INTO tBenutzer (kBenutzer, cName, cLogin) SELECT 1, 'UNICORN', 'Unicorn' FROM DUAL
+    WHERE NOT EXISTS (SELECT 1 FROM tBenutzer WHERE kBenutzer = 1);
+
+CREATE TABLE IF NOT EXISTS tLog (
+    kLog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    dDatum DATETIME NULL,
+    kBenutzer INT NULL,
+    cLog VARCHAR(1024) NULL,
+    nTyp INT NULL,
+    nVorgang INT NULL
+);
+
+-- The export templates Torvalia sets up for the workstation.
+CREATE TABLE IF NOT EXISTS tAdressExportVorlage (
+    kAdressExportVorlage INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(255) NULL,
+    cBeschreibung TEXT NULL,
+    nStandard INT NULL,
+    dErstellt VARCHAR(32) NULL,
+    cTrennzeichen VARCHAR(255) NULL,
+    cKomma VARCHAR(255) NULL,
+    nKopfzeile INT NULL,
+    cPfad VARCHAR(255) NULL,
+    nZusatzzeile INT NULL
+);
+
+CREATE TABLE IF NOT EXISTS tExportVorlage (
+    kExportVorlage INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    nType INT NULL,
+    cName VARCHAR(255) NULL,
+    cBeschreibung VARCHAR(255) NULL,
+    cContentXML TEXT NULL,
+    cFilenameTemplate VARCHAR(255) NULL,
+    nExistingFileAction INT NULL
+);
+
+CREATE TABLE IF NOT EXISTS tVersandExportVorlage (
+    kVersandExportVorlage INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(255) NULL,
+    cContentXML TEXT NULL,
+    cFilenameTemplate VARCHAR(255) NULL,
+    nExistingFileAction INT NULL,
+    kAdressExportVorlage INT NULL,
+    nExpertenmodus INT NULL,
+    cPathTemplate VARCHAR(255) NULL
+);
+CREATE OR REPLACE VIEW VersandExportVorlage AS SELECT * FROM tVersandExportVorlage;
+
+-- The bills of materials of order positions (none here: each position is one article).
+CREATE TABLE IF NOT EXISTS tBestellstueckliste (
+    kBestellstueckliste INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kBestellPos INT NULL,
+    kStueckliste INT NULL,
+    kArtikel INT NULL,
+    fAnzahl DECIMAL(18,4) NULL
+);
+
+-- The Wawi's version as "major.minor" (from tversion.cVersion, "1.0.5948.1890" gives "1.0").
+DROP PROCEDURE IF EXISTS PHB_VersionInformation;
+CREATE PROCEDURE PHB_VersionInformation(OUT VersionInfo VARCHAR(32))
+    SELECT CONCAT(SUBSTRING_INDEX(cVersion, '.', 1), '.', SUBSTRING_INDEX(SUBSTRING_INDEX(cVersion, '.', 2), '.', -1))
+        INTO VersionInfo FROM tversion LIMIT 1;

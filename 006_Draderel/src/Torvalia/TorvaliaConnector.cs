@@ -998,6 +998,7 @@ namespace Draderel.Torvalia
                 if (labelInfo.Parcels.Count(p => p.Active) == 1)
                 {
                     labelInfo.ShowParcel = false;
+                    labelInfo.Parcels.First(p => p.Active).Chosen = true;
                 }
                 else
                 {

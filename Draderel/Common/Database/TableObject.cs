@@ -409,6 +409,10 @@ namespace Draderel.Common.Database
         /// </summary>
         internal string ColumnOf(string name)
         {
+            if (name == nameof(Id) && KeyName != null)
+            {
+                return KeyName;
+            }
             foreach (ColumnAccessor column in WriteColumns())
             {
                 if (column.Property == name || string.Equals(column.Column, name, StringComparison.OrdinalIgnoreCase))
@@ -462,10 +466,17 @@ namespace Draderel.Common.Database
                 entry.Set(ToType(value, entry.Type));
                 mapped = true;
             }
-            PropertyInfo property = mapped ? null : GetType().GetProperty(PropertyOf(column), BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase);
+            PropertyInfo property = mapped ? null : GetType().GetProperty(PropertyOf(column), BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase)
+                                                    ?? GetType().GetProperties().FirstOrDefault(p => p.Name.EndsWith("_" + column, StringComparison.OrdinalIgnoreCase));
+            if (property != null && property.Name == nameof(Id) && !string.Equals(column, KeyName, StringComparison.OrdinalIgnoreCase))
+            {
+                property = null;
+            }
             if (property != null && property.CanWrite && property.GetIndexParameters().Length == 0)
             {
                 property.SetValue(this, ToType(value, property.PropertyType));
+                Add(new ColumnAccessor(column, property.Name, property.PropertyType, () => property.GetValue(this),
+                    read => property.SetValue(this, read), string.Equals(column, KeyName, StringComparison.OrdinalIgnoreCase)));
             }
             else if (!mapped)
             {

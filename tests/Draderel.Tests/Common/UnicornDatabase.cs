@@ -49,6 +49,7 @@ namespace Draderel.Tests.Common
                     unicorn.Execute("DELETE FROM tArtikel WHERE kShop = " + shop.Id);
                     unicorn.Execute("DELETE FROM tBestellungen WHERE IDShop = " + shop.Id);
                     unicorn.Execute("DELETE FROM tMD5Filetime WHERE kShop = " + shop.Id);
+                    unicorn.Execute("DELETE FROM tLabel WHERE kShop = " + shop.Id);
                     unicorn.Execute("DELETE FROM tHersteller WHERE cShopArray = '|" + shop.Id + "|'");
                     unicorn.Execute("DELETE FROM tAttribut WHERE cShopArray = '|" + shop.Id + "|'");
                     unicorn.Execute("DELETE FROM tShop WHERE kShop = " + shop.Id);

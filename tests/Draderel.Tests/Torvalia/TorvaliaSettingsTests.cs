@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Draderel.Tests.Torvalia
 {
+    [Collection("Torvalia")]
     public class TorvaliaSettingsTests
     {
         /// <summary>The settings form's check: the connector of a shipcloud shop, as the factory makes it, asks shipcloud about the key.</summary>

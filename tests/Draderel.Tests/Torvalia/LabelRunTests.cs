@@ -1,0 +1,156 @@
+using System;
+using System.IO;
+using System.Linq;
+using Draderel.Common.Database;
+using Draderel.Common.Database.Unicorn;
+using Draderel.Common.Settings;
+using Draderel.Common.Utils;
+using Draderel.Interface;
+using Draderel.Tests.Common;
+using Draderel.Torvalia;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Draderel.Tests.Torvalia
+{
+    /// <summary>
+    ///     The label run of TaskCheckTorvalia on the old Wawi schema, against the shipcloud and printer stand-ins. The run
+    ///     handles every active shipcloud shop: the Torvalia tests run one after the other.
+    /// </summary>
+    [Collection("Torvalia")]
+    public class LabelRunTests : IDisposable
+    {
+        private const int Versand = 9001;
+
+        private readonly ShipcloudStandIn shipcloud = new ShipcloudStandIn();
+        private readonly UnicornDatabase unicorn = new UnicornDatabase();
+        private readonly string spool = Path.Combine(Path.GetTempPath(), "printer-" + Guid.NewGuid().ToString("N"));
+
+        public LabelRunTests()
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(folder, "stubs", "printer")))
+            {
+                folder = Path.GetDirectoryName(folder.TrimEnd(Path.DirectorySeparatorChar));
+            }
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(folder, "stubs", "printer") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("PRINTER_SPOOL", spool);
+            RemoveShipments();
+            WawiDatabase.Execute("DELETE FROM tversion; INSERT INTO tversion VALUES ('1.0.5948.1890');" +
+                                 "INSERT IGNORE INTO twaehrung (kWaehrung, cName, cEAMapping, cStandard, fFaktor) VALUES (1, 'EUR', 'EUR', '1', 1);" +
+                                 "INSERT IGNORE INTO tspediteur (kSpediteur, cName) VALUES (1, 'DHL');" +
+                                 "INSERT IGNORE INTO tVersandart (kVersandart, cName, fZusatzGewicht, nExpress) VALUES (1, 'DHL Paket', 0.2, 0), (2, 'DHL Nachnahme', 0.2, 0);" +
+                                 "INSERT IGNORE INTO tZahlungsart (kZahlungsart, cName) VALUES (1, 'Rechnung'), (2, 'Nachnahme');" +
+                                 "INSERT IGNORE INTO tArtikel (kArtikel, cArtNr, fVKNetto, fGewicht) VALUES (9001, 'A-9001', 41.93, 1.2);");
+        }
+
+        /// <summary>A pending shipment of an order on the old schema, its delivery address at the given zip code.</summary>
+        private static void AddShipment(int id, string zip, int versandart)
+        {
+            WawiDatabase.Execute(string.Format(
+                "INSERT INTO tLieferadresse (kLieferAdresse, cVorname, cName, cStrasse, cPLZ, cOrt, cLand, cISO) VALUES ({0}, 'Max', 'Mustermann', 'Musterstraße 12', '{1}', 'Berlin', 'Deutschland', 'DE');" +
+                "INSERT INTO tBestellung (kBestellung, cBestellNr, cInetBestellNr, kZahlungsArt, kLieferAdresse, kVersandArt, dErstellt) VALUES ({0}, 'AU-{0}', 'INET-{0}', {2}, {0}, {2}, NOW());" +
+                "INSERT INTO tBestellungEckdaten (kBestellungEckdaten, fWert, fZahlung, cWaehrung) VALUES ({0}, 49.90, 0, 'EUR');" +
+                "INSERT INTO tBestellpos (kBestellPos, kBestellung, kArtikel, fAnzahl, fVKNetto) VALUES ({0}, {0}, 9001, 1, 41.93);" +
+                "INSERT INTO tLieferschein (kLieferschein, kBestellung, cLieferscheinNr) VALUES ({0}, {0}, 'LS-{0}');" +
+                "INSERT INTO tLieferscheinPos (kLieferscheinPos, kLieferschein, kBestellPos, fAnzahl) VALUES ({0}, {0}, {0}, 1);" +
+                "INSERT INTO tVersand (kVersand, kLieferschein, kLogistik, kVersandArt) VALUES ({0}, {0}, 1, {2});" +
+                "INSERT INTO tVersandPos (kVersand, kLieferscheinPos, fAnzahl) VALUES ({0}, {0}, 1);" +
+                "INSERT INTO tChangeCache (cType, kId) VALUES ('Versand', {0});", id, zip, versandart));
+        }
+
+        private static void RemoveShipments()
+        {
+            foreach (string table in new[] { "tLieferadresse:kLieferAdresse", "tBestellung:kBestellung", "tBestellungEckdaten:kBestellungEckdaten", "tBestellpos:kBestellPos",
+                                             "tLieferschein:kLieferschein", "tLieferscheinPos:kLieferscheinPos", "tVersand:kVersand", "tVersandPos:kVersand", "tZahlung:kBestellung", "tChangeCache:kId" })
+            {
+                string[] parts = table.Split(':');
+                WawiDatabase.Execute("DELETE FROM " + parts[0] + " WHERE " + parts[1] + " BETWEEN 9000 AND 9099");
+            }
+        }
+
+        private UShop AddShop()
+        {
+            var settings = new JObject
+            {
+                ["JtlAccess"] = JObject.FromObject(WawiDatabase.Access),
+                ["ApiUrl"] = shipcloud.Url,
+                ["Access"] = new JObject { ["ApiKey"] = ShipcloudStandIn.ApiKey },
+                ["TorvaliaAllowedLogistiker"] = new JArray("DHL"),
+                ["TorvaliaParcel"] = new JArray(new JObject { ["Height"] = 10, ["With"] = 20, ["Length"] = 30, ["Weight"] = 300, ["Description"] = "Karton" }),
+                ["TorvaliaPickup"] = "Tomorrow",
+                ["TorvaliaUseDefaultPrinter"] = false,
+                ["NnInhaber"] = "Draderel GmbH", ["NnBank"] = "Testbank", ["NnIban"] = "DE02 1203 0000 0000 2020 51", ["NnBic"] = "BYLADEM1001",
+            }.ToObject<ShopSettings>();
+            return unicorn.AddShop("label", Marketplaces.Shipcloud, true, settings);
+        }
+
+        private JObject Sent()
+        {
+            return JObject.Parse(File.ReadAllText(Path.Combine(shipcloud.DataFolder, "state.json")));
+        }
+
+        /// <summary>
+        ///     Three pending shipments: one whose address shipcloud refuses (no zip code), one paid cash on delivery, one
+        ///     plain. The refused one gets no tracking code and the others are still handled: a shipment and pickup at
+        ///     shipcloud with the Wawi's address and weight, the tracking code and date in tVersand, the label printed on
+        ///     the printer set for its size; the cash on delivery is booked as paid.
+        /// </summary>
+        [Fact]
+        public void PendingShipmentsGetLabelTrackingCodeAndPrint()
+        {
+            AddShipment(Versand, string.Empty, 1);
+            AddShipment(Versand + 1, "20095", 2);
+            AddShipment(Versand + 2, "10115", 1);
+            UShop shop = AddShop();
+            RegistryAccess.Get()["torvalia_a6"] = "Etiketten A6";
+
+            new TaskCheckTorvalia().Start();
+
+            JObject[] shipments = Sent()["shipments"].Values().Cast<JObject>().ToArray();
+            Assert.Equal(new[] { "20095", "10115" }, shipments.Select(s => (string)s["to"]["zip_code"]));
+            JObject plain = shipments[1];
+            Assert.Equal("Musterstraße", (string)plain["to"]["street"]);
+            Assert.Equal(1.7, (double)plain["package"]["weight"], 3);
+            Assert.Equal(49.9, (double)shipments[0]["additional_services"][0]["properties"]["amount"], 3);
+            for (int i = 0; i < 50 && Sent()["pickups"].Count() < 2; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.Contains(Sent()["pickups"].Values(), p => (string)p["shipments"][0]["id"] == (string)plain["id"]);
+
+            DatabaseConnector.DoWith(wawi =>
+            {
+                Assert.Equal(string.Empty, Scalar(wawi, "SELECT COALESCE(cIdentCode, '') FROM tVersand WHERE kVersand = " + Versand));
+                Assert.Equal((string)plain["tracking_number"], Scalar(wawi, "SELECT cIdentCode FROM tVersand WHERE kVersand = " + (Versand + 2)));
+                Assert.NotEqual(string.Empty, Scalar(wawi, "SELECT COALESCE(dVersendet, '') FROM tVersand WHERE kVersand = " + (Versand + 2)));
+                Assert.Equal("49.9000", Scalar(wawi, "SELECT fBetrag FROM tZahlung WHERE kBestellung = " + (Versand + 1)));
+                Assert.NotEqual(string.Empty, Scalar(wawi, "SELECT COALESCE(dBezahlt, '') FROM tBestellung WHERE kBestellung = " + (Versand + 1)));
+            }, WawiDatabase.Access);
+            Assert.Equal(2, Directory.GetFiles(spool, "*_Etiketten_A6_*.pdf").Length);
+            DatabaseConnector.DoWithUnicorn(db =>
+            {
+                ULabel refused = ULabel.Get(db, shop, Versand);
+                Assert.Equal(ULabel.Error, refused.Status);
+                Assert.Contains("(400) Bad Request", refused.Info);
+                Assert.Equal(ULabel.Printed, ULabel.Get(db, shop, Versand + 2).Status);
+            });
+        }
+
+        private static string Scalar(DatabaseConnector wawi, string sql)
+        {
+            using (ISqlReader reader = wawi.CreateReader(sql))
+            {
+                return reader.Reader.Read() ? Convert.ToString(reader.Reader.GetValue(0), System.Globalization.CultureInfo.InvariantCulture) : null;
+            }
+        }
+
+        public void Dispose()
+        {
+            RegistryAccess.Get()["torvalia_a6"] = string.Empty;
+            RemoveShipments();
+            unicorn.Dispose();
+            shipcloud.Dispose();
+        }
+    }
+}
