@@ -176,10 +176,6 @@ namespace Draderel.Common.Settings.Access
 {
 }
 
-namespace Draderel.Common.Settings.Shops
-{
-}
-
 namespace Draderel.Common.Settings.Warehouse
 {
 }
@@ -405,10 +401,6 @@ namespace Draderel.Utils.ErrorHandling
 }
 
 namespace Draderel.Utils.Extension
-{
-}
-
-namespace Draderel.Utils.Extensions
 {
 }
 

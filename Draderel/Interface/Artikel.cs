@@ -7,7 +7,7 @@ namespace Draderel.Interface
     ///     An article as the Wawi and the marketplaces see it. Its <see cref="Id"/> is its id in the shop.
     /// </summary>
     [Serializable]
-    public class Artikel : ArtikelBase
+    public partial class Artikel : ArtikelBase
     {
         public enum Types
         {

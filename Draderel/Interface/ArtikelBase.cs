@@ -7,7 +7,7 @@ namespace Draderel.Interface
     ///     What articles and variation combinations (Vakos) have in common: number and pictures.
     /// </summary>
     [Serializable]
-    public class ArtikelBase : MappingObject
+    public partial class ArtikelBase : MappingObject
     {
         /// <summary>The fields a marketplace requires of every article.</summary>
         public enum Fields

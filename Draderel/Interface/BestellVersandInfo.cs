@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json;
 
 namespace Draderel.Interface
 {
@@ -15,5 +17,23 @@ namespace Draderel.Interface
         }
 
         public List<LieferscheinVersandInfo> LieferscheinVersandInfos { get; set; } = new List<LieferscheinVersandInfo>();
+
+        /// <summary>
+        ///     Each shipment with each article of the order; the article's ZLKID is the order's id at the marketplace as
+        ///     JSON text.
+        /// </summary>
+        [JsonIgnore]
+        public List<KeyValuePair<VersandInfo, Artikel>> Artikel =>
+            (from lieferschein in LieferscheinVersandInfos
+             from versandInfo in lieferschein.VersandInfos
+             from artikel in Bestellung.Artikel
+             select new KeyValuePair<VersandInfo, Artikel>(versandInfo, artikel.Update(a => a.ZLKID = JsonConvert.SerializeObject(Bestellung.Id))))
+            .ToList();
+
+        /// <summary>The first shipment of the order; null while there is none.</summary>
+        public VersandInfo VersandInfo()
+        {
+            return LieferscheinVersandInfos.SelectMany(l => l.VersandInfos).FirstOrDefault();
+        }
     }
 }

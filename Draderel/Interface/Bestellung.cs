@@ -7,7 +7,7 @@ namespace Draderel.Interface
     ///     An order placed at a marketplace.
     /// </summary>
     [Serializable]
-    public class Bestellung : MappingObject
+    public partial class Bestellung : MappingObject
     {
         public string Id
         {

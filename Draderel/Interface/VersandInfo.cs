@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace Draderel.Interface
 {
@@ -35,5 +37,8 @@ namespace Draderel.Interface
         }
 
         public string TrackingUrl { get; set; }
+
+        /// <summary>The shipment's tracking numbers (<see cref="Trackingnummer"/>, <see cref="TrackingNo"/>).</summary>
+        public List<string> Trackingnummern => new[] { Trackingnummer, TrackingNo }.Where(t => !string.IsNullOrEmpty(t)).Distinct().ToList();
     }
 }

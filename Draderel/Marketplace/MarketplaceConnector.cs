@@ -24,6 +24,7 @@ namespace Draderel.Marketplace
             appSettings = SettingsConnector.LoadSettings(unicorn, SettingsConnector.SETTINGS_APPLICATION, false);
             marketplaceSettings = new MarketplaceSettings();
             wawi = new DatabaseConnector();
+            global::Draderel.Wawi.Wawi.Current = wawi;
             if (shopSettings.JtlAccess != null)
             {
                 try

@@ -113,3 +113,16 @@ CREATE TABLE IF NOT EXISTS mdpropertysubvalue (
     value VARCHAR(255) NULL
 );
 
+
+-- Orders as the Hitmeister connector finds them: picked up (cAbgeholt), the marketplace's order id (cHinweis), paid.
+ALTER TABLE tBestellung ADD COLUMN IF NOT EXISTS cAbgeholt CHAR(1) NOT NULL DEFAULT 'N';
+ALTER TABLE tBestellung ADD COLUMN IF NOT EXISTS cHinweis VARCHAR(255) NULL;
+ALTER TABLE tBestellung ADD COLUMN IF NOT EXISTS dBezahltDatum DATETIME NULL;
+
+-- Articles: number and EAN (cBarcode), as connectors look up the articles of orders.
+CREATE TABLE IF NOT EXISTS tArtikel (
+    kArtikel INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cArtNr VARCHAR(255) NOT NULL,
+    cBarcode VARCHAR(255) NULL,
+    KEY (cArtNr)
+);

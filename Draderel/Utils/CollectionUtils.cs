@@ -41,5 +41,26 @@ namespace Draderel.Utils
         {
             return string.Join(separator, values);
         }
+
+        /// <summary>The texts joined with the separator.</summary>
+        public static string Join(this IEnumerable<string> values, string separator)
+        {
+            return string.Join(separator, values);
+        }
+
+        /// <summary>The items of all the lists, in one list.</summary>
+        public static List<T> FlattenToList<T>(this IEnumerable<IEnumerable<T>> lists)
+        {
+            return lists.SelectMany(list => list).ToList();
+        }
+
+        /// <summary>Runs the actions one after the other.</summary>
+        public static void Invoke(this IEnumerable<Action> actions)
+        {
+            foreach (Action action in actions)
+            {
+                action();
+            }
+        }
     }
 }

@@ -19,6 +19,47 @@ namespace Draderel.Utils
             return HasValue ? Get() : fallback;
         }
 
+        /// <exception cref="InvalidOperationException">The option holds no value.</exception>
+        public T Value => Get();
+
+        public bool IsDefined()
+        {
+            return HasValue;
+        }
+
+        public bool IsUndefined()
+        {
+            return !HasValue;
+        }
+
+        /// <summary>Runs the one action or the other, as the option holds a value or not.</summary>
+        public void Match(Action<T> some, Action none)
+        {
+            if (HasValue)
+            {
+                some(Get());
+            }
+            else
+            {
+                none();
+            }
+        }
+
+        public Option<R> Select<R>(Func<T, R> map)
+        {
+            return HasValue ? map(Get()) : (Option<R>)new None<R>();
+        }
+
+        public Option<R> SelectMany<U, R>(Func<T, Option<U>> bind, Func<T, U, R> map)
+        {
+            if (!HasValue)
+            {
+                return new None<R>();
+            }
+            Option<U> inner = bind(Get());
+            return inner.HasValue ? map(Get(), inner.Get()) : (Option<R>)new None<R>();
+        }
+
         /// <summary>The first of the values, if there is one.</summary>
         public static Option<T> First(IEnumerable<T> values)
         {

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Text;
 
 namespace Draderel.Utils
 {
@@ -60,6 +62,18 @@ namespace Draderel.Utils
         public static string Remove(this string text, params string[] parts)
         {
             return parts.Aggregate(text ?? string.Empty, (current, part) => current.Replace(part, string.Empty));
+        }
+
+        /// <summary>The text's UTF-8 bytes in Base64.</summary>
+        public static string EncodeBase64(this string text)
+        {
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
+        }
+
+        /// <summary>The text's UTF-8 bytes as a stream.</summary>
+        public static Stream ToStream(this string text)
+        {
+            return new MemoryStream(Encoding.UTF8.GetBytes(text));
         }
     }
 }

@@ -37,6 +37,8 @@ namespace Draderel.Marketplace.Hitmeister
             "artikelverkopft"
         };
 
+        public HitmeisterConnector(Common.Database.Unicorn.UShop shop) : base(shop) { }
+
         public override void OnCreate() { }
 
         public List<string> GetAttributes() { return Attributes.OrderBy(b => b).Distinct().ToList(); }
@@ -287,7 +289,7 @@ namespace Draderel.Marketplace.Hitmeister
 
         private Option<HitmeisterCreateArtikel> FindByEan(Artikel artikel)
         {
-            var hitmeisterApi = new ApiRequest("https://dami-api.hitmeister.de")
+            var hitmeisterApi = new ApiRequest(HitmeisterShopSettings.Singleton.ApiUrl)
                 .Request("/sellerartefacts")
                 .Query("eancode", artikel.EAN.Join(" "))
                 .SetHeader("Authorization", "Basic " + $"{clientKey}:{secretKey}".EncodeBase64())
@@ -402,7 +404,7 @@ namespace Draderel.Marketplace.Hitmeister
                         return;
                     }
 
-                    var bestellung = new Bestellung().Artikel(artikelStatus
+                    var bestellung = new Bestellung { Artikel = artikelStatus
                         .GroupBy(a => a.Nummer)
                         .Select(a => a.First().Update(artikel =>
                         {
@@ -426,7 +428,7 @@ namespace Draderel.Marketplace.Hitmeister
                                 if (hitmeisterBestellung.carrier != null) artikel.VersandInfo(hitmeisterBestellung.carrier + "/" + artikel.VersandInfo());
                                 if (hitmeisterBestellung.delivery_speed != null) artikel.VersandInfo(hitmeisterBestellung.delivery_speed.name.Replace("!;./_\\", " ") + "/" + artikel.VersandInfo());
                             }
-                        })).ToList());
+                        })).ToList() };
 
                     var zlkidOrder = new HitmeisterCreateArtikel();
 
@@ -583,7 +585,7 @@ namespace Draderel.Marketplace.Hitmeister
 
                 let trackingNumber = "&tracking_number=" + versandInfo.Trackingnummern.First()
 
-                let shippingServiceKey = "&shipping_service_key=" + MapVersandDienstleister(versandInfo.Versanddienstleister)
+                let shippingServiceKey = "&shipping_service_key=" + MapVersandDienstleister(versandInfo.TryMapVersandDienstleister())
 
                 let shippingMethodKey = "&shipping_method_key=NONE"
 
@@ -675,7 +677,7 @@ namespace Draderel.Marketplace.Hitmeister
 
         private ApiRequest CreateRequest(string endpoint)
         {
-            return new ApiRequest("https://dami-api.hitmeister.de").Request(endpoint);
+            return new ApiRequest(HitmeisterShopSettings.Singleton.ApiUrl).Request(endpoint);
         }
 
         private static bool Handle(ApiResponse response)

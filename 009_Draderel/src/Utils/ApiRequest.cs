@@ -11,9 +11,9 @@ using System.Threading;
 
 namespace Draderel.Utils
 {
-    public class ApiRequest
+    public partial class ApiRequest
     {
-        public class ApiResponse
+        public partial class ApiResponse
         {
             public readonly int StatusCode;
             public readonly Option<string> StatusMessage;
@@ -82,7 +82,7 @@ namespace Draderel.Utils
             }
         }
 
-        public class ApiResponse<T> : ApiResponse
+        public partial class ApiResponse<T> : ApiResponse
         {
             public readonly Option<T> Entity;
 
@@ -123,8 +123,8 @@ namespace Draderel.Utils
         public Action<string> Logger { get; private set; }
 
         public string PreparedUrl => PathParameter.Aggregate(Url, ReplacePathParameter);
-        public string Query => string.Join("&", QueryParameter.Select(SerializePair).Select(pair => pair.Item1 + "=" + pair.Item2));
-        public string PreparedQueryUrl => string.IsNullOrWhiteSpace(Query) ? PreparedUrl : PreparedUrl + "?" + Query;
+        public string QueryString => string.Join("&", QueryParameter.Select(SerializePair).Select(pair => pair.Item1 + "=" + pair.Item2));
+        public string PreparedQueryUrl => string.IsNullOrWhiteSpace(QueryString) ? PreparedUrl : PreparedUrl + "?" + QueryString;
 
         public ApiRequest(string url)
         {
@@ -154,7 +154,7 @@ namespace Draderel.Utils
 
         public ApiResponse Delete()
         {
-            return Request("DELETE");
+            return Request("DELETE", false);
         }
 
         public ApiResponse<T> Request<T>(string method, bool throwUnauthorized = false)
@@ -212,7 +212,7 @@ namespace Draderel.Utils
                     int responseCode = response.StatusCode;
                     lock (cacheLocker)
                     {
-                        cache.Add(new ApiRequestCacheObjet { Hash = hash, LifeTime = DateTime.Now, ApiResponse = new ApiResponse(200, null, responseFromServer) });
+                        cache.Add(new ApiRequestCacheObjet { Hash = hash, LifeTime = DateTime.Now, ApiResponse = new ApiResponse(200, (string)null, responseFromServer) });
                     }
                     return new ApiResponse<T>(responseCode, responseCode == 200 ? null : response_obj.StatusDescription, responseFromServer, null, entity);
                 }
@@ -315,7 +315,7 @@ namespace Draderel.Utils
                     if (errorResponseObject != null)
                     {
                         Logger("ProtocolError: " + errorResponseObject.StatusDescription);
-                        response = new ApiResponse((int)errorResponseObject.StatusCode, errorResponseObject.StatusDescription);
+                        response = new ApiResponse(errorResponseObject);
                     }
                 }
                 else
@@ -359,7 +359,7 @@ namespace Draderel.Utils
                     }
                 }
             }
-            return new ApiResponse(0, null, null, null); //For some reason things did not go as planned.
+            return response ?? new ApiResponse(0, null, null, null); //For some reason things did not go as planned.
         }
 
         public ApiResponse<T> Post<T>()
@@ -425,7 +425,7 @@ namespace Draderel.Utils
                     if (errorResponseObject != null)
                     {
                         Logger("ProtocolError: " + errorResponseObject.StatusDescription);
-                        response = new ApiResponse((int)errorResponseObject.StatusCode, errorResponseObject.StatusDescription);
+                        response = new ApiResponse(errorResponseObject);
                     }
                 }
                 else
@@ -458,7 +458,7 @@ namespace Draderel.Utils
                     Logger("Request has no responsecode... something went wrong");
                 }
             }
-            return new ApiResponse<T>(0, null, null, null, Option.Empty); //For some reason things did not go as planned.
+            return new ApiResponse<T>(response?.StatusCode ?? 0, null, response?.Body?.OrDefault(null), null, Option.Empty); //For some reason things did not go as planned.
         }
 
         public ApiResponse Request(string method, string body, bool throwUnauthorized = false)
@@ -550,6 +550,10 @@ namespace Draderel.Utils
                 if (string.Equals(header.Key, "User-Agent", StringComparison.OrdinalIgnoreCase))
                 {
                     request.UserAgent = value;
+                }
+                else if (string.Equals(header.Key, "Accept", StringComparison.OrdinalIgnoreCase))
+                {
+                    request.Accept = value;
                 }
                 else
                 {

@@ -17,7 +17,7 @@ using USegment = Draderel.Common.Database.Unicorn.USegment;
 
 namespace Draderel.Wawi.JTL.Table
 {
-    public class TArtikel2 : WawiTable
+    public partial class TArtikel2 : WawiTable
     {
         public override string TableName
         {

@@ -7,5 +7,11 @@ namespace Draderel.Common.Settings
     {
         /// <summary>How many pictures an article may have there.</summary>
         public int maxImages { get; set; } = 10;
+
+        /// <summary>What an article's offer says beside the article (comment, shipping class).</summary>
+        public MarketplaceArticleSettings Article { get; set; } = new MarketplaceArticleSettings();
+
+        /// <summary>How an offer's price is found.</summary>
+        public MarketplacePreisSettings Preis { get; set; } = new MarketplacePreisSettings();
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Draderel.Common.Database;
 using Draderel.Common.Database.Unicorn;
+using Draderel.Interface;
 
 namespace Draderel.Common.Settings
 {
@@ -40,6 +41,9 @@ namespace Draderel.Common.Settings
         public string SyncImageMainValue { get; set; }
 
         public JtlAccess JtlAccess { get; set; }
+
+        /// <summary>The customer groups of the shop's guests (orders without a customer account).</summary>
+        public List<Kundengruppe> Guest { get; set; } = new List<Kundengruppe>();
 
         /// <summary>The shop's id in its shop software.</summary>
         public string ShopID { get; set; }

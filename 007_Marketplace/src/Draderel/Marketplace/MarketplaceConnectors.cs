@@ -30,6 +30,9 @@ namespace Draderel.Marketplace
                 case Marketplaces.Dummy:
                     return new Dummy.DummyConnector(shop);
 
+                case Marketplaces.Hitmeister:
+                    return new Hitmeister.HitmeisterConnector(shop);
+
                 default:
                     if (CachedConnectors.ContainsKey(shop.Marketplace))
                     {

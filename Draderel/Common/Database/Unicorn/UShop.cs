@@ -7,7 +7,7 @@ namespace Draderel.Common.Database.Unicorn
     /// <summary>
     ///     A shop or marketplace account that the Unicorn serves. Two rows are the same shop when their ids are.
     /// </summary>
-    public class UShop : TableObject
+    public partial class UShop : TableObject
     {
         private static List<UShop> cache;
 

@@ -12,7 +12,7 @@ using Draderel.Utils.Extensions;
 
 namespace Draderel.Marketplace.Hitmeister.Exchange
 {
-    public class HitmeisterBestellung
+    public partial class HitmeisterBestellung
     {
         [JsonProperty(PropertyName = "id_order")]
         public string OrderId { get; set; }
@@ -35,7 +35,7 @@ namespace Draderel.Marketplace.Hitmeister.Exchange
         public Bestellung ToBestellung(DatabaseConnector unicorn, UShop shop, ShopSettings shopSettings, HitmeisterShopSettings hitmeisterShopSettings)
         {
             var bestellung = new Bestellung();
-            bestellung.KindOfShop = Draderel.Shopsystem.EKindOfShop.Hitmeister;
+            bestellung.KindOfShop = global::Draderel.Shopsystem.EKindOfShop.Hitmeister;
             bestellung.ExterneBestellnummer = OrderId;
             bestellung.Bestelldatum = DateTime.Parse(Created);
             bestellung.Externkunde = Buyer.Email;
@@ -84,7 +84,7 @@ namespace Draderel.Marketplace.Hitmeister.Exchange
         public string Email { get; set; }
     }
 
-    public class SellerUnit
+    public partial class SellerUnit
     {
         [JsonProperty(PropertyName = "id_order_unit")]
         public long OrderUnitId { get; set; }

@@ -97,7 +97,7 @@ namespace Draderel.Marketplace.Hitmeister.Exchange {
     }
   }
 
-  public class HitmeisterCreateArtikel : HitmeisterUpdateArtikel {
+  public partial class HitmeisterCreateArtikel : HitmeisterUpdateArtikel {
     [JsonProperty(PropertyName = "ean")]
     public string Ean { get; set; }
 

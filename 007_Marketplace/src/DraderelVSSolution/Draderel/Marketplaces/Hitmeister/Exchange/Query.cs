@@ -1,12 +1,12 @@
 using Newtonsoft.Json;
 
 namespace Draderel.Marketplace.Hitmeister.Exchange {
-  public class HitmeisterVersandklassen {
+  public partial class HitmeisterVersandklassen {
     [JsonProperty(PropertyName = "name")]
     public string Name { get; set; }
   }
 
-  public class HitmeisterBestellungQuery {
+  public partial class HitmeisterBestellungQuery {
     [JsonProperty(PropertyName = "id_order")]
     public string OrderId { get; set; }
 

@@ -1,0 +1,10 @@
+namespace Draderel.Marketplace.Hitmeister.Exchange
+{
+    /// <summary>
+    ///     A Hitmeister category.
+    /// </summary>
+    public class HitmeisterKategorie
+    {
+        public string CategoryId { get; set; }
+    }
+}
