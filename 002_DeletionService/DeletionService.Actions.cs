@@ -67,6 +67,7 @@ namespace DeletionService
                         foreach (UArtikel row in rows)
                         {
                             Artikel artikel = row.ToSubArtikel<Artikel>();
+                            artikel.Artikelnummer = row.ShopId;
                             List<ItemError> failed = null;
                             connector.DeleteeArtikel(artikel, s => { }, errors => failed = errors);
                             if (failed == null)

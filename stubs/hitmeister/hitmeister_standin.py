@@ -6,6 +6,7 @@
 Seller API (what the connector sends):
   GET    /sellerartefacts?eancode=<EANs, space-separated>   -> [listing, ...] of the EANs (needs Basic auth)
   POST   /listing/set/<sku>          JSON offer              -> 200, empty body; 422 {"errors": [...]} when invalid
+                                     (a listed article's price 0 and empty shipping profile stay as listed)
   DELETE /listing/set/<sku>                                  -> 200, empty body; 404 when not listed
   POST   /wares                      JSON [product, ...]     -> 201 {"wares": [...]}; 422 when invalid
   GET    /sellerartefacts/shippingclasses, /shippingclasses  -> [{"code"}] of the listings' shipping profiles,
@@ -89,6 +90,17 @@ def check_offer(sku, o):
     if o.get("listing_type") != "F":
         errors.append("listing_type must be F")
     return errors
+
+
+def merge_offer(listed, offer):
+    """An offer for a listed article may leave the price (0) and the shipping profile (none) as they are listed."""
+    if not (isinstance(listed, dict) and isinstance(offer, dict)):
+        return offer
+    merged = dict(offer)
+    for key in ("price", "shipping_profile"):
+        if not merged.get(key) or (is_number(merged[key]) and merged[key] <= 0):
+            merged[key] = listed.get(key)
+    return merged
 
 
 def check_ware(w):
@@ -235,10 +247,11 @@ class Handler(BaseHTTPRequestHandler):
         if len(parts) == 3 and parts[:2] == ["listing", "set"]:
             sku = parts[2]
             if method == "POST":
-                problems = check_offer(sku, body)
+                offer = merge_offer(STATE["listings"].get(sku), body)
+                problems = check_offer(sku, offer)
                 if problems:
                     return 422, {"errors": [{"code": "invalid_offer", "message": p} for p in problems]}
-                STATE["listings"][sku] = dict(body, sku=sku, updated=now().isoformat())
+                STATE["listings"][sku] = dict(offer, sku=sku, updated=now().isoformat())
                 return 200, None
             if method == "DELETE":
                 if STATE["listings"].pop(sku, None) is None:
@@ -301,8 +314,8 @@ class Handler(BaseHTTPRequestHandler):
         unit = next((u for u in (order or {}).get("units", []) if u["number"] == form.get("order_unit_number")), None)
         if unit is None:
             problems.append("unknown order unit %s/%s" % (form.get("order_number"), form.get("order_unit_number")))
-        if not form.get("tracking_number"):
-            problems.append("tracking_number is missing")
+        if not (form.get("tracking_number") or "").isalnum() or not 8 <= len(form["tracking_number"]) <= 35:
+            problems.append("tracking_number must be 8 to 35 letters or digits")
         if form.get("shipping_service_key") not in SHIPPING_SERVICES:
             problems.append("shipping_service_key must be one of " + ", ".join(sorted(SHIPPING_SERVICES)))
         if problems:

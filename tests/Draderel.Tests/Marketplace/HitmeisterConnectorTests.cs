@@ -1,0 +1,196 @@
+using System.Collections.Generic;
+using System.Linq;
+using Draderel.Common.Database;
+using Draderel.Common.Database.Unicorn;
+using Draderel.Common.Settings.Shops;
+using Draderel.Common.Utils;
+using Draderel.Interface;
+using Draderel.Interface.Exceptions;
+using Draderel.Marketplace;
+using Draderel.Scheduler.Tasks;
+using Draderel.Tests.Common;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Draderel.Tests.Marketplace
+{
+    public class HitmeisterConnectorTests
+    {
+        [Fact]
+        public void AnUploadedArticleIsListedAndTheDeleteActionRemovesIt()
+        {
+            using (var standIn = new HitmeisterStandIn())
+            using (var database = new UnicornDatabase())
+            {
+                UShop shop = AddShop(database, standIn);
+                var artikel = new Artikel { Artikelnummer = "HM/1", VK = 12.5, Versandklasse = "Paket", Menge = 3, Gewicht = "1" };
+                artikel.EAN.Add("4006381333931");
+                string sku = null;
+                List<ItemError> errors = null;
+
+                MarketplaceConnector.Use(shop, connector => connector.AdddArtikel(artikel, s => sku = s, e => errors = e));
+
+                Assert.Null(errors);
+                Assert.Equal("HM_1", sku);
+                JToken listing = standIn.State()["listings"]["HM_1"];
+                Assert.Equal(12.5, (double)listing["price"]);
+                Assert.Equal(3, (int)listing["quantity"]);
+
+                database.AddArtikel(shop, "Artikel", sku, StatusValue.Archive, action: ActionValue.Del);
+                DatabaseConnector.DoWithUnicorn(unicorn =>
+                {
+                    new global::DeletionService.DeletionService().DelTaskAction(unicorn, shop);
+                    Assert.Empty(UArtikel.GetAll(unicorn, shop, "Artikel"));
+                });
+                Assert.Empty(standIn.State()["listings"]);
+            }
+        }
+
+        [Fact]
+        public void TheStockModulePostsTheWawisQuantity()
+        {
+            using (var standIn = new HitmeisterStandIn())
+            using (var database = new UnicornDatabase())
+            {
+                UShop shop = AddShop(database, standIn);
+                List("HM-2", standIn);
+                UArtikel row = database.AddArtikel(shop, "Artikel", "HM-2", StatusValue.Archive);
+                DatabaseConnector.DoWithUnicorn(unicorn =>
+                {
+                    row.WawiId = 910000 + shop.Id;
+                    unicorn.Update(row).Execute();
+                });
+                WawiDatabase.Execute("INSERT INTO vLagerbestandEx (kArtikel, kWarenLager, fVerfuegbar) VALUES (" + row.WawiId + ", 1, 7)");
+                try
+                {
+                    DatabaseConnector.DoWithUnicorn(unicorn => ServiceUtils.ExecuteStockModule(1, unicorn, shop, null, true, false));
+
+                    JToken listing = standIn.State()["listings"]["HM-2"];
+                    Assert.Equal(7, (int)listing["quantity"]);
+                    Assert.Equal(9.9, (double)listing["price"]);
+                }
+                finally
+                {
+                    WawiDatabase.Execute("DELETE FROM vLagerbestandEx WHERE kArtikel = " + row.WawiId);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheGetTaskBringsTheOrdersInOnce()
+        {
+            using (var standIn = new HitmeisterStandIn())
+            using (var database = new UnicornDatabase())
+            {
+                var settings = new HitmeisterShopSettings { ShopAktiv = true, SyncBestellungen = true, ApiUrl = standIn.Url, JtlAccess = WawiDatabase.Access };
+                UShop shop = database.AddShop("hitmeister", Marketplaces.Hitmeister, true, settings);
+                string sku = List("HM-3-" + shop.Id, standIn);
+                string orderId = Order(standIn, sku);
+                WawiDatabase.Execute("INSERT INTO tArtikel (cArtNr) VALUES ('" + sku + "')");
+                try
+                {
+                    Assert.Equal(1, new TaskSyncBestellungGet(shop, settings).Start());
+                    Assert.Equal(0, new TaskSyncBestellungGet(shop, settings).Start());
+
+                    DatabaseConnector.DoWithUnicorn(unicorn =>
+                    {
+                        Bestellung bestellung = UBestellung.GetOpen(unicorn, shop).Single().ToBestellung();
+                        Assert.Equal(orderId, bestellung.Id);
+                        Assert.Equal(sku, bestellung.Artikel.Single().Nummer);
+                        Assert.Equal("Erika Muster", bestellung.Zahlungsliste["ZlName"]);
+                    });
+                }
+                finally
+                {
+                    WawiDatabase.Execute("DELETE FROM tArtikel WHERE cArtNr = '" + sku + "'");
+                }
+            }
+        }
+
+        [Fact]
+        public void TheSentTaskHandsTheShipmentOnAndGoesOnPastARefusedOneAndAnUnknownOne()
+        {
+            using (var standIn = new HitmeisterStandIn())
+            using (var database = new UnicornDatabase())
+            {
+                var settings = new HitmeisterShopSettings { ShopAktiv = true, SyncBestellungen = true, ApiUrl = standIn.Url, JtlAccess = WawiDatabase.Access };
+                UShop shop = database.AddShop("hitmeister", Marketplaces.Hitmeister, true, settings);
+                string sku = List("HM-4-" + shop.Id, standIn);
+                string refused = Order(standIn, sku);
+                string taken = Order(standIn, sku);
+                WawiDatabase.Execute("INSERT INTO tArtikel (cArtNr) VALUES ('" + sku + "')");
+                int wawiId = 920000 + shop.Id * 10;
+                try
+                {
+                    new TaskSyncBestellungGet(shop, settings).Start();
+                    DatabaseConnector.DoWithUnicorn(unicorn =>
+                    {
+                        foreach (UBestellung row in UBestellung.GetOpen(unicorn, shop))
+                        {
+                            row.WawiId = wawiId + (row.ShopId == refused ? 1 : 2);
+                            unicorn.Update(row).Execute();
+                        }
+                    });
+                    DatabaseConnector.DoWithUnicorn(unicorn => unicorn.Insert(new UBestellung { Shop = shop.Id, ShopId = "M-UNKNOWN", WawiId = wawiId + 3, Created = System.DateTime.Now }));
+                    Ship(wawiId + 1, "x1");
+                    Ship(wawiId + 2, "00340434161094042557");
+                    Ship(wawiId + 3, "00340434161094042558");
+
+                    Assert.Equal(3, new TaskSyncBestellungSent(shop, settings).Start());
+
+                    JObject state = standIn.State();
+                    JToken shipment = state["shipments"].Single();
+                    Assert.Equal(taken, (string)shipment["order_number"]);
+                    Assert.Equal("00340434161094042557", (string)shipment["tracking_number"]);
+                    Assert.Equal("sent", (string)state["orders"][taken]["state"]);
+                }
+                finally
+                {
+                    WawiDatabase.Execute("DELETE FROM tArtikel WHERE cArtNr = '" + sku + "'");
+                    WawiDatabase.Execute("DELETE FROM tVersand WHERE kLieferschein IN (SELECT kLieferschein FROM tLieferschein WHERE kBestellung BETWEEN " + (wawiId + 1) + " AND " + (wawiId + 3) + ")");
+                    WawiDatabase.Execute("DELETE FROM tLieferschein WHERE kBestellung BETWEEN " + (wawiId + 1) + " AND " + (wawiId + 3));
+                }
+            }
+        }
+
+        private static UShop AddShop(UnicornDatabase database, HitmeisterStandIn standIn)
+        {
+            return database.AddShop("hitmeister", Marketplaces.Hitmeister, true,
+                new HitmeisterShopSettings { ShopAktiv = true, ApiUrl = standIn.Url, JtlAccess = WawiDatabase.Access });
+        }
+
+        /// <summary>Lists the article at the stand-in, as a seller did before.</summary>
+        private static string List(string sku, HitmeisterStandIn standIn)
+        {
+            standIn.Post("/listing/set/" + sku, new
+            {
+                purpose = "put_online", price = 9.9, quantity = 5, min_dispatch_in_days = 1, max_dispatch_in_days = 3,
+                shipping_profile = "Paket", shipping_service = "MARKETPLACE", listing_type = "F", hit_item = 0, active = true,
+            });
+            return sku;
+        }
+
+        /// <summary>A buyer's order of the article at the stand-in; its id.</summary>
+        private static string Order(HitmeisterStandIn standIn, string sku)
+        {
+            return (string)standIn.Post("/_standin/orders", new
+            {
+                buyer = new { id_buyer = 7, email = "erika@example.org" },
+                full_name = "Erika Muster",
+                address = new { street = "Hauptstr. 1", zip = "10115", city = "Berlin", country = "DE" },
+                items = new[] { new { sku, quantity = 1 } },
+                payment_method = "PayPal",
+                carrier = "DHL",
+                delivery_speed = "Standard",
+            })["id"];
+        }
+
+        /// <summary>A delivery note of the Wawi order with a sent GLS shipment (kLogistik 3) of the tracking code.</summary>
+        private static void Ship(int wawiBestellung, string trackingCode)
+        {
+            WawiDatabase.Execute("INSERT INTO tLieferschein (kBestellung, dErstellt) VALUES (" + wawiBestellung + ", NOW())");
+            WawiDatabase.Execute("INSERT INTO tVersand (kLieferschein, kLogistik, cIdentCode, dErstellt, dVersendet) SELECT kLieferschein, 3, '" + trackingCode
+                + "', NOW(), NOW() FROM tLieferschein WHERE kBestellung = " + wawiBestellung);
+        }
+    }
+}
