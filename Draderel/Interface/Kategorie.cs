@@ -14,6 +14,20 @@ namespace Draderel.Interface
         {
             KategorieName,
             VaterKategorie,
+            Attributes,
+            Category,
+            ChildArtikel,
+            ChildCategories,
+            Deaktiviert,
+            Hierarchielevel,
+            KategorieBild,
+            KategorieBildGroesse,
+            KategorieURL,
+            KategorieURLStded,
+            KategoriebildUrl,
+            Pfad,
+            Platzierung,
+            VaterKategorieFremd,
         }
 
         public long KategorieID { get; set; }

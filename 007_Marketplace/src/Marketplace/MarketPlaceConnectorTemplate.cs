@@ -15,6 +15,8 @@ namespace Draderel.Marketplace
     /// </summary>
     public class MarketPlaceConnectorTemplate : MarketplaceConnector
     {
+        public MarketPlaceConnectorTemplate(UShop shop) : base(shop) { }
+
         public override List<ArtikelBase.Fields> AssertBase()
         {
             // Start of generated code -- DO NOT MODIFY THIS PART!

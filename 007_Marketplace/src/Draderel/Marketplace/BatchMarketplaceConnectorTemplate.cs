@@ -13,6 +13,8 @@ namespace Draderel.Marketplace
 {
     public class BatchMarketplaceConnectorTemplate : BatchMarketplaceConnector
     {
+        public BatchMarketplaceConnectorTemplate(UShop shop) : base(shop) { }
+
         public override List<ArtikelBase.Fields> AssertBase()
         {
             // Start of generated code -- DO NOT MODIFY THIS PART!
