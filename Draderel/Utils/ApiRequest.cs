@@ -151,12 +151,6 @@ namespace Draderel.Utils
             {
                 return StatusCode != 0;
             }
-
-            /// <summary>The body of the answer.</summary>
-            public override string ToString()
-            {
-                return Body?.OrDefault(null) ?? string.Empty;
-            }
         }
 
         public partial class ApiResponse<T>

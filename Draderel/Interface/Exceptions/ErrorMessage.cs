@@ -31,11 +31,15 @@ namespace Draderel.Interface.Exceptions
 
         public string Text { get; }
 
-        /// <summary>The error the message names by its code; otherwise an unknown error with the message.</summary>
+        /// <summary>
+        ///     The error the message names by its code or ends with the text of (as <see cref="ItemError.New"/> writes
+        ///     it); otherwise an unknown error with the message.
+        /// </summary>
         public static ItemError ToItemError(string message)
         {
-            ErrorMessage known = All.FirstOrDefault(e => e.Code == message);
-            return known != null ? new ItemError(known.Code, known.Text, false) : new ItemError(UnknownError.Code, message, false);
+            ErrorMessage known = All.FirstOrDefault(e => message == e.Code || (message ?? string.Empty).EndsWith(e.Text));
+            return known == null ? new ItemError(UnknownError.Code, message, false)
+                : new ItemError(known.Code, message == known.Code ? known.Text : message, false);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Draderel.Common.Database;
+using Draderel.Common.Database.Stock;
 using Draderel.Common.Database.Unicorn;
 using Draderel.Common.Settings.Shops;
 using Draderel.Common.Utils;
@@ -68,6 +69,37 @@ namespace Draderel.Tests.Marketplace
                     JToken listing = standIn.State()["listings"]["HM-2"];
                     Assert.Equal(7, (int)listing["quantity"]);
                     Assert.Equal(9.9, (double)listing["price"]);
+                }
+                finally
+                {
+                    WawiDatabase.Execute("DELETE FROM vLagerbestandEx WHERE kArtikel = " + row.WawiId);
+                }
+            }
+        }
+
+        [Fact]
+        public void AStockPostTheMarketplaceRefusesIsNotRecorded()
+        {
+            using (var standIn = new HitmeisterStandIn())
+            using (var database = new UnicornDatabase())
+            {
+                UShop shop = AddShop(database, standIn);
+                UArtikel row = database.AddArtikel(shop, "Artikel", "HM-NOT-LISTED", StatusValue.Archive);
+                DatabaseConnector.DoWithUnicorn(unicorn =>
+                {
+                    row.WawiId = 930000 + shop.Id;
+                    unicorn.Update(row).Execute();
+                });
+                WawiDatabase.Execute("INSERT INTO vLagerbestandEx (kArtikel, kWarenLager, fVerfuegbar) VALUES (" + row.WawiId + ", 1, 4)");
+                try
+                {
+                    DatabaseConnector.DoWithUnicorn(unicorn =>
+                    {
+                        ServiceUtils.ExecuteStockModule(1, unicorn, shop, null, true, false);
+
+                        Assert.Empty(unicorn.Select<UMD5Filetime>().Where(UMD5Filetime.ShopColumn, shop.Id).Execute());
+                    });
+                    Assert.Empty(standIn.State()["listings"]);
                 }
                 finally
                 {

@@ -24,6 +24,7 @@ using Draderel.Interface.StaticData;
 
 namespace Draderel.Marketplace.DaWanda {
   public class DaWandaConnector : BatchMarketplaceConnector {
+    public DaWandaConnector(Common.Database.Unicorn.UShop shop) : base(shop) { }
 
 
     private string apiKey;

@@ -37,6 +37,7 @@ namespace Draderel.Marketplace.Ricardo
 {
     public class RicardoConnector : MarketplaceConnector
     {
+        public RicardoConnector(Common.Database.Unicorn.UShop shop) : base(shop) { }
         private static readonly object tokenLock = new object();
         private static readonly object getNewTokenLock = new object();
         private static readonly object refreshTokenLock = new object();

@@ -14,6 +14,7 @@ using Fields = Draderel.Interface.Kategorie.Fields;
 
 namespace Draderel.Marketplace.Shopgate {
     public class ShopgateConnector : MediaUploadMarketplaceConnector {
+        public ShopgateConnector(Common.Database.Unicorn.UShop shop) : base(shop) { }
         private bool usePlayground;
 
         private string apiKey;

@@ -26,8 +26,8 @@ namespace Draderel.Marketplace.MeinPaket.Comunication
 
         private static void AddLang()
         {
-            Translation.AddLanguage("de", typeof(Draderel.Lang.de.Products));
-            Translation.AddLanguage("en", typeof(Draderel.Lang.en.Products));
+            Translation.AddLanguage("de", typeof(global::Draderel.Lang.de.Products));
+            Translation.AddLanguage("en", typeof(global::Draderel.Lang.en.Products));
         }
 
         #endregion
@@ -55,7 +55,7 @@ namespace Draderel.Marketplace.MeinPaket.Comunication
             return true;
         }
 
-        public void Add(Draderel.Common.Database.DatabaseConnector wawi, Draderel.Common.Database.DatabaseConnector unicorn,
+        public void Add(global::Draderel.Common.Database.DatabaseConnector wawi, global::Draderel.Common.Database.DatabaseConnector unicorn,
                         UShop shop, List<ResultTask<Artikel>> artikelList, Dictionary<long, string> versandKlassenMapping,
                         bool quick = false)
         {
@@ -70,7 +70,7 @@ namespace Draderel.Marketplace.MeinPaket.Comunication
             }
         }
 
-        private void AddOffer(Draderel.Common.Database.DatabaseConnector unicorn, UShop shop,
+        private void AddOffer(global::Draderel.Common.Database.DatabaseConnector unicorn, UShop shop,
                               Dictionary<long, string> versandKlassenMapping, Artikel artikel)
         {
             Logger.MethodBegin(new object[]
@@ -93,7 +93,7 @@ namespace Draderel.Marketplace.MeinPaket.Comunication
             }
         }
 
-        public void Add(Draderel.Common.Database.DatabaseConnector wawi, Draderel.Common.Database.DatabaseConnector unicorn,
+        public void Add(global::Draderel.Common.Database.DatabaseConnector wawi, global::Draderel.Common.Database.DatabaseConnector unicorn,
                         UShop shop, Artikel artikel, List<ResultTask<VakoArtikel>> vakoList,
                         Dictionary<long, string> versandKlassenMapping, bool quick = false)
         {
@@ -181,7 +181,7 @@ namespace Draderel.Marketplace.MeinPaket.Comunication
                     {
                         if (type != UploadType.Delete)
                         {
-                            throw new Draderel.Interface.Exceptions.UploadException(
+                            throw new global::Draderel.Interface.Exceptions.UploadException(
                                 Translator.GetString("EvaluationErrorHappened"));
                         }
                     }
@@ -195,7 +195,7 @@ namespace Draderel.Marketplace.MeinPaket.Comunication
                                       (type == UploadType.Delete) ?
                                                                       Translator.GetString("ProductPlural") : Translator.GetString("ProductCategories")
                                   ),
-                        Draderel.Common.Translations.Trans.GetString("WarningGeneric"),
+                        global::Draderel.Common.Translations.Trans.GetString("WarningGeneric"),
                         MessageHelper.Buttons.OK,
                         MessageHelper.Icons.Warning);
                 }

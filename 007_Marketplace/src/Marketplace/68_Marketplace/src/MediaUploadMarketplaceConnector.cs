@@ -12,6 +12,7 @@ namespace Draderel.Marketplace
 {
 	public abstract class MediaUploadMarketplaceConnector: BatchMarketplaceConnector
 	{
+		protected MediaUploadMarketplaceConnector(Common.Database.Unicorn.UShop shop) : base(shop) { }
 		private readonly UploadMap add = new UploadMap();
 		private readonly UploadMap set = new UploadMap();
 		private Template template;

@@ -503,8 +503,8 @@ namespace Draderel.Marketplace.Hood.Requests
         bool successful = false;
         string insertedAuctionID = "";
 
-        Draderel.Common.Database.Unicorn.UShop selectedShop;
-        Draderel.Common.Database.DatabaseConnector connector;
+        global::Draderel.Common.Database.Unicorn.UShop selectedShop;
+        global::Draderel.Common.Database.DatabaseConnector connector;
 
         #region kaufoptionen
         public bool WireTransfer
@@ -567,7 +567,7 @@ namespace Draderel.Marketplace.Hood.Requests
         {
             this.artikelBild = bild;
 
-            this.unicorn = new Draderel.Common.Database.DatabaseConnector(Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.USER, Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.PASSWORD, Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.DATABASE, Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.DBSERVER, Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.CONNECTIONTYPE);
+            this.unicorn = new global::Draderel.Common.Database.DatabaseConnector(global::Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.USER, global::Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.PASSWORD, global::Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.DATABASE, global::Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.DBSERVER, global::Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.CONNECTIONTYPE);
 
             /////
             //// admin
@@ -631,9 +631,9 @@ namespace Draderel.Marketplace.Hood.Requests
             #endregion
         }
 
-        public void AddArtikel(List<Draderel.Interface.Artikel> artikel)
+        public void AddArtikel(List<global::Draderel.Interface.Artikel> artikel)
         {
-            this.unicorn = new Draderel.Common.Database.DatabaseConnector(Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.USER, Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.PASSWORD, Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.DATABASE, Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.DBSERVER, Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.CONNECTIONTYPE);
+            this.unicorn = new global::Draderel.Common.Database.DatabaseConnector(global::Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.USER, global::Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.PASSWORD, global::Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.DATABASE, global::Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.DBSERVER, global::Draderel.Addon.APPLICATIONSETTINGS.APPLICATIONSETTINGS.CONNECTIONTYPE);
 
             /////
             //// admin
@@ -823,13 +823,13 @@ namespace Draderel.Marketplace.Hood.Requests
             set { this.insertedAuctionID = value; }
         }
 
-        public Draderel.Common.Database.Unicorn.UShop shop
+        public global::Draderel.Common.Database.Unicorn.UShop shop
         {
             get { return this.selectedShop; }
             set { this.selectedShop = value; }
         }
 
-        public Draderel.Common.Database.DatabaseConnector unicorn
+        public global::Draderel.Common.Database.DatabaseConnector unicorn
         {
             get { return this.connector; }
             set { this.connector = value; }

@@ -10,6 +10,7 @@ namespace Draderel.Marketplace.Ricardoshops
 {
     class RicardoshopsConnector : BatchMarketplaceConnector
     {
+        public RicardoshopsConnector(Common.Database.Unicorn.UShop shop) : base(shop) { }
 
         private static string user = "";
         private static string pass = "";

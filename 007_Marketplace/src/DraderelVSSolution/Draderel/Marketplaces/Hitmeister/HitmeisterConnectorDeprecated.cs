@@ -8,6 +8,7 @@ using Draderel.Utils;
 // ReSharper disable ImplicitlyCapturedClosure
 namespace Draderel.Marketplace.Hitmeister {
   public class HitmeisterConnectorDeprecated : MarketplaceConnector {
+    public HitmeisterConnectorDeprecated(Common.Database.Unicorn.UShop shop) : base(shop) { }
     #region API
 
     private string ident;

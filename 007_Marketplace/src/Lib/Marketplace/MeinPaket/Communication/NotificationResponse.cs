@@ -30,7 +30,7 @@ namespace Draderel.Marketplace.MeinPaket.Comunication
 
         public int ErrorId { get { return int.Parse(ToShortErrorCode(ErrorCode)); } }
 
-        private string ToShortErrorCode(string s) { return Draderel.Marketplace.MeinPaket.Specifications.Validation.ErrorHandling.ErrorCodeMessageToShortMessage(s); }
+        private string ToShortErrorCode(string s) { return global::Draderel.Marketplace.MeinPaket.Specifications.Validation.ErrorHandling.ErrorCodeMessageToShortMessage(s); }
 
         [XmlElement(ElementName = "errorMessage")]
         public string ErrorMessage { get; set; }

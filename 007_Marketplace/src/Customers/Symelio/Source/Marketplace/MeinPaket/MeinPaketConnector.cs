@@ -21,6 +21,7 @@ namespace Draderel.Marketplace.MeinPaket
   {
   public partial class MeinPaketConnector : BatchMarketplaceConnector
     {
+    public MeinPaketConnector(Common.Database.Unicorn.UShop shop) : base(shop) { }
     public enum ValueType
       {
       Number,
@@ -335,11 +336,11 @@ namespace Draderel.Marketplace.MeinPaket
           {
           var statusCode = response.StatusCode;
 
-					var httpError = new Draderel.Marketplace.MeinPaket.Http.HttpError()
+					var httpError = new global::Draderel.Marketplace.MeinPaket.Http.HttpError()
 						{
 						Code = statusCode.ToString(),
 						Message = error.Message,
-						LogError = new Draderel.Marketplace.MeinPaket.Http.LogError()
+						LogError = new global::Draderel.Marketplace.MeinPaket.Http.LogError()
 							{ 
 							Caller = error.Source,
 							ExceptionType = error.GetType().ToString(),
