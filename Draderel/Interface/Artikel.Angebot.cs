@@ -38,9 +38,8 @@ namespace Draderel.Interface
         /// <summary>Delivery time in days.</summary>
         public int Lieferzeit { get; set; }
 
-        public List<string> EAN { get; set; } = new List<string>();
-
-        public List<string> Herstellernummer { get; set; } = new List<string>();
+        /// <summary>The manufacturer's numbers of the article, one or more (separated as in <see cref="EAN"/>).</summary>
+        public string Herstellernummer { get; set; }
 
         public List<ArtikelAttributWert> AttributeValues { get; set; } = new List<ArtikelAttributWert>();
 

@@ -1,5 +1,5 @@
-using System.Collections.Generic;
 using System.Linq;
+using Draderel.Utils;
 using Newtonsoft.Json;
 
 namespace Draderel.Interface
@@ -20,12 +20,11 @@ namespace Draderel.Interface
         /// <summary>The highest gross price the article is bought for.</summary>
         public decimal KaufpreisBruttoMax { get; set; }
 
-        /// <summary>The first EAN.</summary>
+        /// <summary>The first of the article's EANs.</summary>
         [JsonIgnore]
         public string Gtin
         {
-            get { return EAN.FirstOrDefault(); }
-            set { EAN = new List<string> { value }; }
+            get { return EAN.SplitMultiple().FirstOrDefault(); }
         }
 
         [JsonIgnore]
@@ -33,14 +32,6 @@ namespace Draderel.Interface
         {
             get { return Artikelnummer; }
             set { Artikelnummer = value; }
-        }
-
-        /// <summary>The stock, in whole pieces.</summary>
-        [JsonIgnore]
-        public int Bestand
-        {
-            get { return (int)Menge; }
-            set { Menge = value; }
         }
 
         public decimal Bruttopreis { get; set; }
@@ -53,8 +44,6 @@ namespace Draderel.Interface
         public string ArtikelIdExtern { get; set; }
 
         public string ArtikelnummerExtern { get; set; }
-
-        public string Beschreibung { get; set; }
 
         /// <summary>The value of the article's attribute of the name; null when it has none.</summary>
         public string FindProperty(string name)

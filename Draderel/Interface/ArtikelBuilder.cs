@@ -18,7 +18,7 @@ namespace Draderel.Interface
 
         public ArtikelBuilder EAN(string ean)
         {
-            return Step(a => a.EAN.Add(ean));
+            return Step(a => a.EAN = ean);
         }
 
         /// <summary>The gross price, as text with a decimal point.</summary>

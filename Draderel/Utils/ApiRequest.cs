@@ -93,10 +93,10 @@ namespace Draderel.Utils
             }
         }
 
-        /// <summary>The first of values the Wawi keeps several of (EANs, manufacturer numbers); null when there is none.</summary>
-        public static string FirstOfMultiple(IEnumerable<string> values)
+        /// <summary>The first of the values a text holds (EANs, manufacturer numbers); null when it holds none.</summary>
+        public static string FirstOfMultiple(string values)
         {
-            return values?.FirstOrDefault(v => !string.IsNullOrWhiteSpace(v));
+            return values.SplitMultiple().FirstOrDefault();
         }
 
         /// <summary>

@@ -25,11 +25,11 @@ namespace Draderel.Wawi
         ///     The rows of the query on the Wawi, each column by name: NULL as null, dates as text (yyyy-MM-dd HH:mm:ss),
         ///     other values as read. None while no Wawi is connected.
         /// </summary>
-        public static Option<WawiQuery> QDapi(string sql)
+        public static Option<WawiRows> QDapi(string sql)
         {
             if (current == null)
             {
-                return new None<WawiQuery>();
+                return new None<WawiRows>();
             }
             var rows = new List<Dictionary<string, object>>();
             using (ISqlReader reader = current.CreateReader(sql))
@@ -48,11 +48,11 @@ namespace Draderel.Wawi
                     rows.Add(row);
                 }
             }
-            return new WawiQuery(rows);
+            return new WawiRows(rows);
         }
 
         /// <summary>The first row of the query's rows, if there is a query and a row.</summary>
-        public static Option<Dictionary<string, object>> FirstRow(this Option<WawiQuery> query)
+        public static Option<Dictionary<string, object>> FirstRow(this Option<WawiRows> query)
         {
             return query.HasValue ? query.Get().FirstRow() : new None<Dictionary<string, object>>();
         }

@@ -1,7 +1,7 @@
 # Stand-in for the Hitmeister marketplace API (https://dami-api.hitmeister.de) as the HitmeisterConnector
 # (007_Marketplace/src/MarketplaceHitmeister/HitmeisterConnector.cs) calls it. Not the real service: a small server
 # on 127.0.0.1 written from the connector's requests, keeping what it is sent in a JSON file.
-"""Usage: python3 hitmeister_standin.py [port=8760] [data_dir]   (data dir also via HITMEISTER_DATA_DIR)
+"""Usage: python3 hitmeister_standin.py [port=8770] [data_dir]   (data dir also via HITMEISTER_DATA_DIR)
 
 Seller API (what the connector sends):
   GET    /sellerartefacts?eancode=<EANs, space-separated>   -> [listing, ...] of the EANs (needs Basic auth)
@@ -29,7 +29,7 @@ import base64, datetime, json, os, sys, threading
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlparse, parse_qs
 
-PORT = int(sys.argv[1]) if len(sys.argv) > 1 else 8760
+PORT = int(sys.argv[1]) if len(sys.argv) > 1 else 8770
 DATA_DIR = (sys.argv[2] if len(sys.argv) > 2 else os.environ.get("HITMEISTER_DATA_DIR")
             or os.path.join(os.path.dirname(os.path.abspath(__file__)), "data"))
 STATE_FILE = os.path.join(DATA_DIR, "state.json")

@@ -25,7 +25,7 @@ namespace Draderel.Tests.Marketplace
             {
                 UShop shop = AddShop(database, standIn);
                 var artikel = new Artikel { Artikelnummer = "HM/1", VK = 12.5, Versandklasse = "Paket", Menge = 3, Gewicht = "1" };
-                artikel.EAN.Add("4006381333931");
+                artikel.EAN = "4006381333931";
                 string sku = null;
                 List<ItemError> errors = null;
 

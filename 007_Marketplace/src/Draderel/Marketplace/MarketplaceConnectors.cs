@@ -30,6 +30,12 @@ namespace Draderel.Marketplace
                 case Marketplaces.Dummy:
                     return new Dummy.DummyConnector(shop);
 
+                case Marketplaces.Auvito:
+                    return new Auvito.AuvitoConnector(shop);
+
+                case Marketplaces.MelmeFen:
+                    return new MelmeFen.MelmeFenConnector(shop);
+
                 case Marketplaces.Hitmeister:
                     return new Hitmeister.HitmeisterConnector(shop);
 

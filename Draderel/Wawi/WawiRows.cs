@@ -6,9 +6,9 @@ namespace Draderel.Wawi
     /// <summary>
     ///     The rows a query on the Wawi gave (<see cref="Wawi.QDapi"/>).
     /// </summary>
-    public class WawiQuery
+    public class WawiRows
     {
-        public WawiQuery(List<Dictionary<string, object>> rows)
+        public WawiRows(List<Dictionary<string, object>> rows)
         {
             Rows = rows;
         }
