@@ -168,10 +168,6 @@ namespace Draderel.Common.Settings.Access
 {
 }
 
-namespace Draderel.Common.Settings.Shops
-{
-}
-
 namespace Draderel.Common.Settings.Warehouse
 {
 }
@@ -381,10 +377,6 @@ namespace Draderel.Utils.ErrorHandling
 }
 
 namespace Draderel.Utils.Extension
-{
-}
-
-namespace Draderel.Utils.Extensions
 {
 }
 

@@ -20,6 +20,52 @@ namespace Draderel.Interface
         public enum ArtikelFields
         {
             Herkunftsland,
+            AktivierungsDatum,
+            AktivierungsDatumBis,
+            Art,
+            ArtikelName,
+            ArtikelUrl,
+            Bestand,
+            Bilder,
+            CodePreisvorgabe,
+            Deaktiviert,
+            EKspeziell,
+            Empfohlen,
+            EntfernungsDatum,
+            EntfernungsDatumBis,
+            ExternalArticleID,
+            ExtraTax,
+            Gewicht,
+            GroesseID,
+            Grundpreiseinheit,
+            InhaltAnzahl,
+            InhaltEinheit,
+            IsParent,
+            Kat,
+            ManuellerBestand,
+            MarktplatzMwst,
+            MaximaleAbnahmemenge,
+            MehrwertSteuer,
+            Mindestbestand,
+            Mindestbestellmenge,
+            Mindesthaltbarkeitsdatum,
+            MwSt,
+            Nummern,
+            OnlinePreis,
+            Pfand,
+            PortalKat,
+            PreisInklMwst,
+            ProVerpackung,
+            Produktcode,
+            Strukturtyp,
+            SupplierArticleNumber,
+            UVP,
+            Variationsliste,
+            VaterartikelSKU,
+            Versandklasse,
+            XL,
+            XL1,
+            bisherigeVerkaufseinheit,
         }
 
         public Artikel()
@@ -87,8 +133,6 @@ namespace Draderel.Interface
 
         public List<VakoArtikel> Vakos { get; set; }
 
-        public string Name { get; set; }
-
         public string Beschreibung { get; set; }
 
         /// <summary>How many the shop has in stock, counted whole.</summary>
@@ -102,12 +146,6 @@ namespace Draderel.Interface
         {
             get { return ShopId; }
             set { ShopId = value; }
-        }
-
-        /// <summary>The article's pictures (<see cref="ArtikelBase.ArtikelBild"/>).</summary>
-        public List<ArtikelBild> Bilder
-        {
-            get { return ArtikelBild; }
         }
 
         /// <summary>The title of the lot, in HTML, by language.</summary>

@@ -41,5 +41,20 @@ namespace Draderel.Utils
         {
             return string.Join(separator, values);
         }
+
+        /// <summary>The items of all the lists, in one list.</summary>
+        public static List<T> FlattenToList<T>(this IEnumerable<IEnumerable<T>> lists)
+        {
+            return lists.SelectMany(list => list).ToList();
+        }
+
+        /// <summary>Runs the actions one after the other.</summary>
+        public static void Invoke(this IEnumerable<Action> actions)
+        {
+            foreach (Action action in actions)
+            {
+                action();
+            }
+        }
     }
 }

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text;
 
 namespace Draderel.Utils
 {
@@ -60,6 +63,30 @@ namespace Draderel.Utils
         public static string Remove(this string text, params string[] parts)
         {
             return parts.Aggregate(text ?? string.Empty, (current, part) => current.Replace(part, string.Empty));
+        }
+
+        /// <summary>The values a text holds, separated by <c>;</c>, <c>,</c>, <c>|</c> or white space (several EANs).</summary>
+        public static List<string> SplitMultiple(this string text)
+        {
+            return (text ?? string.Empty).Split(new[] { ';', ',', '|', ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+        }
+
+        /// <summary>The values the text holds (<see cref="SplitMultiple"/>), joined with the separator.</summary>
+        public static string Join(this string values, string separator)
+        {
+            return string.Join(separator, values.SplitMultiple());
+        }
+
+        /// <summary>The text's UTF-8 bytes in Base64.</summary>
+        public static string EncodeBase64(this string text)
+        {
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(text));
+        }
+
+        /// <summary>The text's UTF-8 bytes as a stream.</summary>
+        public static Stream ToStream(this string text)
+        {
+            return new MemoryStream(Encoding.UTF8.GetBytes(text));
         }
     }
 }

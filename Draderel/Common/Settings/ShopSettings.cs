@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Draderel.Common.Database;
 using Draderel.Common.Database.Unicorn;
+using Draderel.Interface;
 
 namespace Draderel.Common.Settings
 {
@@ -46,6 +47,9 @@ namespace Draderel.Common.Settings
 
         /// <summary>The country the shop ships to unless an order says otherwise (ISO code).</summary>
         public string StandardLand { get; set; } = "DE";
+
+        /// <summary>The customer groups of the shop's guests (orders without a customer account).</summary>
+        public List<Kundengruppe> Guest { get; set; } = new List<Kundengruppe>();
 
         /// <summary>The shop's id in its shop software.</summary>
         public string ShopID { get; set; }

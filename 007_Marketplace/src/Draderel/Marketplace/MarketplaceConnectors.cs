@@ -36,6 +36,9 @@ namespace Draderel.Marketplace
                 case Marketplaces.MelmeFen:
                     return new MelmeFen.MelmeFenConnector(shop);
 
+                case Marketplaces.Hitmeister:
+                    return new Hitmeister.HitmeisterConnector(shop);
+
                 default:
                     if (CachedConnectors.ContainsKey(shop.Marketplace))
                     {
