@@ -100,6 +100,10 @@ namespace Draderel.Common.Diagnostic
 {
 }
 
+namespace Draderel.Common.Forms
+{
+}
+
 namespace Draderel.Common.Exceptions
 {
 }

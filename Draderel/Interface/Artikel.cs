@@ -68,6 +68,9 @@ namespace Draderel.Interface
 
         public string Nummer { get; set; }
 
+        /// <summary>The name of the Wawi database the article is from.</summary>
+        public string Dbase { get; set; }
+
         public string Sku { get; set; }
 
         public string Herkunftsland { get; set; }

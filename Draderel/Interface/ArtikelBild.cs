@@ -11,5 +11,23 @@ namespace Draderel.Interface
         public string FileName { get; set; }
 
         public Bildtyp Bildtyp { get; set; }
+
+        /// <summary>The picture's id in the Wawi (tArtikelBild.kArtikelBild).</summary>
+        public long JtlDataId { get; set; }
+
+        /// <summary>Whether the picture goes online (tArtikelBild.Inet).</summary>
+        public string Inet { get; set; }
+
+        /// <summary>Where the picture's file is.</summary>
+        public string Pfad { get; set; }
+
+        /// <summary>The picture itself.</summary>
+        public byte[] ImageData { get; set; }
+
+        /// <summary>Writes the picture to its file (<see cref="Pfad"/>).</summary>
+        public void Save()
+        {
+            System.IO.File.WriteAllBytes(Pfad, ImageData);
+        }
     }
 }

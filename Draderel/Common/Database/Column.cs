@@ -29,6 +29,19 @@ namespace Draderel.Common.Database
         /// <summary>The row's value of the column (<c>this.Columns</c> of a row).</summary>
         public object Value { get; set; }
 
+        /// <summary>The column of the name in the table, to be given its property by <see cref="Parameter"/>.</summary>
+        public static Column New(string field)
+        {
+            return new Column { Field = field };
+        }
+
+        /// <summary>The column with its SQL parameter (<c>@Kunde</c>), which names its property (Kunde).</summary>
+        public Column Parameter(string parameter, System.Data.SqlDbType type, int size = 0)
+        {
+            Name = parameter.TrimStart('@');
+            return this;
+        }
+
         /// <summary>The condition that compares the column with the value, as SQL.</summary>
         public string FormatCompareTo(EComparisonOperator comparison, object value)
         {

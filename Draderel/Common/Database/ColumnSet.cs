@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -12,10 +13,19 @@ namespace Draderel.Common.Database
         internal static readonly ColumnSet Instance = new ColumnSet(null);
 
         private readonly IEnumerable<Column> columns;
+        private readonly TableObject row;
 
-        internal ColumnSet(IEnumerable<Column> columns)
+        internal ColumnSet(IEnumerable<Column> columns, TableObject row = null)
         {
             this.columns = columns;
+            this.row = row;
+        }
+
+        /// <summary>The row's value of the column, as the type (<see cref="Unicorn.DbUnicorn"/>); the type's default when it holds none.</summary>
+        public object this[string column, Type type]
+        {
+            get { return row.GetColumnValue(column, type); }
+            set { row.SetColumn(column, value); }
         }
 
         public Column Id => new Column(nameof(Id));

@@ -13,7 +13,7 @@ namespace Draderel.Common.Database
     ///     Base of a row: the table it lives in and which of its properties stand for which column. A row registers its
     ///     columns (<see cref="RegisterColumns"/>) when first used; columns no property stands for are kept as values.
     /// </summary>
-    public abstract class TableObject : TableRow
+    public abstract partial class TableObject : TableRow
     {
         /// <summary>The kinds of column, as the older tables register them.</summary>
         public enum DbType
@@ -48,7 +48,7 @@ namespace Draderel.Common.Database
         /// </summary>
         protected new ColumnSet Columns
         {
-            get { return new ColumnSet(WriteColumns().Select(c => new Column(c.Column) { Field = c.Column, Value = c.Get() })); }
+            get { return new ColumnSet(WriteColumns().Select(c => new Column(c.Column) { Field = c.Column, Value = c.Get() }), this); }
             set { TableRow.Columns = value; }
         }
 
@@ -161,7 +161,10 @@ namespace Draderel.Common.Database
         {
         }
 
-        protected abstract void RegisterColumns();
+        /// <summary>Registers the row's columns; a table whose columns are all read as values registers none.</summary>
+        protected virtual void RegisterColumns()
+        {
+        }
 
         /// <param name="key">Whether the column is the table's key.</param>
         protected void RegisterColumn(string column, string property, bool key = false)

@@ -1,7 +1,6 @@
 using System;
 using Draderel.Common;
 using Draderel.Common.Database;
-using Draderel.Common.Exception;
 using Draderel.Common.Logging;
 
 namespace Draderel.Wawi.JTL.Table

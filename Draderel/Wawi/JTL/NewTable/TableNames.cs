@@ -5,6 +5,7 @@ namespace Draderel.Wawi.JTL.NewTable
     /// </summary>
     public static class TableNames
     {
+        public const string TKontodaten = "tKontodaten";
         public const string TKategorieSprache = "tKategorieSprache";
         public const string TKonfigitem = "tKonfigitem";
         public const string TKonfigitempreis = "tKonfigitempreis";

@@ -4,7 +4,7 @@ using System.Globalization;
 namespace Draderel.Interface
 {
     [Serializable]
-    public class Sprache : WawiObject
+    public partial class Sprache : WawiObject
     {
         public string Name { get; set; }
 

@@ -2,7 +2,7 @@ using Draderel.Common.Database;
 
 namespace Draderel.Wawi.JTL.Table
 {
-    public sealed class TBenutzerFirma : WawiTable
+    public sealed partial class TBenutzerFirma : WawiTable
     {
         public override string TableName { get { return "tBenutzerFirma"; } }
 

@@ -2,7 +2,7 @@ using Draderel.Common.Database;
 
 namespace Draderel.Wawi.JTL.Table
 {
-    public sealed class TBenutzerrechte : WawiTable
+    public sealed partial class TBenutzerrechte : WawiTable
     {
         public override string TableName { get { return "tBenutzerrechte"; } }
 

@@ -2,7 +2,7 @@ using Draderel.Common.Database;
 
 namespace Draderel.Wawi.JTL.Table
 {
-    public sealed class TFirma : WawiTable
+    public sealed partial class TFirma : WawiTable
     {
         public override string TableName { get { return "tFirma"; } }
 

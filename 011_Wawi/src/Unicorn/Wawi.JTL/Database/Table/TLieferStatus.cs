@@ -2,7 +2,7 @@ using Draderel.Common.Database;
 
 namespace Draderel.Wawi.JTL.Table
 {
-    public class TLieferStatus : WawiTable
+    public partial class TLieferStatus : WawiTable
     {
         public override string TableName { get { return "tLieferStatus"; } }
 

@@ -5,7 +5,7 @@ using Draderel.Interface;
 
 namespace Draderel.Wawi.JTL.Table
 {
-    public sealed class TLieferschein : WawiTable
+    public sealed partial class TLieferschein : WawiTable
     {
         public override string TableName { get { return "tlieferschein"; } }
 
@@ -45,8 +45,8 @@ namespace Draderel.Wawi.JTL.Table
         {
             return new LieferscheinVersandInfo()
             {
-                LieferscheinID = Id,
-                VersandDatum = MailVersand
+                Id = Id,
+                MailVersand = MailVersand
             };
         }
     }

@@ -2,7 +2,7 @@ using Draderel.Common.Database;
 
 namespace Draderel.Wawi.JTL.Table
 {
-    public sealed class TMandant : WawiTable
+    public sealed partial class TMandant : WawiTable
     {
         public override string TableName { get { return "tMandant"; } }
 

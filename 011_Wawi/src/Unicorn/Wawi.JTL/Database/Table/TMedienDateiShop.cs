@@ -2,7 +2,7 @@ using Draderel.Common.Database;
 
 namespace Draderel.Wawi.JTL.Table
 {
-    public sealed class TMedienDateiShop : WawiTable
+    public sealed partial class TMedienDateiShop : WawiTable
     {
         public override string TableName { get { return "tmediendateishop"; } }
         public override bool HasId { get { return true; } }

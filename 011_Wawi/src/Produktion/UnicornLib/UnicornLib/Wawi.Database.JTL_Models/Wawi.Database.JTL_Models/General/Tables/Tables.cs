@@ -123,7 +123,7 @@ namespace Draderel.Wawi.JTL.Table
             }
             if (!File.Exists(artikelBild.Pfad))
             {
-                string hostFolder = "wwwroot\\pics\\" + artikelBild.Artikel.Dbase + "\\";
+                string hostFolder = "wwwroot\\pics\\" + artikelBild.Parent.Dbase + "\\";
                 string hostPfad = hostFolder + artikelBild.Pfad;
                 if (removeTransparency)
                 {
@@ -324,7 +324,7 @@ namespace Draderel.Wawi.JTL.Table
         #region GetSteuerzone()
         public static long GetSteuerzone(DatabaseConnector wawi, Land land)
         {
-            long? zone = wawi.fetchFirst<TSteuerzoneLand2>("cISO='" + (land.Iso ?? "").Replace("'", "''") + "'")?.Steuerzone;
+            long? zone = wawi.fetchFirst<TSteuerzoneLand2>("cISO='" + (land.Iso2 ?? "").Replace("'", "''") + "'")?.Steuerzone;
             return zone != null ? zone.Value : 0;
         }
         #endregion
