@@ -122,3 +122,57 @@ CREATE TABLE IF NOT EXISTS tChangeCache (
     kId BIGINT NOT NULL,
     dErstellDatum DATETIME NULL
 );
+
+-- ---------------------------------------------------------------------------------------------------------------
+-- The tables of one table class per column-registration style of 011 (issue 20), in their plainest form:
+-- AddColumn/AddColumnPK (TKontodaten), COL_* names (TLieferschein, above), ColumnFlags (TKategoriepict),
+-- COLUMN_TYPE (THersteller), MssqlType (TSteuerzoneLand2, TBestellungColor).
+CREATE TABLE IF NOT EXISTS tKontodaten (
+    kKontodaten INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kKunde INT NULL,
+    kLieferant INT NULL,
+    cBankName VARCHAR(255) NULL,
+    cBLZ VARCHAR(12) NULL,
+    cKontoNr VARCHAR(12) NULL,
+    cKartenNr VARCHAR(255) NULL,
+    cGueltigkeit VARCHAR(255) NULL,
+    cCVV VARCHAR(255) NULL,
+    cKartenTyp VARCHAR(255) NULL,
+    cInhaber VARCHAR(255) NULL,
+    cIBAN VARCHAR(255) NULL,
+    cBIC VARCHAR(12) NULL
+);
+
+CREATE TABLE IF NOT EXISTS tkategoriepict (
+    kKategorie BIGINT NOT NULL PRIMARY KEY,
+    cPfad VARCHAR(150) NULL,
+    cArt VARCHAR(4) NULL,
+    cGroesstePfad VARBINARY(32) NULL,
+    nIsMd5 INT UNSIGNED NULL,
+    cMedienPfad VARCHAR(255) NULL,
+    cName VARCHAR(50) NULL,
+    cMid VARCHAR(32) NULL
+);
+
+CREATE TABLE IF NOT EXISTS thersteller (
+    kHersteller INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(255) NULL,
+    cHomepage VARCHAR(255) NULL,
+    nSortNr TINYINT UNSIGNED NULL,
+    cSeo VARCHAR(255) NULL,
+    cMetaTitle VARCHAR(255) NULL,
+    cMetaKeywords VARCHAR(255) NULL,
+    cMetaDescription VARCHAR(255) NULL,
+    cBeschreibung TEXT NULL
+);
+
+CREATE TABLE IF NOT EXISTS tSteuerzoneLand2 (
+    kSteuerzone INT NOT NULL,
+    cISO VARCHAR(2) NOT NULL,
+    PRIMARY KEY (kSteuerzone, cISO)
+);
+
+CREATE TABLE IF NOT EXISTS tBestellungColor (
+    kBestellungColor INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(60) NOT NULL
+);

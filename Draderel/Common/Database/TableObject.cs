@@ -74,7 +74,7 @@ namespace Draderel.Common.Database
         {
             get
             {
-                string table = TableName.Substring(TableName.LastIndexOf('.') + 1);
+                string table = TableName.Substring(TableName.LastIndexOf('.') + 1).Trim('[', ']');
                 return "k" + (table.StartsWith("t", StringComparison.OrdinalIgnoreCase) ? table.Substring(1) : table);
             }
         }

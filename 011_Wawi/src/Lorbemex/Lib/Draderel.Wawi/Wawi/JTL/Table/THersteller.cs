@@ -67,6 +67,7 @@ namespace Draderel.Wawi.JTL.Table
             base.RegisterColumns();
 
             RegisterColumn("kHersteller", "Id", COLUMN_TYPE.LONG, typeof(THersteller).GetProperty("Id"), true, true);
+            RegisterColumn("cName", "Name", COLUMN_TYPE.STRING, typeof(THersteller).GetProperty("Name"));
             RegisterColumn("cHomepage", "Homepage", COLUMN_TYPE.STRING, typeof(THersteller).GetProperty("Homepage"));
             RegisterColumn("nSortNr", "Sort", COLUMN_TYPE.INT, typeof(THersteller).GetProperty("Sort"));
             RegisterColumn("cSeo", "Seo", COLUMN_TYPE.STRING, typeof(THersteller).GetProperty("Seo"));
