@@ -125,8 +125,8 @@ CREATE TABLE IF NOT EXISTS tChangeCache (
 
 -- ---------------------------------------------------------------------------------------------------------------
 -- The tables of one table class per column-registration style of 011 (issue 20), in their plainest form:
--- AddColumn/AddColumnPK (TKontodaten), COL_* names (TLieferschein, above), ColumnFlags (TKategoriepict),
--- COLUMN_TYPE (THersteller), MssqlType (TSteuerzoneLand2, TBestellungColor).
+-- AddColumn/AddColumnPK (TKontodaten), COL_* names (TLieferschein, above), ColumnFlags (TKonfiggruppe),
+-- COLUMN_TYPE (THersteller), MssqlType (TSteuerzoneLand2).
 CREATE TABLE IF NOT EXISTS tKontodaten (
     kKontodaten INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
     kKunde INT NULL,
@@ -143,15 +143,13 @@ CREATE TABLE IF NOT EXISTS tKontodaten (
     cBIC VARCHAR(12) NULL
 );
 
-CREATE TABLE IF NOT EXISTS tkategoriepict (
-    kKategorie BIGINT NOT NULL PRIMARY KEY,
-    cPfad VARCHAR(150) NULL,
-    cArt VARCHAR(4) NULL,
-    cGroesstePfad VARBINARY(32) NULL,
-    nIsMd5 INT UNSIGNED NULL,
-    cMedienPfad VARCHAR(255) NULL,
-    cName VARCHAR(50) NULL,
-    cMid VARCHAR(32) NULL
+CREATE TABLE IF NOT EXISTS tkonfiggruppe (
+    kId BINARY(32) NOT NULL PRIMARY KEY,
+    nMin INT NULL,
+    nMax INT NULL,
+    nTyp INT UNSIGNED NULL,
+    nSort INT UNSIGNED NULL,
+    cKommentar VARCHAR(255) NULL
 );
 
 CREATE TABLE IF NOT EXISTS thersteller (
@@ -170,9 +168,4 @@ CREATE TABLE IF NOT EXISTS tSteuerzoneLand2 (
     kSteuerzone INT NOT NULL,
     cISO VARCHAR(2) NOT NULL,
     PRIMARY KEY (kSteuerzone, cISO)
-);
-
-CREATE TABLE IF NOT EXISTS tBestellungColor (
-    kBestellungColor INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-    cName VARCHAR(60) NOT NULL
 );

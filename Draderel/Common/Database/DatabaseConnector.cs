@@ -295,7 +295,7 @@ namespace Draderel.Common.Database
         {
             string key = row.KeyName;
             object keyValue = key != null ? row.KeyValue : null;
-            bool generateKey = key != null && row.AutoIncrement && (keyValue == null || Convert.ToInt64(keyValue) == 0);
+            bool generateKey = key != null && row.AutoIncrement && (keyValue == null || IsNumber(keyValue) && Convert.ToInt64(keyValue) == 0);
             var conditions = new Conditions(row);
             var columns = row.WriteColumns().Where(c => !(generateKey && c.Column == key)).ToList();
             string sql = "INSERT INTO " + (table ?? row.TableName) + " (" + string.Join(", ", columns.Select(c => "`" + c.Column + "`")) + ") VALUES ("
@@ -313,6 +313,13 @@ namespace Draderel.Common.Database
                 }
                 return 0;
             });
+        }
+
+        /// <summary>Whether the key is a number (a binary or text key is never handed out by the database).</summary>
+        private static bool IsNumber(object value)
+        {
+            TypeCode code = Convert.GetTypeCode(value);
+            return code >= TypeCode.SByte && code <= TypeCode.Decimal;
         }
 
         private TResult Run<TResult>(string sql, IEnumerable<KeyValuePair<string, object>> parameters, Func<MySqlCommand, TResult> run)

@@ -57,24 +57,27 @@ namespace Draderel.Tests.Wawi
         }
 
         [Fact]
-        public void ColumnFlagsTableWritesACategoryPictureAndReadsItBack()
+        public void ColumnFlagsTableWritesAConfigurationGroupWithItsBinaryKeyAndReadsItBack()
         {
             DatabaseConnector.DoWith(wawi =>
             {
-                var written = new TKategoriepict { Kategorie_kKategorie = 2020001, Path = "kat/20.png", Type = "png", Ict = new byte[] { 1, 2, 3 }, Ize = 1 };
+                byte[] id = Guid.NewGuid().ToByteArray();
+                Array.Resize(ref id, 32);
+                var written = new TKonfiggruppe { Ild = id, Min = -1, Max = 5, Typ = 2, Kommentar = "Gruppe 20" };
                 wawi.Insert(written);
                 try
                 {
-                    var read = wawi.Select<TKategoriepict>("kKategorie = 2020001")[0];
-                    Assert.Equal(2020001L, read.Kategorie_kKategorie);
-                    Assert.Equal("kat/20.png", read.Path);
-                    Assert.Equal(new byte[] { 1, 2, 3 }, read.Ict);
-                    Assert.Equal(1, read.Ize);
-                    Assert.Null(read.Net);
+                    var read = wawi.Select<TKonfiggruppe>("kId = 0x" + BitConverter.ToString(id).Replace("-", ""))[0];
+                    Assert.Equal(id, read.Ild);
+                    Assert.Equal(-1, read.Min);
+                    Assert.Equal(5, read.Max);
+                    Assert.Equal(2, read.Typ);
+                    Assert.Equal(0, read.Sort);
+                    Assert.Equal("Gruppe 20", read.Kommentar);
                 }
                 finally
                 {
-                    wawi.Execute("DELETE FROM tkategoriepict WHERE kKategorie = 2020001");
+                    wawi.Execute("DELETE FROM tkonfiggruppe WHERE kId = 0x" + BitConverter.ToString(id).Replace("-", ""));
                 }
             }, WawiDatabase.Access);
         }
