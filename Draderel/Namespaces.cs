@@ -136,10 +136,6 @@ namespace Draderel.Common.Extension.Xml
 {
 }
 
-namespace Draderel.Common.Help.Communication
-{
-}
-
 namespace Draderel.Common.Helper
 {
 }
@@ -168,10 +164,6 @@ namespace Draderel.Common.Logger
 {
 }
 
-namespace Draderel.Common.Manager.ScheduledActions
-{
-}
-
 namespace Draderel.Common.Page.Impl
 {
 }
@@ -196,10 +188,6 @@ namespace Draderel.Common.Tools
 {
 }
 
-namespace Draderel.Common.Tools.DB
-{
-}
-
 namespace Draderel.Common.Upload
 {
 }
@@ -217,10 +205,6 @@ namespace Draderel.Contract.Global
 }
 
 namespace Draderel.Helpers
-{
-}
-
-namespace Draderel.Helpers.ZLibTyr.Core
 {
 }
 
@@ -500,18 +484,6 @@ namespace iTextSharp.text.pdf
 {
 }
 
-namespace komBAS.Common.Text
-{
-}
-
-namespace komBAS.Common.Text.BasicRules
-{
-}
-
-namespace komBAS.Common.Text.Homonyms
-{
-}
-
 namespace nEXT.JTL
 {
 }
@@ -545,6 +517,14 @@ namespace Draderel.Shop
 }
 
 namespace Draderel.Common.Lang
+{
+}
+
+namespace Draderel.Common.Mapping.Map
+{
+}
+
+namespace Draderel.Interface.Properties
 {
 }
 

@@ -4,10 +4,7 @@ using Draderel.Common.Database;
 using Draderel.Common.Database.Unicorn;
 using Draderel.Common.Tools.DB;
 using System.Web.Services.Protocols;
-using Draderel.Common.Help.Communication;
-using Draderel.Common.Help;
 using Draderel.Common.Settings;
-using Draderel.Common.Registry;
 using Draderel.Common.Manager.ScheduledActions;
 
 namespace Draderel.Addon.Katalogdaten.unicornEAN
