@@ -74,7 +74,7 @@ namespace Draderel.Common.Database
         {
             get
             {
-                string table = TableName.Substring(TableName.LastIndexOf('.') + 1).Trim('[', ']');
+                string table = TableName.Substring(TableName.LastIndexOf('.') + 1);
                 return "k" + (table.StartsWith("t", StringComparison.OrdinalIgnoreCase) ? table.Substring(1) : table);
             }
         }
@@ -161,7 +161,7 @@ namespace Draderel.Common.Database
         {
         }
 
-        /// <summary>Registers the row's columns; a table whose columns are all read as values registers none.</summary>
+        /// <summary>Registers the row's columns; the Lorbemex tables call this base first, which registers none.</summary>
         protected virtual void RegisterColumns()
         {
         }

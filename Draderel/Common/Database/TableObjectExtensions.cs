@@ -1,8 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace Draderel.Common.Database
 {
+    /// <summary>The rows of a table found by example.</summary>
     public static class TableObjectExtensions
     {
         /// <summary>
@@ -14,7 +16,7 @@ namespace Draderel.Common.Database
             var conditions = new Conditions(row);
             string where = string.Join(" AND ", row.WriteColumns()
                 .Select(c => new { c.Column, Value = c.Get() })
-                .Where(c => c.Value != null && !c.Value.Equals(c.Value.GetType().IsValueType ? System.Activator.CreateInstance(c.Value.GetType()) : null))
+                .Where(c => c.Value != null && !c.Value.Equals(c.Value.GetType().IsValueType ? Activator.CreateInstance(c.Value.GetType()) : null))
                 .Select(c => "`" + c.Column + "` = " + conditions.AddParameter(c.Value)));
             return databaseConnector.ReadRows<T>("SELECT * FROM " + row.TableName + (where.Length > 0 ? " WHERE " + where : ""), conditions.Parameters);
         }
