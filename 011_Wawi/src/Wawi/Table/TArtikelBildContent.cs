@@ -8,6 +8,7 @@ using System.IO;
 using Draderel.Common;
 using Draderel.Common.Database;
 using Draderel.Interface;
+using Draderel.Common.Exception;
 
 namespace Draderel.Wawi.JTL.Table
 {

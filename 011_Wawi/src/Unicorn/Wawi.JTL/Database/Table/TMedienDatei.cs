@@ -6,7 +6,7 @@ using Draderel.Interface;
 
 namespace Draderel.Wawi.JTL.Table
 {
-    public sealed partial class TMedienDatei : WawiTable
+    public sealed class TMedienDatei : WawiTable
     {
         public override string TableName { get { return "tmediendatei"; } }
 
