@@ -336,6 +336,53 @@ CREATE TABLE IF NOT EXISTS tBestellstueckliste (
     fAnzahl DECIMAL(18,4) NULL
 );
 
+-- ---------------------------------------------------------------------------------------------------------------
+-- The tables of one table class per column-registration style of 011 (issue 20), in their plainest form:
+-- AddColumn/AddColumnPK (TKontodaten), COL_* names (TLieferschein, above), ColumnFlags (TKonfiggruppe),
+-- COLUMN_TYPE (THersteller), MssqlType (TSteuerzoneLand2).
+CREATE TABLE IF NOT EXISTS tKontodaten (
+    kKontodaten INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kKunde INT NULL,
+    kLieferant INT NULL,
+    cBankName VARCHAR(255) NULL,
+    cBLZ VARCHAR(12) NULL,
+    cKontoNr VARCHAR(12) NULL,
+    cKartenNr VARCHAR(255) NULL,
+    cGueltigkeit VARCHAR(255) NULL,
+    cCVV VARCHAR(255) NULL,
+    cKartenTyp VARCHAR(255) NULL,
+    cInhaber VARCHAR(255) NULL,
+    cIBAN VARCHAR(255) NULL,
+    cBIC VARCHAR(12) NULL
+);
+
+CREATE TABLE IF NOT EXISTS tkonfiggruppe (
+    kId BINARY(32) NOT NULL PRIMARY KEY,
+    nMin INT NULL,
+    nMax INT NULL,
+    nTyp INT UNSIGNED NULL,
+    nSort INT UNSIGNED NULL,
+    cKommentar VARCHAR(255) NULL
+);
+
+CREATE TABLE IF NOT EXISTS thersteller (
+    kHersteller INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(255) NULL,
+    cHomepage VARCHAR(255) NULL,
+    nSortNr TINYINT UNSIGNED NULL,
+    cSeo VARCHAR(255) NULL,
+    cMetaTitle VARCHAR(255) NULL,
+    cMetaKeywords VARCHAR(255) NULL,
+    cMetaDescription VARCHAR(255) NULL,
+    cBeschreibung TEXT NULL
+);
+
+CREATE TABLE IF NOT EXISTS tSteuerzoneLand2 (
+    kSteuerzone INT NOT NULL,
+    cISO VARCHAR(2) NOT NULL,
+    PRIMARY KEY (kSteuerzone, cISO)
+);
+
 -- The Wawi's version as "major.minor" (from tversion.cVersion, "1.0.5948.1890" gives "1.0").
 DROP PROCEDURE IF EXISTS PHB_VersionInformation;
 CREATE PROCEDURE PHB_VersionInformation(OUT VersionInfo VARCHAR(32))
