@@ -168,6 +168,10 @@ namespace Draderel.Common.Page.Impl
 {
 }
 
+namespace Draderel.Common.Queue
+{
+}
+
 namespace Draderel.Common.Settings.Access
 {
 }

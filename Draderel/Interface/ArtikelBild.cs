@@ -6,7 +6,7 @@ namespace Draderel.Interface
     ///     A picture of an article.
     /// </summary>
     [Serializable]
-    public class ArtikelBild : MappingObject
+    public partial class ArtikelBild : MappingObject
     {
         public string FileName { get; set; }
 

@@ -39,6 +39,12 @@ namespace Draderel.Marketplace
                 case Marketplaces.Hitmeister:
                     return new Hitmeister.HitmeisterConnector(shop);
 
+                case Marketplaces.Hood:
+                    return new Hood.HoodConnector(shop);
+
+                case Marketplaces.Rakuten:
+                    return new Rakuten.RakutenConnector(shop);
+
                 default:
                     if (CachedConnectors.ContainsKey(shop.Marketplace))
                     {

@@ -5,13 +5,13 @@ using System;
 using System.Collections.Generic;
 
 namespace Draderel.Marketplace.Rakuten {
-    public class RakutenResultWrapper {
+    public partial class RakutenResultWrapper {
         private RakutenResult _result;
 
         [JsonProperty(PropertyName = "result")]
         public RakutenResult Result { get { return this._result; } set { this._result = value; } }
     }
-    public class RakutenResult {
+    public partial class RakutenResult {
         private int _success;
         private RakutenErrors _errors;
         private string _productId;
@@ -80,7 +80,7 @@ namespace Draderel.Marketplace.Rakuten {
         public List<RakutenError> Errors { get { return this._errors; } set { this._errors = value; } }
     }
 
-    public class RakutenError {
+    public partial class RakutenError {
         private int _code;
         private string _message;
         private string _help;

@@ -5,7 +5,7 @@ using Draderel.Shared.Logging;
 
 namespace Draderel.Marketplace.Hood.Requests
 {
-    internal class OrderList : HoodRequest
+    internal partial class OrderList : HoodRequest
     {
         private string date_from;
         public string DateFrom { get { return this.date_from; } set { this.date_from = value; } }

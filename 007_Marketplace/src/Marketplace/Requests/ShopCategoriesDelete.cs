@@ -3,7 +3,7 @@ using Draderel.Interface;
 
 namespace Draderel.Marketplace.Hood.Requests
 {
-    internal class ShopCategoriesDelete : HoodRequest
+    internal partial class ShopCategoriesDelete : HoodRequest
     {
         private readonly ResultTask<Kategorie> task;
         private readonly Kategorie kategorie;

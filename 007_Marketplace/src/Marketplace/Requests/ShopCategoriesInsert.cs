@@ -3,7 +3,7 @@ using Draderel.Interface;
 
 namespace Draderel.Marketplace.Hood.Requests
 {
-    internal class ShopCategoriesInsert : HoodRequest
+    internal partial class ShopCategoriesInsert : HoodRequest
     {
         private readonly ResultTask<Kategorie> task;
         private readonly Kategorie kategorie;

@@ -6,7 +6,7 @@ using Draderel.Shared.Logging;
 
 namespace Draderel.Marketplace.Hood.Requests
 {
-    internal class ShopCategoriesList : HoodRequest
+    internal partial class ShopCategoriesList : HoodRequest
     {
         #region GetAll
         private XmlDocument responseCategories;

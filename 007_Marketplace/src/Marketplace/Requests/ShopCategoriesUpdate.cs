@@ -3,7 +3,7 @@ using Draderel.Interface;
 
 namespace Draderel.Marketplace.Hood.Requests
 {
-    internal class ShopCategoriesUpdate : HoodRequest
+    internal partial class ShopCategoriesUpdate : HoodRequest
     {
         private readonly ResultTask<Kategorie> task;
         private readonly Kategorie kategorie;

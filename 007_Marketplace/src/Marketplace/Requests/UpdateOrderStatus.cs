@@ -8,7 +8,7 @@ using Draderel.Shared.Logging;
 
 namespace Draderel.Marketplace.Hood.Requests
 {
-    internal class UpdateOrderStatus : HoodRequest
+    internal partial class UpdateOrderStatus : HoodRequest
     {
         private readonly ResultTask<BestellungsInfo> task1;
         private readonly ResultTask<BestellVersandInfo, VersandInfo, List<ItemError>> task2;

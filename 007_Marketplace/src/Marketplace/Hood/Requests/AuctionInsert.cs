@@ -14,7 +14,7 @@ using Draderel.Common.Database.Unicorn;
 
 namespace Draderel.Marketplace.Hood.Requests
 {
-    internal class AuctionInsert : HoodRequest
+    internal partial class AuctionInsert : HoodRequest
     {
         #region Properties
 
@@ -360,7 +360,7 @@ namespace Draderel.Marketplace.Hood.Requests
                     }
 
                     // Build the detail text
-                    string add = shop.BuildDetailText(this.user, ret, connector, artikel.Result.ArtikelModel, shippingCostManually, artikel.Result.Preis);
+                    string add = shop.BuildDetailText(user, ret, connector, artikel.Result.ArtikelModel, shippingCostManually, artikel.Result.Preis);
                     string data = artikel.Result.Additionaldata;
                     if (!string.IsNullOrEmpty(marketplaceSettings.JavaScriptShort))
                     {
@@ -658,8 +658,8 @@ namespace Draderel.Marketplace.Hood.Requests
             }
             requesttype.InnerText = "functioncall";
             functionality.InnerText = this.FunctionName;
-            userid.InnerText = this.user;
-            authsession.InnerText = this.password;
+            userid.InnerText = user;
+            authsession.InnerText = password;
             finishfeedback.InnerText = "false";
             language.InnerText = "DE";
             detailoutput0.InnerText = "NET_ERLOESE";

@@ -85,8 +85,8 @@ namespace Draderel.Marketplace.Hood.Requests
             licence.InnerText = this.license;
             requesttype.InnerText = "functioncall";
             functionality.InnerText = this.FunctionName;
-            userid.InnerText = this.user;
-            authsession.InnerText = this.password;
+            userid.InnerText = user;
+            authsession.InnerText = password;
             detailoutput0.InnerText = "MPN";
             detailoutput1.InnerText = "ITEMNUMBER";
             detailoutput3.InnerText = "AUCTION_ID";

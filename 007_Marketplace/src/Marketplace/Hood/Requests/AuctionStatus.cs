@@ -50,8 +50,8 @@ namespace Draderel.Marketplace.Hood.Requests
             auctionoutput2 = xml.CreateElement("auctionoutput", "3");
             requesttype.InnerText = "functioncall";
             functionality.InnerText = this.FunctionName;
-            userid.InnerText = this.user;
-            authsession.InnerText = this.password;
+            userid.InnerText = user;
+            authsession.InnerText = password;
             request.AppendChild(requesttype);
             request.AppendChild(functionality);
             request.AppendChild(userid);

@@ -21,7 +21,7 @@ namespace Draderel.Marketplace.Hood.Requests
     /// <summary>
     /// part of hood-api for making api requests.
     /// </summary>
-    abstract class HoodRequest
+    abstract partial class HoodRequest
     {
         /// <summary>
         /// basic soap container within all requests will be placed.
@@ -221,6 +221,7 @@ namespace Draderel.Marketplace.Hood.Requests
                 if (responseFromServer != "")
                 {
                     doc.LoadXml(responseFromServer);
+                    xmlResponse = doc;
                     ParseResponse(doc);
                     
                     return;

@@ -25,5 +25,9 @@ namespace Draderel.Interface
         DPD = Dpd,
         GLS = Gls,
         HERMES = Hermes,
+        SONSTIGE = Other,
+        DROPS = Other + 1,
+        GEL = Other + 2,
+        GELDXPRESS = Other + 3,
     }
 }

@@ -1,0 +1,11 @@
+namespace Draderel.Common.Database.Unicorn
+{
+    public partial class UShop
+    {
+        /// <summary>The shop's id in the Unicorn.</summary>
+        public int uID => Id;
+
+        /// <summary>The shop's name, as Rakuten's files name its user.</summary>
+        public string user => Name;
+    }
+}

@@ -1,0 +1,11 @@
+namespace Draderel.Common.Upload
+{
+    /// <summary>
+    ///     How an upload ended.
+    /// </summary>
+    public enum Success
+    {
+        Success,
+        Failure
+    }
+}

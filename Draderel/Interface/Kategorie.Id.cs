@@ -1,0 +1,12 @@
+namespace Draderel.Interface
+{
+    public partial class Kategorie
+    {
+        /// <summary>The category's id in the shop.</summary>
+        public string Id
+        {
+            get { return ShopId; }
+            set { ShopId = value; }
+        }
+    }
+}

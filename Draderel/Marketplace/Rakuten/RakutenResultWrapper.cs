@@ -1,0 +1,11 @@
+using Newtonsoft.Json;
+
+namespace Draderel.Marketplace.Rakuten
+{
+    public partial class RakutenResultWrapper
+    {
+        /// <summary>The result (<see cref="Result"/>), as the image upload reads it.</summary>
+        [JsonIgnore]
+        public RakutenResult result => Result;
+    }
+}
