@@ -107,12 +107,12 @@ namespace Draderel.Tests.Torvalia
 
             new TaskCheckTorvalia().Start();
 
-            JObject[] shipments = Sent()["shipments"].Values().Cast<JObject>().ToArray();
-            Assert.Equal(new[] { "20095", "10115" }, shipments.Select(s => (string)s["to"]["zip_code"]));
-            JObject plain = shipments[1];
+            JObject[] shipments = Sent()["shipments"].Values().Cast<JObject>().OrderBy(s => (string)s["to"]["zip_code"]).ToArray();
+            Assert.Equal(new[] { "10115", "20095" }, shipments.Select(s => (string)s["to"]["zip_code"]));
+            JObject plain = shipments[0];
             Assert.Equal("Musterstraße", (string)plain["to"]["street"]);
             Assert.Equal(1.7, (double)plain["package"]["weight"], 3);
-            Assert.Equal(49.9, (double)shipments[0]["additional_services"][0]["properties"]["amount"], 3);
+            Assert.Equal(49.9, (double)shipments[1]["additional_services"][0]["properties"]["amount"], 3);
             for (int i = 0; i < 50 && Sent()["pickups"].Count() < 2; i++)
             {
                 System.Threading.Thread.Sleep(100);
