@@ -523,3 +523,11 @@ namespace Draderel.Interface.Properties
 namespace Draderel.Wawi.JTL.OldTable
 {
 }
+
+namespace Draderel.Common.Cache
+{
+}
+
+namespace Draderel.Common.Resources
+{
+}

@@ -8,7 +8,7 @@ namespace Draderel.Common.Database
     ///     A query the addons build step by step: <c>db.Query.table(name).selectAll().where(condition).readFirstRow()</c>.
     ///     Conditions are SQL; <see cref="QueryColumn.IsE"/> writes them with the value escaped.
     /// </summary>
-    public class QueryBuilder
+    public partial class QueryBuilder
     {
         private readonly DatabaseConnector db;
         private readonly List<string> columns = new List<string>();

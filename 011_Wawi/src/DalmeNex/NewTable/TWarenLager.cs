@@ -4,7 +4,6 @@ using System;
 using System.Runtime.CompilerServices;
 using Draderel.Common;
 using Draderel.Common.Exchange;
-using Draderel.Common.Log;
 using Draderel.Interface;
 using Draderel.Common.Database;
 

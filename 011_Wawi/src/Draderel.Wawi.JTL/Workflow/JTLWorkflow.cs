@@ -37,7 +37,7 @@ namespace Draderel.Wawi.JTL.Workflow
 
         private readonly string assemblyPath;
 
-        private readonly JTLAccess jtlAccess;
+        private readonly JtlAccess jtlAccess;
 
         private readonly int benutzerId;
 

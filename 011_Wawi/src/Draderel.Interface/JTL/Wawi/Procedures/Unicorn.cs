@@ -60,11 +60,11 @@ namespace Draderel.Wawi.JTL.Procedures
         {
         }
 
-        public static void CreateShopBackgroundTaskSingle(DatabaseConnector wawi, JTLAccess jtlAccess, int deactivationLimit, int activationLimit)
+        public static void CreateShopBackgroundTaskSingle(DatabaseConnector wawi, JtlAccess jtlAccess, int deactivationLimit, int activationLimit)
         {
         }
 
-        public static bool CreateShopBackgroundTask(DatabaseConnector wawi, JTLAccess jtlAccess, int deactivationLimit, int activationLimit, int intervallInMinutes = 15)
+        public static bool CreateShopBackgroundTask(DatabaseConnector wawi, JtlAccess jtlAccess, int deactivationLimit, int activationLimit, int intervallInMinutes = 15)
         {
             return true;
         }

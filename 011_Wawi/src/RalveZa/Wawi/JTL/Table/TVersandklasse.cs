@@ -24,7 +24,7 @@ namespace Draderel.Wawi.JTL.Table
         {
             return new Versandklasse
             {
-                Id = id,
+                Id = Id,
                 Name = Name
             };
         }
