@@ -383,6 +383,34 @@ CREATE TABLE IF NOT EXISTS tSteuerzoneLand2 (
     PRIMARY KEY (kSteuerzone, cISO)
 );
 
+-- ---------------------------------------------------------------------------------------------------------------
+-- 011 group R (issue 22): the Wawi's texts (RalveZa TText) and the stock view the wawi4_src VLagerbestandEx reads
+-- through the query builder (lagerbestandEx), in their plainest form.
+CREATE TABLE IF NOT EXISTS tText (
+    kText INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    Name VARCHAR(128) NULL,
+    Text TEXT NULL,
+    nFontSize TINYINT UNSIGNED NULL,
+    cFontName VARCHAR(128) NULL,
+    cArt VARCHAR(12) NULL,
+    cAktiv CHAR(1) NULL,
+    kKundengruppe INT NULL,
+    kKunde INT NULL,
+    dDatumVon DATETIME NULL,
+    dDatumBis DATETIME NULL,
+    dUhrzeitVon VARCHAR(8) NULL,
+    dUhrzeitBis VARCHAR(8) NULL,
+    cWochentag VARCHAR(7) NULL,
+    dErstellt DATETIME NULL
+);
+
+CREATE TABLE IF NOT EXISTS lagerbestandEx (
+    kArtikel INT NOT NULL PRIMARY KEY,
+    fVerfuegbar DECIMAL(25,13) NULL,
+    fInBetriebnahme DECIMAL(25,13) NULL,
+    fEigenerBestand DECIMAL(25,13) NULL
+);
+
 -- The Wawi's version as "major.minor" (from tversion.cVersion, "1.0.5948.1890" gives "1.0").
 DROP PROCEDURE IF EXISTS PHB_VersionInformation;
 CREATE PROCEDURE PHB_VersionInformation(OUT VersionInfo VARCHAR(32))
