@@ -411,6 +411,37 @@ CREATE TABLE IF NOT EXISTS lagerbestandEx (
     fEigenerBestand DECIMAL(25,13) NULL
 );
 
+-- An article's texts per language, platform and shop (NewTable/Artikel TArtikelBeschreibung), and the texts it hands
+-- on per language (TJFBeschreibung), one row per article and language.
+CREATE TABLE IF NOT EXISTS tArtikelBeschreibung (
+    kArtikel INT NOT NULL,
+    kSprache INT NOT NULL,
+    kPlattform INT NOT NULL,
+    kShop INT NOT NULL,
+    cName VARCHAR(255) NULL,
+    cBeschreibung TEXT NULL,
+    cKurzBeschreibung TEXT NULL,
+    cUrlPfad VARCHAR(255) NULL,
+    cSeoTitle VARCHAR(255) NULL,
+    cSeoMetaKeywords VARCHAR(255) NULL,
+    cSeoMetaDescription VARCHAR(255) NULL,
+    PRIMARY KEY (kArtikel, kSprache, kPlattform, kShop)
+);
+
+CREATE TABLE IF NOT EXISTS jf_Beschreibung (
+    kArtikel INT NOT NULL,
+    SprachISO VARCHAR(3) NOT NULL,
+    kShop INT NULL,
+    cName VARCHAR(255) NULL,
+    cBeschreibung TEXT NULL,
+    cKurzBeschreibung TEXT NULL,
+    cUrlPfad VARCHAR(255) NULL,
+    cSeoTitle VARCHAR(255) NULL,
+    cSeoMetaKeywords VARCHAR(255) NULL,
+    cSeoMetaDescription VARCHAR(255) NULL,
+    PRIMARY KEY (kArtikel, SprachISO)
+);
+
 -- The Wawi's version as "major.minor" (from tversion.cVersion, "1.0.5948.1890" gives "1.0").
 DROP PROCEDURE IF EXISTS PHB_VersionInformation;
 CREATE PROCEDURE PHB_VersionInformation(OUT VersionInfo VARCHAR(32))

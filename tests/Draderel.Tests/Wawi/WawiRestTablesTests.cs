@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Draderel.Common.Database;
 using Draderel.Interface;
 using Draderel.Tests.Common;
@@ -6,7 +7,7 @@ using Xunit;
 
 namespace Draderel.Tests.Wawi
 {
-    /// <summary>The tables of 011's group R: a RalveZa text row and the wawi4_src stock view.</summary>
+    /// <summary>The tables of 011's group R: a RalveZa text row, the wawi4_src stock view, an article's texts per language.</summary>
     public class WawiRestTablesTests
     {
         [Fact]
@@ -48,6 +49,35 @@ namespace Draderel.Tests.Wawi
             finally
             {
                 WawiDatabase.Execute("DELETE FROM lagerbestandEx WHERE kArtikel IN (992201, 992202)");
+            }
+        }
+        [Fact]
+        public void ArticleTextsOfAnotherLanguageAreHandedOnOnceInItsCodePage()
+        {
+            WawiDatabase.Execute("REPLACE INTO tArtikelBeschreibung (kArtikel, kSprache, kPlattform, kShop, cName, cKurzBeschreibung) "
+                                 + "VALUES (992203, 3, 1, 22, 'Tasse', 'kurz \u2713')");
+            try
+            {
+                DatabaseConnector.DoWith(wawi =>
+                {
+                    var artikel = new Artikel { Id = "992203", ArtikelId = 992203 };
+                    var englisch = new List<Sprache> { Sprache.Englisch };
+                    Draderel.Wawi.JTL.NewTable.TArtikelBeschreibung.UpdateBeschreibung(wawi, artikel, englisch, 22);
+                    wawi.Execute("UPDATE tArtikelBeschreibung SET cName = 'Becher' WHERE kArtikel = 992203");
+                    Draderel.Wawi.JTL.NewTable.TArtikelBeschreibung.UpdateBeschreibung(wawi, artikel, englisch, 22);
+
+                    var handedOn = wawi.Select<Draderel.Wawi.JTL.NewTable.TJFBeschreibung>("kArtikel = 992203");
+                    Assert.Single(handedOn);
+                    Assert.Equal("eng", handedOn[0].SprachISO);
+                    Assert.Equal("Becher", handedOn[0].Name);
+                    Assert.Equal("kurz ?", handedOn[0].KurzBeschreibung);
+                    Assert.Equal(22, handedOn[0].Shop);
+                }, WawiDatabase.Access);
+            }
+            finally
+            {
+                WawiDatabase.Execute("DELETE FROM tArtikelBeschreibung WHERE kArtikel = 992203");
+                WawiDatabase.Execute("DELETE FROM jf_Beschreibung WHERE kArtikel = 992203");
             }
         }
     }

@@ -98,7 +98,7 @@ namespace Draderel.Wawi.JTL.NewTable
 		{
 			foreach (Tuple<Sprache, TArtikelBeschreibung> d in
 				supportedLanguages
-					.Where(s => !s.IsDefaultLanguage || vako)
+					.Where(s => !s.Standard || vako)
 					.Select(s => new Tuple<Sprache, TArtikelBeschreibung>(s, GetComplete(wawi, artikel, shopId, s)))
 					.Where(t => t.Item2 != null)) {
 				d.Item2.Name = d.Item1.ConvertEncoding(d.Item2.Name);
