@@ -410,6 +410,65 @@ CREATE TABLE IF NOT EXISTS tSteuerzoneLand2 (
     PRIMARY KEY (kSteuerzone, cISO)
 );
 
+-- ---------------------------------------------------------------------------------------------------------------
+-- 011 group R (issue 22): the Wawi's texts (RalveZa TText) and the stock view the wawi4_src VLagerbestandEx reads
+-- through the query builder (lagerbestandEx), in their plainest form.
+CREATE TABLE IF NOT EXISTS tText (
+    kText INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    Name VARCHAR(128) NULL,
+    Text TEXT NULL,
+    nFontSize TINYINT UNSIGNED NULL,
+    cFontName VARCHAR(128) NULL,
+    cArt VARCHAR(12) NULL,
+    cAktiv CHAR(1) NULL,
+    kKundengruppe INT NULL,
+    kKunde INT NULL,
+    dDatumVon DATETIME NULL,
+    dDatumBis DATETIME NULL,
+    dUhrzeitVon VARCHAR(8) NULL,
+    dUhrzeitBis VARCHAR(8) NULL,
+    cWochentag VARCHAR(7) NULL,
+    dErstellt DATETIME NULL
+);
+
+CREATE TABLE IF NOT EXISTS lagerbestandEx (
+    kArtikel INT NOT NULL PRIMARY KEY,
+    fVerfuegbar DECIMAL(25,13) NULL,
+    fInBetriebnahme DECIMAL(25,13) NULL,
+    fEigenerBestand DECIMAL(25,13) NULL
+);
+
+-- An article's texts per language, platform and shop (NewTable/Artikel TArtikelBeschreibung), and the texts it hands
+-- on per language (TJFBeschreibung), one row per article and language.
+CREATE TABLE IF NOT EXISTS tArtikelBeschreibung (
+    kArtikel INT NOT NULL,
+    kSprache INT NOT NULL,
+    kPlattform INT NOT NULL,
+    kShop INT NOT NULL,
+    cName VARCHAR(255) NULL,
+    cBeschreibung TEXT NULL,
+    cKurzBeschreibung TEXT NULL,
+    cUrlPfad VARCHAR(255) NULL,
+    cSeoTitle VARCHAR(255) NULL,
+    cSeoMetaKeywords VARCHAR(255) NULL,
+    cSeoMetaDescription VARCHAR(255) NULL,
+    PRIMARY KEY (kArtikel, kSprache, kPlattform, kShop)
+);
+
+CREATE TABLE IF NOT EXISTS jf_Beschreibung (
+    kArtikel INT NOT NULL,
+    SprachISO VARCHAR(3) NOT NULL,
+    kShop INT NULL,
+    cName VARCHAR(255) NULL,
+    cBeschreibung TEXT NULL,
+    cKurzBeschreibung TEXT NULL,
+    cUrlPfad VARCHAR(255) NULL,
+    cSeoTitle VARCHAR(255) NULL,
+    cSeoMetaKeywords VARCHAR(255) NULL,
+    cSeoMetaDescription VARCHAR(255) NULL,
+    PRIMARY KEY (kArtikel, SprachISO)
+);
+
 -- The Wawi's version as "major.minor" (from tversion.cVersion, "1.0.5948.1890" gives "1.0").
 DROP PROCEDURE IF EXISTS PHB_VersionInformation;
 CREATE PROCEDURE PHB_VersionInformation(OUT VersionInfo VARCHAR(32))
