@@ -36,6 +36,8 @@ namespace Draderel.Tests.Torvalia
             Environment.SetEnvironmentVariable("PATH", Path.Combine(folder, "stubs", "printer") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             Environment.SetEnvironmentVariable("PRINTER_SPOOL", spool);
             RemoveShipments();
+            // a shipcloud shop a broken earlier run left behind would take these shipments
+            DatabaseConnector.DoWithUnicorn(db => db.Execute("UPDATE tShop SET nAktiv = 0 WHERE cMarketplace = 'Shipcloud' AND cName LIKE 'test-%'"));
             WawiDatabase.Execute("DELETE FROM tversion; INSERT INTO tversion VALUES ('1.0.5948.1890');" +
                                  "INSERT IGNORE INTO twaehrung (kWaehrung, cName, cEAMapping, cStandard, fFaktor) VALUES (1, 'EUR', 'EUR', '1', 1);" +
                                  "INSERT IGNORE INTO tspediteur (kSpediteur, cName) VALUES (1, 'DHL');" +
