@@ -76,10 +76,6 @@ namespace Draderel.Common.Database.Unicorn.TableAdapters
 {
 }
 
-namespace Draderel.Common.Database.Unicorn.TableSql
-{
-}
-
 namespace Draderel.Common.Database.Unicorn.TableSql.Advanced
 {
 }

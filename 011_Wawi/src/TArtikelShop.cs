@@ -59,7 +59,7 @@ namespace Draderel.Wawi.JTL.Table {
         #region wawi calls
 
         public static List<WawiShop> GetShops(DatabaseConnector wawi, Artikel artikel) {
-            return wawi.SqlConnection.ReadProcedure<TArtikelShop>("kArtikel", artikel.Id, "tArtikelShop").ConvertAll(x => new WawiShop(x.Shop, x.Inet));
+            return wawi.SqlConnection.ReadProcedure<TArtikelShop>("kArtikel", artikel.ArtikelId, "tArtikelShop").ConvertAll(x => new WawiShop(x.Shop, x.Inet));
         }
 
         #endregion

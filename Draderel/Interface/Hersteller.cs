@@ -9,5 +9,17 @@ namespace Draderel.Interface
     public class Hersteller
     {
         public string Name { get; set; }
+
+        public string Homepage { get; set; }
+
+        public int Sort { get; set; }
+
+        public string MetaTitle { get; set; }
+
+        public string MetaKeywords { get; set; }
+
+        public string MetaDescription { get; set; }
+
+        public string Beschreibung { get; set; }
     }
 }

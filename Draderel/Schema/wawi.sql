@@ -383,6 +383,41 @@ CREATE TABLE IF NOT EXISTS tSteuerzoneLand2 (
     PRIMARY KEY (kSteuerzone, cISO)
 );
 
+-- ---------------------------------------------------------------------------------------------------------------
+-- The NewTable generations and the query objects of 011 (issue 21), in their plainest form: the languages of the
+-- properties (TEigenschaftSprache, values kept in the row), the articles' shops with the procedure that reads an
+-- article's shops (TArtikelShop.GetShops), the positions of pick lists (TPicklistePos). Manufacturers: thersteller.
+CREATE TABLE IF NOT EXISTS teigenschaftsprache (
+    kEigenschaft INT NOT NULL,
+    kSprache INT NOT NULL,
+    cName VARCHAR(255) NULL,
+    PRIMARY KEY (kEigenschaft, kSprache)
+);
+
+CREATE TABLE IF NOT EXISTS tsprache (
+    kSprache INT NOT NULL PRIMARY KEY,
+    cNameDeutsch VARCHAR(255) NULL
+);
+INSERT IGNORE INTO tsprache (kSprache, cNameDeutsch) VALUES (1, 'Deutsch'), (2, 'Englisch');
+
+CREATE TABLE IF NOT EXISTS tArtikelShop (
+    kArtikelShop INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kArtikel INT NOT NULL,
+    kShop INT NOT NULL,
+    cExportAktiv CHAR(1) NULL,
+    cLoeschen CHAR(1) NULL
+);
+
+DROP PROCEDURE IF EXISTS tArtikelShop;
+CREATE PROCEDURE tArtikelShop(IN artikel INT)
+    SELECT * FROM tArtikelShop WHERE kArtikel = artikel;
+
+CREATE TABLE IF NOT EXISTS tPicklistePos (
+    kPicklistePos INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kPickliste INT NOT NULL,
+    kBestellung INT NULL
+);
+
 -- The Wawi's version as "major.minor" (from tversion.cVersion, "1.0.5948.1890" gives "1.0").
 DROP PROCEDURE IF EXISTS PHB_VersionInformation;
 CREATE PROCEDURE PHB_VersionInformation(OUT VersionInfo VARCHAR(32))

@@ -3,9 +3,9 @@ namespace Draderel.WawiJtlDb.JTL
     /// <summary>
     ///     The names of Wawi's tables and columns, for the rows that name them by constant.
     /// </summary>
-    public static class typedef
+    public static partial class typedef
     {
-        public static class TableName
+        public static partial class TableName
         {
             public const string Steuerklasse = "tSteuerklasse";
             public const string Zustand = "tZustand";

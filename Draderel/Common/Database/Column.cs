@@ -6,7 +6,7 @@ namespace Draderel.Common.Database
     ///     A column: in a query its name, or the name of the property a table maps to it; in a table's registration the
     ///     database column (<see cref="Field"/>), its property (<see cref="Name"/>) and whether it is the key.
     /// </summary>
-    public class Column
+    public partial class Column
     {
         public Column()
         {

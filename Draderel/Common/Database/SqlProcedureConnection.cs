@@ -5,7 +5,7 @@ using System.Linq;
 namespace Draderel.Common.Database
 {
     /// <summary>The stored procedures of a database (<see cref="DatabaseConnector.SqlConnection"/>).</summary>
-    public class SqlProcedureConnection
+    public partial class SqlProcedureConnection
     {
         private readonly DatabaseConnector database;
 

@@ -1,3 +1,4 @@
+using Draderel.Common.Database;
 namespace Draderel.Wawi.JTL.NewTable {
     public sealed class TSteuersatz : WawiTable {
         #region Properties

@@ -1,3 +1,4 @@
+using Draderel.Common.Database;
 using System;
 
 namespace Draderel.Wawi.JTL.NewTable {

@@ -1,3 +1,4 @@
+using Draderel.Common.Database;
 using Draderel.Common.Database.Unicorn.TableSql;
 
 namespace Draderel.Wawi.JTL.NewTable

@@ -112,7 +112,7 @@ namespace Draderel.Wawi.JTL.NewTable
                 return false;
             var list = wawi.GetArray(@"SELECT kPickliste FROM tPicklistePos WHERE tPicklistePos.kBestellung = ?kBestellung",
                 new Dictionary<string, object>() { 
-                    {"?kBestellung", bestellung.Id }
+                    {"?kBestellung", bestellung.WawiId }
                 });
             if (list == null || list.Count == 0)
                 return false;
