@@ -4,18 +4,16 @@ namespace Draderel.Common.Database
 {
     /// <summary>
     ///     A column of the tables that keep their values in the row (<see cref="TableObject.m_row"/>): the name the row
-    ///     knows it by, the column, its type and length, and its value in a new row.
+    ///     knows it by, the column, its type and its length.
     /// </summary>
     public partial class Column
     {
-        public Column(string alias, string name, Type dataType, int length, bool nullable = true, object defaultValue = null)
+        public Column(string alias, string name, Type dataType, int length)
         {
             Alias = alias;
             Name = name;
             DataType = dataType;
             Length = length;
-            Nullable = nullable;
-            DefaultValue = defaultValue;
         }
 
         /// <summary>The name the row's properties ask for the column by (<c>m_row.Col[".cName"]</c>).</summary>
@@ -25,9 +23,5 @@ namespace Draderel.Common.Database
 
         /// <summary>The column's length; -1 when it has none.</summary>
         public int Length { get; }
-
-        public bool Nullable { get; }
-
-        public object DefaultValue { get; }
     }
 }

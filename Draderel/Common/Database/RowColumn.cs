@@ -10,13 +10,12 @@ namespace Draderel.Common.Database
         private object value;
         private IStrongBox box;
 
-        internal RowColumn(object defaultValue)
+        internal RowColumn()
         {
-            value = defaultValue;
         }
 
         /// <summary>The value as it is kept; null when the row holds none.</summary>
-        public object O
+        internal object Value
         {
             get { return box != null ? box.Value : value; }
             set
@@ -41,7 +40,7 @@ namespace Draderel.Common.Database
             var typed = box as StrongBox<T>;
             if (typed == null)
             {
-                object current = O;
+                object current = Value;
                 typed = new StrongBox<T>(current == null ? default(T) : (T)Convert.ChangeType(current, typeof(T), CultureInfo.InvariantCulture));
                 box = typed;
             }

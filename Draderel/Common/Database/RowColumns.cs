@@ -34,7 +34,7 @@ namespace Draderel.Common.Database
         /// </summary>
         public void Add(Column column)
         {
-            var value = new RowColumn(column.DefaultValue);
+            var value = new RowColumn();
             columns[column.Alias] = value;
             string name = column.Name;
             if (name.Length > 1 && "kcnfdbl".IndexOf(name[0]) >= 0 && char.IsUpper(name[1]))

@@ -19,17 +19,15 @@ namespace Draderel.Common.Database
             databaseConnector.Save(this);
         }
 
+        /// <summary>Registers the row's columns if it has not yet.</summary>
         internal void EnsureRegistered()
         {
-            if (ColumnMap == null)
-            {
-                throw new InvalidOperationException("The table registers no columns");
-            }
+            _ = ColumnMap;
         }
 
         internal void AddRowColumn(string column, Type type, RowColumn value)
         {
-            Add(new ColumnAccessor(column, column, type, () => value.O, read => value.O = read, false));
+            Add(new ColumnAccessor(column, column, type, () => value.Value, read => value.Value = read, false));
         }
     }
 }
