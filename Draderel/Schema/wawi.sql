@@ -467,6 +467,7 @@ CREATE TABLE IF NOT EXISTS jf_Beschreibung (
     cSeoMetaKeywords VARCHAR(255) NULL,
     cSeoMetaDescription VARCHAR(255) NULL,
     PRIMARY KEY (kArtikel, SprachISO)
+);
 
 -- The NewTable generations and the query objects of 011 (issue 21), in their plainest form: the languages of the
 -- properties (TEigenschaftSprache, values kept in the row), the articles' shops with the procedure that reads an
