@@ -76,10 +76,6 @@ namespace Draderel.Common.Database.Unicorn.TableAdapters
 {
 }
 
-namespace Draderel.Common.Database.Unicorn.TableSql
-{
-}
-
 namespace Draderel.Common.Database.Unicorn.TableSql.Advanced
 {
 }
@@ -525,5 +521,13 @@ namespace Draderel.Interface.Properties
 }
 
 namespace Draderel.Wawi.JTL.OldTable
+{
+}
+
+namespace Draderel.Common.Cache
+{
+}
+
+namespace Draderel.Common.Resources
 {
 }
