@@ -156,11 +156,11 @@ namespace Draderel.Common.Linq
 {
 }
 
-namespace Draderel.Common.Localize
+namespace Draderel.Common.Logger
 {
 }
 
-namespace Draderel.Common.Logger
+namespace Draderel.Common.Strings
 {
 }
 

@@ -112,7 +112,12 @@ namespace Draderel.Interface
         /// <summary>The article's own weight (kg).</summary>
         public float ArtikelGewicht { get; set; }
 
-        public string Nummer { get; set; }
+        /// <summary>The article's number (<see cref="ArtikelBase.Artikelnummer"/>).</summary>
+        public string Nummer
+        {
+            get { return Artikelnummer; }
+            set { Artikelnummer = value; }
+        }
 
         /// <summary>The name of the Wawi database the article is from.</summary>
         public string Dbase { get; set; }

@@ -7,7 +7,7 @@ namespace Draderel.Interface
     ///     A shop category, with the ones below it.
     /// </summary>
     [Serializable]
-    public class Kategorie : MappingObject
+    public partial class Kategorie : MappingObject
     {
         /// <summary>The fields a marketplace requires of a category.</summary>
         public enum Fields

@@ -13,5 +13,14 @@ namespace Draderel.Common.Settings
 
         /// <summary>How an offer's price is found.</summary>
         public MarketplacePreisSettings Preis { get; set; } = new MarketplacePreisSettings();
+
+        /// <summary>The marketplace's id in the Unicorn, which reports about it name.</summary>
+        public System.Guid MarketPlaceId { get; set; }
+
+        /// <summary>The value of the setting of the name; <c>null</c> when there is no such setting.</summary>
+        public object GetProperty(string name)
+        {
+            return GetType().GetProperty(name)?.GetValue(this);
+        }
     }
 }

@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 
 namespace Draderel.Marketplace.MeinPaket.Comunication {
-    public class UploadConfirmation {
+    public partial class UploadConfirmation {
         [XmlElement(ElementName = "productDescription")]
         public ProductDescription ProductDescription { get; set; }
 

@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 
 namespace Draderel.Marketplace.MeinPaket.Comunication {
-    public class UploadError {
+    public partial class UploadError {
         public int ErrorId {
             get {
                 return 0;

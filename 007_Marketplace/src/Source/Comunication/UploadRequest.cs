@@ -4,18 +4,16 @@ using System.Linq;
 using System.Xml.Serialization;
 using Draderel.Common.Database.Unicorn;
 using Draderel.Common.Localize;
-using Draderel.Common.Log;
 using Draderel.Common.Settings;
 using Draderel.Common.Settings.Access;
 using Draderel.Common.Strings;
 using Draderel.Interface;
 using Draderel.Interface.Exceptions;
-using Draderel.Interface.Marketplace;
 
 namespace Draderel.Marketplace.MeinPaket.Comunication
 {
     [XmlRoot(ElementName = "uploadRequest", Namespace = "http://www.meinpaket.de/xsd/dietmar/1.0/products")]
-    public class UploadRequest : IRequest<UploadResponse>
+    public partial class UploadRequest : IRequest<UploadResponse>
     {
         #region static
 

@@ -209,7 +209,7 @@ namespace Draderel.Utils
         /// </summary>
         /// <param name="o">The object.</param>
         /// <returns>System.String.</returns>
-        public static string Serialize(object o)
+        public static string Serialize(this object o)
         {
             System.Xml.Serialization.XmlSerializer sr = new System.Xml.Serialization.XmlSerializer(o.GetType());
             StringWriter wr = new StringWriter();
@@ -224,7 +224,7 @@ namespace Draderel.Utils
         /// <typeparam name="T"></typeparam>
         /// <param name="xml">The XML.</param>
         /// <returns>``0.</returns>
-        public static T Deserialize<T>(string xml)
+        public static T Deserialize<T>(this string xml)
             where T : class
         {
             System.Xml.Serialization.XmlSerializer sr = new System.Xml.Serialization.XmlSerializer(typeof(T));

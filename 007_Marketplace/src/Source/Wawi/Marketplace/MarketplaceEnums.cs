@@ -19,6 +19,13 @@ namespace Draderel.Marketplace
         Add = 0,
         Set = 1,
         Del = 2,
-        SetQuick = 3
+        SetQuick = 3,
+        ADD_ARTIKEL,
+        UPDATE_ARTIKEL,
+        Delete,
+        ProdErstellen,
+        ProdAktualisieren,
+        NEW,
+        UPDATE
     }
 }

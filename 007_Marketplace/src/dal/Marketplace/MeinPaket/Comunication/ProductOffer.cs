@@ -138,9 +138,9 @@ namespace Draderel.Marketplace.MeinPaket.Comunication
 			this.StartDate = artikel.ErscheinungsdatumFormatted == string.Empty ? null : artikel.Erscheinungsdatum as DateTime?; // Erscheinungsdatum
 			this.EndDate = null; // Ablaufdatum nicht implementiert
 			this.Deliverytime = artikel.Lieferzeit;
-			this.DeliveryCost = new Price() { FormattedValue = "0,00 €", Value = 0.0 };
+			this.DeliveryCost = new Price() { ValueFormatted = "0,00", Value = 0.0 };
 			this.FixedCost = true; // Default
-			this.DispatchType = versandKlassenMapping.ContainsKey(artikel.Versandklasse) ? versandKlassenMapping[artikel.Versandklasse] : null;
+			this.DispatchType = versandKlassenMapping.ContainsKey(artikel.VersandklasseId) ? versandKlassenMapping[artikel.VersandklasseId] : null;
 		}
 
 		/// <summary>
@@ -148,10 +148,10 @@ namespace Draderel.Marketplace.MeinPaket.Comunication
 		/// </summary>
 		private static string MapSteuer(Steuer steuer)
 		{
-			switch(steuer)
+			switch(steuer?.Satz)
             {
-				case Steuer.Steuer_frei: return "tax_free";
-				case Steuer.Steuer_ermaessigt: return "tax_reduced";
+				case 0m: return "tax_free";
+				case 7m: return "tax_reduced";
                 default: return "tax_normal";
 			}
 		}

@@ -21,7 +21,7 @@ namespace Draderel.Marketplace.MeinPaket
   {
   public partial class MeinPaketConnector : BatchMarketplaceConnector
     {
-    public MeinPaketConnector(Common.Database.Unicorn.UShop shop) : base(shop) { }
+    public MeinPaketConnector(Common.Database.Unicorn.UShop shop) : base(shop) { Configure(); }
     public enum ValueType
       {
       Number,
@@ -93,7 +93,7 @@ namespace Draderel.Marketplace.MeinPaket
         foreach ( var item in artikelList )
           {
           ValueError error;
-          if ( request.GetArtikelItemError( item.Value.Id.ArtikelNummer, out error ) )
+          if ( request.GetArtikelItemError( item.Value.Artikelnummer, out error ) )
             {
             item.SetError( error as ItemError );
             HandleError( item.Value, error.Code );

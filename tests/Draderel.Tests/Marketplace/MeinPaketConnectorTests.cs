@@ -1,0 +1,77 @@
+using System.Linq;
+using Draderel.Common.Database;
+using Draderel.Common.Database.Unicorn;
+using Draderel.Common.Settings.Shops;
+using Draderel.Interface;
+using Draderel.Scheduler.Tasks;
+using Draderel.Tests.Common;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Draderel.Tests.Marketplace
+{
+    public class MeinPaketConnectorTests
+    {
+        [Fact]
+        public void TheShopComparerCountsTheOffersAndDeletesTheGhosts()
+        {
+            using (var standIn = new PythonStandIn("meinpaket/meinpaket_standin.py"))
+            using (var database = new UnicornDatabase())
+            {
+                UShop shop = AddShop(database, standIn);
+                Offer(standIn, "MP-1", "MP-2", "MP-3");
+                database.AddArtikel(shop, "Artikel", "MP-1", StatusValue.Archive);
+                database.AddArtikel(shop, "Artikel", "MP-2", StatusValue.Uploaded);
+
+                DatabaseConnector.DoWithUnicorn(unicorn =>
+                {
+                    TaskDetectGhosts.Result result = TaskDetectGhosts.CheckShop(unicorn, shop);
+
+                    Assert.Equal(3, result.ArtikelCount);
+                    Assert.Equal(1, result.ArtikelErrorCount[TaskDetectGhosts.Missing]);
+                    Assert.Equal(1, result.ArtikelErrorCount["Uploaded/None"]);
+
+                    TaskDetectGhosts.Delete(unicorn, shop, result);
+
+                    Assert.Equal(new[] { "MP-1" }, UArtikel.GetAll(unicorn, shop, "Artikel").Select(a => a.ShopId));
+                });
+                Assert.Equal(new[] { "MP-1" }, ((JObject)standIn.State()["offers"]).Properties().Select(p => p.Name));
+            }
+        }
+
+        [Fact]
+        public void TheDeleteActionDeletesTheArticleAndKeepsTheRecordOfOneMeinPaketDoesNotKnow()
+        {
+            using (var standIn = new PythonStandIn("meinpaket/meinpaket_standin.py"))
+            using (var database = new UnicornDatabase())
+            {
+                UShop shop = AddShop(database, standIn);
+                Offer(standIn, "MP-4");
+                database.AddArtikel(shop, "Artikel", "MP-4", StatusValue.Archive, action: ActionValue.Del);
+                database.AddArtikel(shop, "Artikel", "MP-UNKNOWN", StatusValue.Archive, action: ActionValue.Del);
+
+                DatabaseConnector.DoWithUnicorn(unicorn =>
+                {
+                    new global::DeletionService.DeletionService().DelTaskAction(unicorn, shop);
+
+                    Assert.Equal(new[] { "MP-UNKNOWN" }, UArtikel.GetAll(unicorn, shop, "Artikel").Select(a => a.ShopId));
+                });
+                Assert.Equal(new[] { "MP-4" }, standIn.State()["deleted"].Select(d => (string)d));
+            }
+        }
+
+        private static UShop AddShop(UnicornDatabase database, PythonStandIn standIn)
+        {
+            return database.AddShop("meinpaket", Marketplaces.MeinPaket, true,
+                new MeinPaketShopSettings { ShopAktiv = true, SyncArtikel = true, SyncApiUrl = standIn.Url + "/sync" });
+        }
+
+        /// <summary>Offers of the products at the stand-in, as the seller's earlier upload made them.</summary>
+        private static void Offer(PythonStandIn standIn, params string[] productIds)
+        {
+            string offers = string.Concat(productIds.Select(id => "<productOffer><c:productId>" + id + "</c:productId><price>9,90</price></productOffer>"));
+            standIn.Send("POST", "/sync", "<uploadRequest xmlns=\"http://www.meinpaket.de/xsd/dietmar/1.0/products\" xmlns:c=\"http://www.meinpaket.de/xsd/dietmar/1.0/common\"><offers>"
+                + offers + "</offers></uploadRequest>", "text/xml");
+        }
+    }
+}
