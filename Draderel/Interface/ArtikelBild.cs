@@ -24,6 +24,9 @@ namespace Draderel.Interface
         /// <summary>Whether the picture goes online (tArtikelBild.Inet).</summary>
         public string Inet { get; set; }
 
+        /// <summary>The picture's internet address (<see cref="Inet"/>).</summary>
+        public string URI => Inet;
+
         /// <summary>Where the picture's file is.</summary>
         public string Pfad { get; set; }
 

@@ -14,5 +14,11 @@ namespace Draderel.Interface
         }
 
         public Bestellung Bestellung { get; set; }
+
+        /// <summary>The order's id at the marketplace.</summary>
+        public string ExterneBestellId => Bestellung?.Id;
+
+        /// <summary>What the info is known by: its order's id at the marketplace.</summary>
+        public string Kennung => Bestellung?.Id;
     }
 }

@@ -9,5 +9,11 @@ namespace Draderel.Interface
     public class Hersteller
     {
         public string Name { get; set; }
+
+        /// <summary>The manufacturer's name, where a text is wanted (DaWanda's brand name).</summary>
+        public static implicit operator string(Hersteller hersteller)
+        {
+            return hersteller?.Name;
+        }
     }
 }

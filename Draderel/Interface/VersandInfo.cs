@@ -10,6 +10,20 @@ namespace Draderel.Interface
     [Serializable]
     public class VersandInfo : MappingObject
     {
+        public VersandInfo()
+        {
+        }
+
+        /// <summary>The shipping of the order of the id; <paramref name="versendet"/>: sent now.</summary>
+        public VersandInfo(string kennung, bool versendet)
+        {
+            ShopId = kennung;
+            SendDate = versendet ? DateTime.Now : (DateTime?)null;
+        }
+
+        /// <summary>The code of the shipping cost at the marketplace.</summary>
+        public string ExternerVersandkostenCode { get; set; }
+
         public string Versanddienstleister { get; set; }
 
         public string Trackingnummer { get; set; }

@@ -39,6 +39,9 @@ namespace Draderel.Marketplace
                 case Marketplaces.Hitmeister:
                     return new Hitmeister.HitmeisterConnector(shop);
 
+                case Marketplaces.DaWanda:
+                    return new DaWanda.DaWandaConnector(shop);
+
                 case Marketplaces.MeinPaket:
                     return new MeinPaket.MeinPaketConnector(shop);
 

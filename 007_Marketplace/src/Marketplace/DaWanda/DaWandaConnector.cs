@@ -23,8 +23,8 @@ using Draderel.Interface.StaticData;
 
 
 namespace Draderel.Marketplace.DaWanda {
-  public class DaWandaConnector : BatchMarketplaceConnector {
-    public DaWandaConnector(Common.Database.Unicorn.UShop shop) : base(shop) { }
+  public partial class DaWandaConnector : BatchMarketplaceConnector {
+    public DaWandaConnector(Common.Database.Unicorn.UShop shop) : base(shop) { Configure(); }
 
 
     private string apiKey;

@@ -6,7 +6,7 @@ using Draderel.Utils;
 
 namespace Draderel.Interface
 {
-    public class LieferscheinVersandInfo : MappingObject
+    public partial class LieferscheinVersandInfo : MappingObject
     {
         public string Hinweis;
         public string LieferscheinNr;
