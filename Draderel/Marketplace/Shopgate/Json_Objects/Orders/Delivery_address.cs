@@ -1,0 +1,10 @@
+namespace Draderel.Marketplace.Shopgate.Json_Objects.Orders
+{
+    /// <summary>
+    ///     In the JSON of a Shopgate order (get_orders): the delivery address of a Shopgate order. Nothing reads its fields (the connector's order
+    ///     bodies are empty in the first commit), so it has none.
+    /// </summary>
+    internal class Delivery_address
+    {
+    }
+}
