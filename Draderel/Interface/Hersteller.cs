@@ -10,6 +10,18 @@ namespace Draderel.Interface
     {
         public string Name { get; set; }
 
+        public string Homepage { get; set; }
+
+        public int Sort { get; set; }
+
+        public string MetaTitle { get; set; }
+
+        public string MetaKeywords { get; set; }
+
+        public string MetaDescription { get; set; }
+
+        public string Beschreibung { get; set; }
+
         /// <summary>The manufacturer's name, where a text is wanted (DaWanda's brand name).</summary>
         public static implicit operator string(Hersteller hersteller)
         {
