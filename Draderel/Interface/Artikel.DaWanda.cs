@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace Draderel.Interface
 {
@@ -8,6 +9,7 @@ namespace Draderel.Interface
     public partial class Artikel
     {
         /// <summary>The article number (<see cref="ArtikelBase.Artikelnummer"/>).</summary>
+        [JsonIgnore]
         public string Artikelnr
         {
             get { return Artikelnummer; }
@@ -15,6 +17,7 @@ namespace Draderel.Interface
         }
 
         /// <summary>The article's EAN (<see cref="EAN"/>).</summary>
+        [JsonIgnore]
         public string Ean
         {
             get { return EAN; }
@@ -25,6 +28,7 @@ namespace Draderel.Interface
         public string Jan { get; set; }
 
         /// <summary>The article's name (<see cref="ArtikelBase.Name"/>).</summary>
+        [JsonIgnore]
         public string Bezeichnung
         {
             get { return Name; }
@@ -32,6 +36,7 @@ namespace Draderel.Interface
         }
 
         /// <summary>The description (<see cref="Beschreibung"/>).</summary>
+        [JsonIgnore]
         public string Text
         {
             get { return Beschreibung; }
@@ -42,6 +47,7 @@ namespace Draderel.Interface
         public string Text2 { get; set; }
 
         /// <summary>The gross price (<see cref="VK"/>).</summary>
+        [JsonIgnore]
         public double VKBrutto
         {
             get { return VK; }
@@ -55,6 +61,7 @@ namespace Draderel.Interface
         public List<string> PortalKat { get; set; } = new List<string>();
 
         /// <summary>The article's attributes (<see cref="Attribute_Arr"/>).</summary>
+        [JsonIgnore]
         public List<ArtikelAttribut> Attributes
         {
             get { return Attribute_Arr; }

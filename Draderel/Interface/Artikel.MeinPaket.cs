@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace Draderel.Interface
 {
@@ -20,6 +21,7 @@ namespace Draderel.Interface
         public DateTime Erscheinungsdatum { get; set; }
 
         /// <summary>The release date as text; empty when there is none.</summary>
+        [JsonIgnore]
         public string ErscheinungsdatumFormatted
         {
             get { return Erscheinungsdatum == default(DateTime) ? string.Empty : Erscheinungsdatum.ToString("yyyy-MM-dd"); }
@@ -29,6 +31,7 @@ namespace Draderel.Interface
         public long VersandklasseId { get; set; }
 
         /// <summary>The variations (<see cref="Vakos"/>).</summary>
+        [JsonIgnore]
         public List<VakoArtikel> Variationen
         {
             get { return Vakos ?? (Vakos = new List<VakoArtikel>()); }
