@@ -21,5 +21,11 @@ namespace Draderel.Interface
         public string MetaDescription { get; set; }
 
         public string Beschreibung { get; set; }
+
+        /// <summary>The manufacturer's name, where a text is wanted (DaWanda's brand name).</summary>
+        public static implicit operator string(Hersteller hersteller)
+        {
+            return hersteller?.Name;
+        }
     }
 }

@@ -1,7 +1,7 @@
 # Stand-in for Hood's API (the address the requests name: http://api.hood.de/api.php) as Hood's request classes
 # (007_Marketplace/src/Marketplace/Hood/Requests, Marketplace/Requests) and the HoodConnector send to it. Not the real
 # service: a small server on 127.0.0.1 written from those requests, keeping what it is sent in a JSON file.
-"""Usage: HOOD_ACCOUNTS=user:password[,user:password] python3 hood_standin.py [port=8780] [data_dir]
+"""Usage: HOOD_ACCOUNTS=user:password[,user:password] python3 hood_standin.py [port=8785] [data_dir]
 
 Every request is an XML POST (Content-Type text/xml, SOAPAction http://api.hood.de/api.php) of the "request" envelope:
   <request><requesttype>functioncall</requesttype><functionality>F</functionality><userid/><licence/><authsession/>...
@@ -31,7 +31,7 @@ import xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from xml.sax.saxutils import escape
 
-PORT = int(sys.argv[1]) if len(sys.argv) > 1 else 8780
+PORT = int(sys.argv[1]) if len(sys.argv) > 1 else 8785
 DATA_DIR = (sys.argv[2] if len(sys.argv) > 2 else os.environ.get("HOOD_DATA_DIR")
             or os.path.join(os.path.dirname(os.path.abspath(__file__)), "data"))
 STATE_FILE = os.path.join(DATA_DIR, "state.json")
