@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using System.Globalization;
 using Draderel.Common.Database.Unicorn.Checkout;
 using Draderel.Interface;
@@ -11,6 +12,7 @@ namespace Draderel.Common.Database.Unicorn
     public partial class UShop
     {
         /// <summary>The auctions of the shop the running program put up and ended.</summary>
+        [JsonIgnore]
         public CheckoutAuctionDeletedDao CheckoutAuctionDeletedDao => CheckoutAuctionDeletedDao.Of(this);
 
         /// <summary>The shop system's code ("100": Shopware, whose articles AuctionInsertBild puts up).</summary>
@@ -21,6 +23,7 @@ namespace Draderel.Common.Database.Unicorn
 
         public string hoodCategory100b { get; set; }
 
+        [JsonIgnore]
         public string name => Name;
 
         /// <summary>
