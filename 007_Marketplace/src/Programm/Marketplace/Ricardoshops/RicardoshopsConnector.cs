@@ -46,15 +46,15 @@ namespace Draderel.Marketplace.Ricardoshops
 
         public override void AddArtikel(List<ResultTask<Artikel>> artikelList)
         {
-            UploadArtikel(UploadType.ADD, artikelList);
+            UploadArtikel(UploadType.Add, artikelList);
         }
         public override void SetArtikel(List<ResultTask<Artikel>> artikelList)
         {
-            UploadArtikel(UploadType.SET, artikelList);
+            UploadArtikel(UploadType.Set, artikelList);
         }
         public override void SetArtikelQuick(List<ResultTask<Artikel>> artikelList)
         {
-            UploadArtikel(UploadType.SET_QUICK, artikelList);
+            UploadArtikel(UploadType.SetQuick, artikelList);
         }
         protected void UploadArtikel(UploadType type, List<ResultTask<Artikel>> artikelList)
         {
