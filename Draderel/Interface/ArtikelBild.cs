@@ -24,6 +24,9 @@ namespace Draderel.Interface
         /// <summary>Whether the picture goes online (tArtikelBild.Inet).</summary>
         public string Inet { get; set; }
 
+        /// <summary>The picture's address outside the Wawi (the marketplace fetches it there).</summary>
+        public string BildExterneUrl { get; set; }
+
         /// <summary>Where the picture's file is.</summary>
         public string Pfad { get; set; }
 

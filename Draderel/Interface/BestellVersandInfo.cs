@@ -31,6 +31,16 @@ namespace Draderel.Interface
             .ToList();
 
         /// <summary>The first shipment of the order; null while there is none.</summary>
+        /// <summary>The shipped order's article number (its first article's).</summary>
+        public string Artikelnummer => Bestellung?.Artikel?.FirstOrDefault()?.ArtikelNr;
+
+        /// <summary>The first shipment's company, tracking number and address (<see cref="VersandInfo()"/>).</summary>
+        public string VersandDienstleister => VersandInfo()?.Versanddienstleister;
+
+        public string TrackingCode => VersandInfo()?.Trackingnummer;
+
+        public string TrackingUrl => VersandInfo()?.TrackingUrl;
+
         public VersandInfo VersandInfo()
         {
             return LieferscheinVersandInfos.SelectMany(l => l.VersandInfos).FirstOrDefault();

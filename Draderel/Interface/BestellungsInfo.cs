@@ -14,5 +14,8 @@ namespace Draderel.Interface
         }
 
         public Bestellung Bestellung { get; set; }
+
+        /// <summary>The order's article id at the marketplace.</summary>
+        public long MarktplatzArtikelnummer => Bestellung?.MarktPlatzId ?? 0;
     }
 }

@@ -9,5 +9,8 @@ namespace Draderel.Interface
     public class Hersteller
     {
         public string Name { get; set; }
+
+        /// <summary>The manufacturer's part number of the article.</summary>
+        public string Teilenummer { get; set; }
     }
 }

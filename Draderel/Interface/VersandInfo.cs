@@ -38,6 +38,23 @@ namespace Draderel.Interface
 
         public string TrackingUrl { get; set; }
 
+        /// <summary>The tracking number, as the marketplaces name it.</summary>
+        public string TrackingCode
+        {
+            get { return Trackingnummer; }
+            set { Trackingnummer = value; }
+        }
+
+        /// <summary>The shipping company, as the marketplaces name it.</summary>
+        public string CarrierName
+        {
+            get { return Versanddienstleister; }
+            set { Versanddienstleister = value; }
+        }
+
+        /// <summary>The marketplace's name of the company's service.</summary>
+        public string CarrierServiceName { get; set; }
+
         /// <summary>The shipment's tracking numbers (<see cref="Trackingnummer"/>, <see cref="TrackingNo"/>).</summary>
         public List<string> Trackingnummern => new[] { Trackingnummer, TrackingNo }.Where(t => !string.IsNullOrEmpty(t)).Distinct().ToList();
     }

@@ -6,16 +6,25 @@ namespace Marketplace.RicardoSecurity
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class BusinessFault
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int ErrorCode { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Message { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class CreateAntiforgeryTokenParameter
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid PartnerKey { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class CreateAntiforgeryTokenResult
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid AntiforgeryToken { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
@@ -56,5 +65,13 @@ namespace Marketplace.RicardoSecurity
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class TokenCredentialResult
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid TokenCredentialKey { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime TokenExpirationDate { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int SessionDuration { get; set; }
     }
 }

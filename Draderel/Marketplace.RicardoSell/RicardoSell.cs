@@ -26,11 +26,27 @@ namespace Marketplace.RicardoSell
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class ArticleDeliveryParameter
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int DeliveryAlternativeId { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string DeliveryConditions { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public double DeliveryPrice { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class ArticleDescriptionParameter
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int LanguageId { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ArticleTitle { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ArticleDescription { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
@@ -41,26 +57,48 @@ namespace Marketplace.RicardoSell
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class ArticleInternalReferenceParameter
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string InternalReferenceValue { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class ArticlePictureParameter
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Index { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PictureGuid { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class BusinessFault
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int ErrorCode { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Message { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class CloseArticleParameter
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid AntiforgeryToken { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long ArticleId { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class CloseArticleResult
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long ArticleId { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool IsClosed { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
@@ -166,6 +204,8 @@ namespace Marketplace.RicardoSell
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class InsertArticleResult
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long ArticleId { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
@@ -318,6 +358,17 @@ namespace Marketplace.RicardoSell
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class UpdateArticleParameter
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid AntiforgeryToken { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long ArticleId { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ArticleInformationParameter ArticleInformation { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ArticleDescriptionParameter[] Descriptions { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
@@ -333,6 +384,8 @@ namespace Marketplace.RicardoSell
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class UpdateArticleResult
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long ArticleId { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]

@@ -21,6 +21,8 @@ namespace Marketplace.RicardoSellerAccount
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class ArticleInternalReferenceResult
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string InternalReferenceValue { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
@@ -86,5 +88,67 @@ namespace Marketplace.RicardoSellerAccount
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class SellerTransactionResult
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long TransactionId { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int SaleState { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool IsPaid { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int PaymentMethodId { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Quantity { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public decimal Price { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime TransactionDate { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> PaidDate { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> ShippedDate { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long BuyerId { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string BuyerNickName { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string BuyerFirstName { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string BuyerLastName { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string BuyerStreet { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string BuyerAddressAdditional { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string BuyerZipCode { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string BuyerCity { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int BuyerCountryId { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string BuyerPhone { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string BuyerEmail { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public decimal Commission { get; set; }
     }
 }

@@ -8,7 +8,7 @@ using Draderel.Utils;
 namespace Draderel.Interface
 {
     [Serializable]
-    public class Land
+    public partial class Land
     {
         public string Iso3 { get; private set; }
         public string Iso2 { get; private set; }

@@ -13,5 +13,10 @@ namespace Draderel.Common.Settings
 
         /// <summary>How an offer's price is found.</summary>
         public MarketplacePreisSettings Preis { get; set; } = new MarketplacePreisSettings();
+
+        /// <summary>Whether the buyer may fetch an article (or have it sent by courier), and what that costs.</summary>
+        public bool AbholVersandAnbieten { get; set; }
+
+        public double AbholVersandKos { get; set; }
     }
 }

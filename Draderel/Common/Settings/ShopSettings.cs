@@ -8,7 +8,7 @@ namespace Draderel.Common.Settings
     /// <summary>
     ///     What the Unicorn does for one shop: which syncs run, its package, and where its JTL-Wawi is.
     /// </summary>
-    public class ShopSettings : SettingsBase
+    public partial class ShopSettings : SettingsBase
     {
         /// <summary>When Torvalia books the pickup of a label's parcel.</summary>
         public enum TorvaliaPickupEnum

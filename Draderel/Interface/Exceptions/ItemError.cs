@@ -41,7 +41,14 @@ namespace Draderel.Interface.Exceptions
 
         public string Code { get; }
 
-        public string Message => message;
+        public string Message
+        {
+            get { return message; }
+            set { message = value; }
+        }
+
+        /// <summary>Which fields of the item the error concerns, as the connector names them.</summary>
+        public string Fields { get; set; }
 
         public bool IsWarning { get; set; }
 

@@ -39,6 +39,9 @@ namespace Draderel.Marketplace
                 case Marketplaces.Hitmeister:
                     return new Hitmeister.HitmeisterConnector(shop);
 
+                case Marketplaces.Ricardo:
+                    return new Ricardo.RicardoConnector(shop);
+
                 case Marketplaces.Ricardoshops:
                     return new Ricardoshops.RicardoshopsConnector(shop);
 

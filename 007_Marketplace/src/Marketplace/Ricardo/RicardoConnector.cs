@@ -29,13 +29,13 @@ using Draderel.Marketplace.Access;
 using Draderel.Utils.ErrorHandling;
 using Helper = Draderel.Common.Helper.Helper;
 using LogStatus = Draderel.Common.Debug.LogStatus;
-using ArticleInformationParameter = Marketplace.RicardoSell.ArticleInformationParameter;
+using ArticleInformationParameter = Draderel.Marketplace.Ricardo.ArticleInfoParameterV2;
 using RicardoSellerAccount = Marketplace.RicardoSellerAccount;
 using RicardoSupport = Draderel.Common.Settings.ShopSettings.RicardoSupport;
 
 namespace Draderel.Marketplace.Ricardo
 {
-    public class RicardoConnector : MarketplaceConnector
+    public partial class RicardoConnector : MarketplaceConnector
     {
         public RicardoConnector(Common.Database.Unicorn.UShop shop) : base(shop) { }
         private static readonly object tokenLock = new object();
@@ -120,6 +120,7 @@ namespace Draderel.Marketplace.Ricardo
 
         public override void OnCreate()
         {
+            Connect();
         }
 
         public override void AddArtikel(Artikel artikel,
@@ -158,7 +159,7 @@ namespace Draderel.Marketplace.Ricardo
                             {
                                 Fields = "ID: " + onSuccess,
                                 Message =
-                                    $"{L[Misc.KeinErgebnisVomMarktplatzErhalten]} {Draderel.Addon.ApiErrorHandler.ErrorHandler.GetRICKeyDesc(articleInfoRes?.ErrorMessage)} ({articleInfoRes?.ErrorMessage})",
+                                    $"{L[Misc.KeinErgebnisVomMarktplatzErhalten]} {ErrorHandler.GetRICKeyDesc(articleInfoRes?.ErrorMessage)} ({articleInfoRes?.ErrorMessage})",
                             },
                         });
                         return;
@@ -211,7 +212,7 @@ namespace Draderel.Marketplace.Ricardo
                             {
                                 Fields = "ID: " + onSuccess,
                                 Message =
-                                    $"{L[Misc.UngueltigerParameterFaultEx]}: {Draderel.Addon.ApiErrorHandler.ErrorHandler.GetRICKeyDesc(fex.Detail.ErrorMessage)} ({artikel.KategorieId}), {L[Misc.MoeglicherGruendertAuszicardoEx]}",
+                                    $"{L[Misc.UngueltigerParameterFaultEx]}: {ErrorHandler.GetRICKeyDesc(fex.Detail.ErrorMessage)} ({artikel.KategorieId}), {L[Misc.MoeglicherGruendertAuszicardoEx]}",
                             },
                         });
                     }
@@ -223,7 +224,7 @@ namespace Draderel.Marketplace.Ricardo
                             {
                                 Fields = "ID: " + onSuccess,
                                 Message =
-                                    $"{L[Misc.UngueltigerParameterFaultEx]}: {Draderel.Addon.ApiErrorHandler.ErrorHandler.GetRICKeyDesc(fex.Message)}, {L[Misc.MoeglicherGruendertAuszicardoEx]}",
+                                    $"{L[Misc.UngueltigerParameterFaultEx]}: {ErrorHandler.GetRICKeyDesc(fex.Message)}, {L[Misc.MoeglicherGruendertAuszicardoEx]}",
                             },
                         });
                     }
@@ -369,7 +370,7 @@ namespace Draderel.Marketplace.Ricardo
                             {
                                 Fields = "",
                                 Message =
-                                    $"{L[Misc.UngueltigerParameterFaultEx]}: {Draderel.Addon.ApiErrorHandler.ErrorHandler.GetRICKeyDesc(fex.Detail.ErrorMessage)}, {L[Misc.MoeglicherGruendertAuszicardoEx]}",
+                                    $"{L[Misc.UngueltigerParameterFaultEx]}: {ErrorHandler.GetRICKeyDesc(fex.Detail.ErrorMessage)}, {L[Misc.MoeglicherGruendertAuszicardoEx]}",
                             },
                         });
                     }
@@ -381,7 +382,7 @@ namespace Draderel.Marketplace.Ricardo
                             {
                                 Fields = "",
                                 Message =
-                                    $"{L[Misc.UngueltigerParameterFaultEx]}: {Draderel.Addon.ApiErrorHandler.ErrorHandler.GetRICKeyDesc(fex.Message)}, {L[Misc.MoeglicherGruendertAuszicardoEx]}",
+                                    $"{L[Misc.UngueltigerParameterFaultEx]}: {ErrorHandler.GetRICKeyDesc(fex.Message)}, {L[Misc.MoeglicherGruendertAuszicardoEx]}",
                             },
                         });
                     }
@@ -440,16 +441,16 @@ namespace Draderel.Marketplace.Ricardo
             string portalkatId,
             List<ZahlungsartEinstellung> aktivZahlungsarten)
         {
-            double finalPreis = Math.Round((double)artikel.VK.Brutto * (1 + artikelSettings.Aufpreis), 2);
+            double finalPreis = Math.Round((double)artikel.VK * (1 + artikelSettings.Aufpreis), 2);
             List<ArticleDeliveryParameter> deliveries = GetArticleDeliveryParameters(finalPreis, unicorn, shop, artikel, artikelSettings, marketplaceSettings);
             decimal preis = Math.Round((decimal)finalPreis, 2, MidpointRounding.AwayFromZero);
 
             artikel.Aktionspreis = Math.Round(GetAktionspreis(ricardoSettings, artikel, marketplaceSettings), 2);
-            artikel.VK.Brutto = preis;
-            Draderel.Marketplace.Access.RicardoHelper helper = new Draderel.Marketplace.Access.RicardoHelper(ricardoSettings.Guid, ricardoSettings.AntiforgeryToken);
-            Draderel.Common.Exceptions.LocalizerException.ThrowException = false;
+            artikel.VK = (double)preis;
+            global::Draderel.Marketplace.Access.RicardoHelper helper = new global::Draderel.Marketplace.Access.RicardoHelper(ricardoSettings.Guid, ricardoSettings.AntiforgeryToken);
+            global::Draderel.Common.Exceptions.LocalizerException.ThrowException = false;
             portalkatId = helper.GetPortalKatId(artikel.KategorieId, Shop.Id);
-            Draderel.Common.Exceptions.LocalizerException.ThrowException = true;
+            global::Draderel.Common.Exceptions.LocalizerException.ThrowException = true;
 
 
             var weightInfo = artikel.GetWeightInKilogram(unicorn);
@@ -704,7 +705,7 @@ namespace Draderel.Marketplace.Ricardo
                 {
                     MaxEntries_eq = 100000
                 }, 0, days);
-                Draderel.Common.Exceptions.LocalizerException.ThrowException = false;
+                global::Draderel.Common.Exceptions.LocalizerException.ThrowException = false;
 
                 IEnumerable<long> marketPlatzIds = Bestellungen.Select(a => a.MarktPlatzId);
 
@@ -783,16 +784,16 @@ namespace Draderel.Marketplace.Ricardo
             switch (soldArticleResult.PaymentState)
             {
                 default:
-                    return Interface.Status.Bezahlt;
+                    return Interface.Status.Paid;
 
                 case 1:
-                    return Interface.Status.Bearbeitbar;
+                    return Interface.Status.Eingegangen;
 
                 case 2:
-                    return Interface.Status.Abgebrochen;
+                    return Interface.Status.Storniert;
 
                 case 3: // nobody knows what that is basically. AFAIK.
-                    return Interface.Status.Bezahlt;
+                    return Interface.Status.Paid;
             }
         }
 
@@ -807,7 +808,7 @@ namespace Draderel.Marketplace.Ricardo
             }
 
             var landUnicorn = ConvertLand(soldArticleResult.BuyerCountryCode);
-            var zahlungsart = aktivZahlungsarten.FirstOrDefault(a => a.Id == uZahlart.Id);
+            var zahlungsart = aktivZahlungsarten.FirstOrDefault(a => a == uZahlart.Zahlungsart);
             if (zahlungsart == null)
             {
                 AddLog($"ZahlungsArt DB {uZahlart.Id} nach BestellEx: Artikel: {soldArticleResult.ArticleNumber} MarktId: {soldArticleResult.ArticleId} Buyer: {soldArticleResult.BuyerUserID}");
@@ -816,7 +817,7 @@ namespace Draderel.Marketplace.Ricardo
             return new Bestellung
             {
                 Versandstatus = VersandStatus.not_sent,
-                MarktPlatz = Marketplace.Ricardo,
+                MarktPlatz = Marketplaces.Ricardo,
                 MarktPlatzId = soldArticleResult.ArticleId.GetValueOrDefault(),
                 MarktplatzKaeuferId = soldArticleResult.BuyerUserID.GetValueOrDefault(),
                 MarktPlatzName = Shop.MarktplatzName,
@@ -827,7 +828,7 @@ namespace Draderel.Marketplace.Ricardo
                 Kommentar = "Order import from ricardo.ch.",
                 Datum = soldArticleResult.SaleTime.GetValueOrDefault(),
                 AngebotsId = soldArticleResult.ArticleId.GetValueOrDefault(),
-                ShopId = soldArticleResult.ArticleId.GetValueOrDefault(),
+                ShopId = soldArticleResult.ArticleId.GetValueOrDefault().ToString(),
                 Anrede = soldArticleResult.BuyerSalutations,
                 Adresse1 = soldArticleResult.BuyerStreetAndHouseNumber,
                 Adresse2 = !String.IsNullOrWhiteSpace(soldArticleResult.BuyerAdressAdditional) ? soldArticleResult.BuyerAdressAdditional : soldArticleResult.BuyerStreetAndHouseNumberAdditional,
@@ -856,7 +857,7 @@ namespace Draderel.Marketplace.Ricardo
                 Sprache = soldArticleResult.BuyerLanguage,
                 BestellStatus = MapStatus(soldArticleResult),
                 KundenNr = 0,
-                BestellNr = 0,
+                BestellNr = "0",
                 FakturaDatum = soldArticleResult.SaleTime,
                 VersandDatum = soldArticleResult.DispatchTime.GetValueOrDefault(),
                 BezahlDatum = soldArticleResult.PaidTime.GetValueOrDefault(),
@@ -892,7 +893,7 @@ namespace Draderel.Marketplace.Ricardo
                 bs.VersandKosten = 0;
                 bs.MarktplatzKaeuferId = bestellung.MarktplatzKaeuferId; // Original Mail
                 bs.Komission = (int)Math.Round(soldArticleResult.Commission.GetValueOrDefault(), 0);
-                bs.MarktPlatzKosten = (bs.Status & Status.Bezahlt) != 0 ? soldArticleResult.PaymentCommissionAmount.GetValueOrDefault() : 0.00;
+                bs.MarktPlatzKosten = (bs.Status & Status.Paid) != 0 ? soldArticleResult.PaymentCommissionAmount.GetValueOrDefault() : 0.00;
                 bs.MarktplatzBestellsatzId += counter == 1 ? "" : $"_Charge{counter}";
                 counter++;
                 bestellungen.Add(bs);
@@ -916,7 +917,7 @@ namespace Draderel.Marketplace.Ricardo
                 return;
             }
 
-            Draderel.Common.Exceptions.LocalizerException.ThrowException = false;
+            global::Draderel.Common.Exceptions.LocalizerException.ThrowException = false;
             SoldArticleQueryResult sold;
             try
             {
@@ -939,7 +940,7 @@ namespace Draderel.Marketplace.Ricardo
                         new ItemError
                         {
                             Fields = "",
-                            Message = $"{L[Misc.KeinErgebnisVomMarktplatzErhalten]} {Draderel.Addon.ApiErrorHandler.ErrorHandler.GetRICKeyDesc(fex.Detail.ErrorMessage)} ({fex.Detail.ErrorMessage})"
+                            Message = $"{L[Misc.KeinErgebnisVomMarktplatzErhalten]} {ErrorHandler.GetRICKeyDesc(fex.Detail.ErrorMessage)} ({fex.Detail.ErrorMessage})"
                         }
                     });
                     return;
@@ -957,7 +958,7 @@ namespace Draderel.Marketplace.Ricardo
                 }
             }
 
-            Draderel.Common.Exceptions.LocalizerException.ThrowException = true;
+            global::Draderel.Common.Exceptions.LocalizerException.ThrowException = true;
             if (sold == null ||
                 sold.TransactionInfo == null)
             {
@@ -968,7 +969,7 @@ namespace Draderel.Marketplace.Ricardo
                     new ItemError
                     {
                         Fields = "",
-                        Message = $"{L[Misc.KeinErgebnisVomMarktplatzErhalten]} {Draderel.Addon.ApiErrorHandler.ErrorHandler.GetRICKeyDesc(sold?.ErrorMessage)}"
+                        Message = $"{L[Misc.KeinErgebnisVomMarktplatzErhalten]} {ErrorHandler.GetRICKeyDesc(sold?.ErrorMessage)}"
                     }
                 });
                 return;
@@ -1043,12 +1044,12 @@ namespace Draderel.Marketplace.Ricardo
             NotificationManager.ShowNotification(ErrorHandler.ErrorTitle, $"Ricardo.ch kennt das Attribut Bezahlt nur indirekt. Qualifiziert heisst hier \"Bezahlt\" aber eben nicht, dass bezahlt wurde. Siehe auch unter dt. \"Vollzahlung\" vs. \"Anzahlung\". Dahingehend findet keine genaue Prüfung statt!");
             try
             {
-                Draderel.Common.Exceptions.LocalizerException.ThrowException = false;
+                global::Draderel.Common.Exceptions.LocalizerException.ThrowException = false;
                 var paid = helper.IsArticlePayed(info.MarktplatzArtikelnummer);
                 if (paid == null)
                     return;
 
-                Draderel.Common.Exceptions.LocalizerException.ThrowException = true;
+                global::Draderel.Common.Exceptions.LocalizerException.ThrowException = true;
                 if (paid == true)
                     onSuccess($"IsArticlePayed: {info.MarktplatzArtikelnummer}");
             }
@@ -1066,7 +1067,7 @@ namespace Draderel.Marketplace.Ricardo
                         new ItemError
                         {
                             Fields = "",
-                            Message = $"{L[Misc.KeinErgebnisVomMarktplatzErhalten]} {Draderel.Addon.ApiErrorHandler.ErrorHandler.GetRICKeyDesc(fex.Detail.ErrorMessage)} ({fex.Detail.ErrorMessage})"
+                            Message = $"{L[Misc.KeinErgebnisVomMarktplatzErhalten]} {ErrorHandler.GetRICKeyDesc(fex.Detail.ErrorMessage)} ({fex.Detail.ErrorMessage})"
                         }
                     });
                 }
@@ -1099,7 +1100,7 @@ namespace Draderel.Marketplace.Ricardo
             CheckToken();
             Helper.ExceptionHandling(new Action(() =>
             {
-                Draderel.Common.Exceptions.LocalizerException.ThrowException = false;
+                global::Draderel.Common.Exceptions.LocalizerException.ThrowException = false;
 
                 List<long?> soldIds = new List<long?>();
                 ICollection<Artikelvarianten> artikelVarianten = bestellung.Artikelvarianten;
@@ -1198,7 +1199,7 @@ namespace Draderel.Marketplace.Ricardo
         {
             lock (tokenLock)
             {
-                if (Draderel.Settings.DemoMode == true)
+                if (global::Draderel.Settings.DemoMode == true)
                     throw new InvalidOperationException("Demo Mode");
 
                 for (int i = 0; i < 3; i++)
@@ -1251,7 +1252,7 @@ namespace Draderel.Marketplace.Ricardo
                 AddLog($"Current Token: {(String.IsNullOrWhiteSpace(Token) ? "none" : "set")}");
                 DatabaseConnector unicorn = new DatabaseConnector();
                 if (unicorn.GetRequestContent<string>(
-                        new GetRequest($"SELECT `Name` FROM `x_Connector_SerializedTokens` WHERE `MarketplaceConnector` = '{EscapeSql(this.GetType().FullName)}' AND `ShopName` = '{EscapeSql(Shop.ShopName)}' AND `Mandant` = '{EscapeSql(Draderel.Settings.DbClientId)}' ORDER BY `AddDate` DESC LIMIT 1;"), (db, reader) => { db.ReadStream(reader, 0, a => reader.GetString(a), o => o); }) is string tokenSerialized
+                        new GetRequest($"SELECT `Name` FROM `x_Connector_SerializedTokens` WHERE `MarketplaceConnector` = '{EscapeSql(this.GetType().FullName)}' AND `ShopName` = '{EscapeSql(Shop.ShopName)}' AND `Mandant` = '{EscapeSql(global::Draderel.Settings.DbClientId)}' ORDER BY `AddDate` DESC LIMIT 1;"), (db, reader) => { db.ReadStream(reader, 0, a => reader.GetString(a), o => o); }) is string tokenSerialized
                         && unicorn.GetRequestContent<string>(
                                         new GetRequest($"SELECT `Value` FROM `x_Connector_SerializedTokensValues` WHERE `Name` = '{EscapeSql(tokenSerialized)}' ORDER BY `AddDate` DESC LIMIT 1 ;"), (db, reader) => { db.ReadStream(reader, 0, a => reader.GetString(a), o => o); }) is string tokenValue
                         && TokenResult.Deserialize<ricardoToken>(unicorn.GetRequestContent<string>(
@@ -1297,7 +1298,7 @@ namespace Draderel.Marketplace.Ricardo
                     AddLog("Actual Access Token recieved");
                     Token = String.IsNullOrWhiteSpace(tokenResult.Object.access_token) ? "" : $"Bearer {tokenResult.Object.access_token}";
                     unicorn.ExecuteNonQuery($"INSERT INTO `x_Connector_SerializedTokensValues` (`Name`,`Value`) VALUES ('{EscapeSql(ricardoSettings.Login)}','{EscapeSql(tokenResult.Serialized)}');");
-                    unicorn.ExecuteNonQuery($"INSERT INTO `x_Connector_SerializedTokens` (`Name`,`Value`,`MarketplaceConnector`,`ShopName`,`Mandant`) VALUES ('{EscapeSql(ricardoSettings.Login)}','{EscapeSql(ricardoSettings.Login)}','{EscapeSql(this.GetType().FullName)}','{EscapeSql(Shop.ShopName)}','{EscapeSql(Draderel.Settings.DbClientId)}');");
+                    unicorn.ExecuteNonQuery($"INSERT INTO `x_Connector_SerializedTokens` (`Name`,`Value`,`MarketplaceConnector`,`ShopName`,`Mandant`) VALUES ('{EscapeSql(ricardoSettings.Login)}','{EscapeSql(ricardoSettings.Login)}','{EscapeSql(this.GetType().FullName)}','{EscapeSql(Shop.ShopName)}','{EscapeSql(global::Draderel.Settings.DbClientId)}');");
                     return true;
                 }
 
@@ -1339,7 +1340,7 @@ namespace Draderel.Marketplace.Ricardo
                 return null;
             }
 
-            return JsonConvert.SerializeObject(value, Draderel.Utils.Json.SerializerSettings);
+            return JsonConvert.SerializeObject(value, global::Draderel.Utils.Json.SerializerSettings);
         }
 
         public override List<ArtikelBase.Fields> AssertBase()
