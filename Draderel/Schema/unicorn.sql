@@ -136,3 +136,22 @@ CREATE TABLE IF NOT EXISTS tEAN (
     fArticleResultGroupId BIGINT NOT NULL DEFAULT -1,
     KEY (fArticleId)
 );
+
+-- The tokens the connectors got from their marketplaces (Ricardo): the token a connector of a shop uses (Name), and
+-- its values (the serialized token), newest first by AddDate.
+CREATE TABLE IF NOT EXISTS x_Connector_SerializedTokens (
+    kToken INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    Name VARCHAR(255) NOT NULL,
+    Value VARCHAR(255) NULL,
+    MarketplaceConnector VARCHAR(255) NOT NULL,
+    ShopName VARCHAR(255) NOT NULL,
+    Mandant VARCHAR(32) NOT NULL,
+    AddDate DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6)
+);
+
+CREATE TABLE IF NOT EXISTS x_Connector_SerializedTokensValues (
+    kTokenValue INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    Name VARCHAR(255) NOT NULL,
+    Value LONGTEXT NOT NULL,
+    AddDate DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6)
+);

@@ -181,13 +181,13 @@ namespace Draderel.Marketplace.Access
         /// <summary>The seller's sales of the last days (SellerAccount.GetSoldArticles), a page of them.</summary>
         public SoldArticleQueryResult GetSoldArticles(global::Marketplace.RicardoSellerAccount.ArticleInformationParameter parameter, int page, int days)
         {
-            return QuerySold(new GetSoldArticlesParameter { PageNumber = page, PageSize = parameter.MaxEntries_eq, MinimumEndDate = DateTime.Now.AddDays(-days) });
+            return QuerySold(new GetSoldArticlesParameter { PageNumber = page, PageSize = parameter.MaxEntries_eq, MinimumEndDate = DateTime.Now.AddDays(-days), SortBy = SoldArticlesSortBy.SortByEndDate });
         }
 
         /// <summary>Whether the sale of the article is paid; null where the seller has no sale of it.</summary>
         public bool? IsArticlePayed(long articleId)
         {
-            SoldArticleResult sold = QuerySold(new GetSoldArticlesParameter { ArticleIdFilter = (int)articleId, PageSize = 1 }).SoldArticles.FirstOrDefault();
+            SoldArticleResult sold = QuerySold(new GetSoldArticlesParameter { ArticleIdFilter = (int)articleId, PageSize = 1, SortBy = SoldArticlesSortBy.SortByEndDate }).SoldArticles.FirstOrDefault();
             return sold == null ? (bool?)null : sold.PaymentState == 0;
         }
 
@@ -341,22 +341,17 @@ namespace Draderel.Marketplace.Access
 
         private static FaultException<TDetail> Fault<TDetail>(FaultException e) where TDetail : new()
         {
-            string code = "500";
+            string code = int.TryParse(e.Code?.Name, out int number) ? number.ToString() : "500";
             string message = e.Message;
             if (e is FaultException<global::Marketplace.RicardoSell.BusinessFault> sell)
             {
                 code = sell.Detail.ErrorCode.ToString();
-                message = sell.Detail.Message;
+                message = sell.Detail.Message ?? message;
             }
             else if (e is FaultException<global::Marketplace.RicardoSecurity.BusinessFault> security)
             {
                 code = security.Detail.ErrorCode.ToString();
-                message = security.Detail.Message;
-            }
-            else if (e is FaultException<global::Marketplace.RicardoSellerAccount.BusinessFault> account)
-            {
-                message = account.Detail.Message;
-                code = message != null && message.StartsWith("401") ? "401" : "400";
+                message = security.Detail.Message ?? message;
             }
             TDetail detail = new TDetail();
             if (detail is ArticleInfoResult info)

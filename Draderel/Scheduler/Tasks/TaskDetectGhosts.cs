@@ -52,6 +52,10 @@ namespace Draderel.Scheduler.Tasks
             var bildRowsSeen = new HashSet<string>();
             Catched("read the articles of " + shop, () => MarketplaceConnector.Use(shop, connector => connector.GetArtikel(artikel =>
             {
+                if (artikel == null)
+                {
+                    return; // the end of the list, as the Ricardo connector marks it
+                }
                 result.ArtikelCount++;
                 artikelByShopId[artikel.ShopId] = artikel;
                 string error = null;
