@@ -76,10 +76,6 @@ namespace Draderel.Common.Database.Unicorn.TableAdapters
 {
 }
 
-namespace Draderel.Common.Database.Unicorn.TableSql
-{
-}
-
 namespace Draderel.Common.Database.Unicorn.TableSql.Advanced
 {
 }
@@ -156,11 +152,11 @@ namespace Draderel.Common.Linq
 {
 }
 
-namespace Draderel.Common.Localize
+namespace Draderel.Common.Logger
 {
 }
 
-namespace Draderel.Common.Logger
+namespace Draderel.Common.Strings
 {
 }
 
@@ -521,5 +517,13 @@ namespace Draderel.Interface.Properties
 }
 
 namespace Draderel.Wawi.JTL.OldTable
+{
+}
+
+namespace Draderel.Common.Cache
+{
+}
+
+namespace Draderel.Common.Resources
 {
 }

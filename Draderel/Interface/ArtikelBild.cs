@@ -27,6 +27,9 @@ namespace Draderel.Interface
         /// <summary>The picture's address outside the Wawi (the marketplace fetches it there).</summary>
         public string BildExterneUrl { get; set; }
 
+        /// <summary>The picture's internet address (<see cref="Inet"/>).</summary>
+        public string URI => Inet;
+
         /// <summary>Where the picture's file is.</summary>
         public string Pfad { get; set; }
 

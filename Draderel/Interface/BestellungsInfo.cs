@@ -17,5 +17,11 @@ namespace Draderel.Interface
 
         /// <summary>The order's article id at the marketplace.</summary>
         public long MarktplatzArtikelnummer => Bestellung?.MarktPlatzId ?? 0;
+
+        /// <summary>The order's id at the marketplace.</summary>
+        public string ExterneBestellId => Bestellung?.Id;
+
+        /// <summary>What the info is known by: its order's id at the marketplace.</summary>
+        public string Kennung => Bestellung?.Id;
     }
 }

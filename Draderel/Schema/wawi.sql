@@ -235,6 +235,33 @@ CREATE TABLE IF NOT EXISTS tVersandart (
     cTrackingURL VARCHAR(255) NULL
 );
 
+-- The columns the shipping method classes of both schemas write back.
+ALTER TABLE tVersandart
+    ADD COLUMN IF NOT EXISTS cZahlungsInfo VARCHAR(255) NULL,
+    ADD COLUMN IF NOT EXISTS cDruckText VARCHAR(255) NULL,
+    ADD COLUMN IF NOT EXISTS fVersandkostenfreiAbX DECIMAL(18,4) NULL,
+    ADD COLUMN IF NOT EXISTS cAuftragsText VARCHAR(255) NULL,
+    ADD COLUMN IF NOT EXISTS nEigeneVersandart INT NULL,
+    ADD COLUMN IF NOT EXISTS kMainVersandart INT NULL,
+    ADD COLUMN IF NOT EXISTS kVersandberechnung INT NULL,
+    ADD COLUMN IF NOT EXISTS nTrackingIDEingabePflicht INT NULL,
+    ADD COLUMN IF NOT EXISTS cTrackingIDRegex VARCHAR(255) NULL,
+    ADD COLUMN IF NOT EXISTS nTrackingIDVon INT NULL,
+    ADD COLUMN IF NOT EXISTS nTrackingIDBis INT NULL,
+    ADD COLUMN IF NOT EXISTS nMailNichtSenden INT NULL,
+    ADD COLUMN IF NOT EXISTS fMwSt DECIMAL(18,4) NULL,
+    ADD COLUMN IF NOT EXISTS nPrioritaet INT NULL,
+    ADD COLUMN IF NOT EXISTS nEtikettenDrucken INT NULL,
+    ADD COLUMN IF NOT EXISTS nEtikettenStartRueckfrage INT NULL,
+    ADD COLUMN IF NOT EXISTS kEtikettenFormular INT NULL,
+    ADD COLUMN IF NOT EXISTS nVersandMailSenden INT NULL,
+    ADD COLUMN IF NOT EXISTS nVersandSchnittstelle INT NULL,
+    ADD COLUMN IF NOT EXISTS cAmazonCarrierCode VARCHAR(64) NULL,
+    ADD COLUMN IF NOT EXISTS cEbayCarrierCode VARCHAR(64) NULL,
+    ADD COLUMN IF NOT EXISTS kVersanddatenImportVorlage INT NULL,
+    ADD COLUMN IF NOT EXISTS kVersanddienstleister INT NULL,
+    ADD COLUMN IF NOT EXISTS nAmazonPrime INT NULL;
+
 CREATE TABLE IF NOT EXISTS tspediteur (
     kSpediteur INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
     cName VARCHAR(255) NULL,
@@ -381,6 +408,99 @@ CREATE TABLE IF NOT EXISTS tSteuerzoneLand2 (
     kSteuerzone INT NOT NULL,
     cISO VARCHAR(2) NOT NULL,
     PRIMARY KEY (kSteuerzone, cISO)
+);
+
+-- ---------------------------------------------------------------------------------------------------------------
+-- 011 group R (issue 22): the Wawi's texts (RalveZa TText) and the stock view the wawi4_src VLagerbestandEx reads
+-- through the query builder (lagerbestandEx), in their plainest form.
+CREATE TABLE IF NOT EXISTS tText (
+    kText INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    Name VARCHAR(128) NULL,
+    Text TEXT NULL,
+    nFontSize TINYINT UNSIGNED NULL,
+    cFontName VARCHAR(128) NULL,
+    cArt VARCHAR(12) NULL,
+    cAktiv CHAR(1) NULL,
+    kKundengruppe INT NULL,
+    kKunde INT NULL,
+    dDatumVon DATETIME NULL,
+    dDatumBis DATETIME NULL,
+    dUhrzeitVon VARCHAR(8) NULL,
+    dUhrzeitBis VARCHAR(8) NULL,
+    cWochentag VARCHAR(7) NULL,
+    dErstellt DATETIME NULL
+);
+
+CREATE TABLE IF NOT EXISTS lagerbestandEx (
+    kArtikel INT NOT NULL PRIMARY KEY,
+    fVerfuegbar DECIMAL(25,13) NULL,
+    fInBetriebnahme DECIMAL(25,13) NULL,
+    fEigenerBestand DECIMAL(25,13) NULL
+);
+
+-- An article's texts per language, platform and shop (NewTable/Artikel TArtikelBeschreibung), and the texts it hands
+-- on per language (TJFBeschreibung), one row per article and language.
+CREATE TABLE IF NOT EXISTS tArtikelBeschreibung (
+    kArtikel INT NOT NULL,
+    kSprache INT NOT NULL,
+    kPlattform INT NOT NULL,
+    kShop INT NOT NULL,
+    cName VARCHAR(255) NULL,
+    cBeschreibung TEXT NULL,
+    cKurzBeschreibung TEXT NULL,
+    cUrlPfad VARCHAR(255) NULL,
+    cSeoTitle VARCHAR(255) NULL,
+    cSeoMetaKeywords VARCHAR(255) NULL,
+    cSeoMetaDescription VARCHAR(255) NULL,
+    PRIMARY KEY (kArtikel, kSprache, kPlattform, kShop)
+);
+
+CREATE TABLE IF NOT EXISTS jf_Beschreibung (
+    kArtikel INT NOT NULL,
+    SprachISO VARCHAR(3) NOT NULL,
+    kShop INT NULL,
+    cName VARCHAR(255) NULL,
+    cBeschreibung TEXT NULL,
+    cKurzBeschreibung TEXT NULL,
+    cUrlPfad VARCHAR(255) NULL,
+    cSeoTitle VARCHAR(255) NULL,
+    cSeoMetaKeywords VARCHAR(255) NULL,
+    cSeoMetaDescription VARCHAR(255) NULL,
+    PRIMARY KEY (kArtikel, SprachISO)
+);
+
+-- The NewTable generations and the query objects of 011 (issue 21), in their plainest form: the languages of the
+-- properties (TEigenschaftSprache, values kept in the row), the articles' shops with the procedure that reads an
+-- article's shops (TArtikelShop.GetShops), the positions of pick lists (TPicklistePos). Manufacturers: thersteller.
+CREATE TABLE IF NOT EXISTS teigenschaftsprache (
+    kEigenschaft INT NOT NULL,
+    kSprache INT NOT NULL,
+    cName VARCHAR(255) NULL,
+    PRIMARY KEY (kEigenschaft, kSprache)
+);
+
+CREATE TABLE IF NOT EXISTS tsprache (
+    kSprache INT NOT NULL PRIMARY KEY,
+    cNameDeutsch VARCHAR(255) NULL
+);
+INSERT IGNORE INTO tsprache (kSprache, cNameDeutsch) VALUES (1, 'Deutsch'), (2, 'Englisch');
+
+CREATE TABLE IF NOT EXISTS tArtikelShop (
+    kArtikelShop INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kArtikel INT NOT NULL,
+    kShop INT NOT NULL,
+    cExportAktiv CHAR(1) NULL,
+    cLoeschen CHAR(1) NULL
+);
+
+DROP PROCEDURE IF EXISTS tArtikelShop;
+CREATE PROCEDURE tArtikelShop(IN artikel INT)
+    SELECT * FROM tArtikelShop WHERE kArtikel = artikel;
+
+CREATE TABLE IF NOT EXISTS tPicklistePos (
+    kPicklistePos INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kPickliste INT NOT NULL,
+    kBestellung INT NULL
 );
 
 -- The Wawi's version as "major.minor" (from tversion.cVersion, "1.0.5948.1890" gives "1.0").

@@ -5,8 +5,8 @@ using Draderel.Common.Database.Unicorn;
 namespace Draderel.Common.Database
 {
     /// <summary>
-    ///     One value read from a query's first row (the token store of the Ricardo connector), and statements run on a
-    ///     connector made without a login: it is the Unicorn database's.
+    ///     One value read from a query's first row (the token store of the Ricardo connector); a connector made without a
+    ///     login reads the Unicorn database.
     /// </summary>
     public partial class DatabaseConnector
     {
@@ -36,12 +36,6 @@ namespace Draderel.Common.Database
         public void ReadStream<T>(IDataRecord reader, int column, Func<int, T> read, Func<T, object> convert)
         {
             requestContent = reader.IsDBNull(column) ? null : convert(read(column));
-        }
-
-        public int ExecuteNonQuery(string sql)
-        {
-            ConnectUnicornIfNone();
-            return Execute(sql);
         }
 
         /// <summary>The service name the marketplace is told for a shipment without shipping information.</summary>

@@ -18,5 +18,14 @@ namespace Draderel.Common.Settings
         public bool AbholVersandAnbieten { get; set; }
 
         public double AbholVersandKos { get; set; }
+
+        /// <summary>The marketplace's id in the Unicorn, which reports about it name.</summary>
+        public System.Guid MarketPlaceId { get; set; }
+
+        /// <summary>The value of the setting of the name; <c>null</c> when there is no such setting.</summary>
+        public object GetProperty(string name)
+        {
+            return GetType().GetProperty(name)?.GetValue(this);
+        }
     }
 }

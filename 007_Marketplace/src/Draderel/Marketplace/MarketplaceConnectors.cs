@@ -45,6 +45,12 @@ namespace Draderel.Marketplace
                 case Marketplaces.Ricardoshops:
                     return new Ricardoshops.RicardoshopsConnector(shop);
 
+                case Marketplaces.DaWanda:
+                    return new DaWanda.DaWandaConnector(shop);
+
+                case Marketplaces.MeinPaket:
+                    return new MeinPaket.MeinPaketConnector(shop);
+
                 default:
                     if (CachedConnectors.ContainsKey(shop.Marketplace))
                     {
