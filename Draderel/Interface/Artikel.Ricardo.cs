@@ -1,4 +1,5 @@
 using Draderel.Common.Database;
+using Newtonsoft.Json;
 
 namespace Draderel.Interface
 {
@@ -12,6 +13,7 @@ namespace Draderel.Interface
         public long KategorieId { get; set; }
 
         /// <summary>The article's id at the marketplace: its <see cref="Id"/> as a number (0 while it has none).</summary>
+        [JsonIgnore]
         public long MarktPlatzId
         {
             get { return long.TryParse(Id, out long id) ? id : 0; }

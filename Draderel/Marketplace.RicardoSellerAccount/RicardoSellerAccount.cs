@@ -1,6 +1,7 @@
 // Data contracts of the RicardoSellerAccount service reference that the first commit's generated pieces of it name but do not hold
 // (the rest of the generated Reference.cs). Written from what the generated code uses: each class is a type it names
 // (an operation's parameter, result or fault, or a member's type), with no member the first commit reads.
+// The members some have are those the Ricardo helper (Marketplace/Access/RicardoHelper.cs) sends and reads.
 namespace Marketplace.RicardoSellerAccount
 {
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]

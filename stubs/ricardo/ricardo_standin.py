@@ -18,7 +18,7 @@ error in a BusinessFault detail {ErrorCode (401, 400), Message}.
 - GET /_standin/state: everything the stand-in holds (articles with what was sent for them, sales, tokens,
   requests), as JSON.
 
-Usage: RICARDO_SELLERS=login:password python3 ricardo_standin.py [port=8790] [state file]; it listens on 127.0.0.1
+Usage: RICARDO_SELLERS=login:password python3 ricardo_standin.py [port=8795] [state file]; it listens on 127.0.0.1
 only. With a state file, what it holds survives a restart.
 """
 import json
@@ -33,7 +33,7 @@ from xml.sax.saxutils import escape
 
 SOAP = "http://schemas.xmlsoap.org/soap/envelope/"
 NS = "http://ricardo.contracts"
-PORT = int(sys.argv[1]) if len(sys.argv) > 1 else 8790
+PORT = int(sys.argv[1]) if len(sys.argv) > 1 else 8795
 STATE_FILE = sys.argv[2] if len(sys.argv) > 2 else None
 SELLERS = dict(s.split(":", 1) for s in os.environ.get("RICARDO_SELLERS", "").split(",") if ":" in s)
 LOCK = threading.Lock()
