@@ -42,7 +42,7 @@ namespace Draderel.Marketplace.Access
         public RicardoHelper(RicardoShopSettings settings)
             : this(settings.Guid, settings.AntiforgeryToken)
         {
-            ServiceUrl = settings.ServiceUrl;
+            ServiceUrl = string.IsNullOrWhiteSpace(settings.ServiceUrl) ? RicardoShopSettings.DefaultServiceUrl : settings.ServiceUrl;
             Login = settings.Login;
             Password = settings.Password;
         }

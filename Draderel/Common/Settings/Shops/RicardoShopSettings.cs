@@ -9,8 +9,9 @@ namespace Draderel.Common.Settings.Shops
     public class RicardoShopSettings : ShopSettings
     {
         /// <summary>
-        ///     Where Ricardo's web services are: each at <c>{ServiceUrl}/{Service}.svc</c>. The first commit names no
-        ///     address (it was in the missing app.config); the default is Ricardo's public API.
+        ///     Where Ricardo's web services are when the shop's <see cref="ShopSettings.ServiceUrl"/> names none: each at
+        ///     <c>{ServiceUrl}/{Service}.svc</c>. The first commit names no address (it was in the missing app.config);
+        ///     this is Ricardo's public API.
         /// </summary>
         public const string DefaultServiceUrl = "https://ws.ricardo.ch/RicardoApi";
 
@@ -21,11 +22,6 @@ namespace Draderel.Common.Settings.Shops
             Barzahlung,
             Kreditkarte,
             Nachnahme,
-        }
-
-        public RicardoShopSettings()
-        {
-            ServiceUrl = DefaultServiceUrl;
         }
 
         /// <summary>The partner's key at Ricardo; the empty Guid is refused.</summary>
