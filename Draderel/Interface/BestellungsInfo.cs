@@ -15,6 +15,9 @@ namespace Draderel.Interface
 
         public Bestellung Bestellung { get; set; }
 
+        /// <summary>The order's article id at the marketplace.</summary>
+        public long MarktplatzArtikelnummer => Bestellung?.MarktPlatzId ?? 0;
+
         /// <summary>The order's id at the marketplace.</summary>
         public string ExterneBestellId => Bestellung?.Id;
 

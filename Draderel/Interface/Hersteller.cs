@@ -10,6 +10,9 @@ namespace Draderel.Interface
     {
         public string Name { get; set; }
 
+        /// <summary>The manufacturer's part number of the article.</summary>
+        public string Teilenummer { get; set; }
+
         public string Homepage { get; set; }
 
         public int Sort { get; set; }

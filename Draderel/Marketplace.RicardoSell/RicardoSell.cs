@@ -1,6 +1,7 @@
 // Data contracts of the RicardoSell service reference that the first commit's generated pieces of it name but do not hold
 // (the rest of the generated Reference.cs). Written from what the generated code uses: each class is a type it names
 // (an operation's parameter, result or fault, or a member's type), with no member the first commit reads.
+// The members some have are those the Ricardo helper (Marketplace/Access/RicardoHelper.cs) sends and reads.
 namespace Marketplace.RicardoSell
 {
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
@@ -26,11 +27,27 @@ namespace Marketplace.RicardoSell
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class ArticleDeliveryParameter
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int DeliveryAlternativeId { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string DeliveryConditions { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public double DeliveryPrice { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class ArticleDescriptionParameter
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int LanguageId { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ArticleTitle { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ArticleDescription { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
@@ -41,26 +58,48 @@ namespace Marketplace.RicardoSell
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class ArticleInternalReferenceParameter
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string InternalReferenceValue { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class ArticlePictureParameter
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Index { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PictureGuid { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class BusinessFault
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int ErrorCode { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Message { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class CloseArticleParameter
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid AntiforgeryToken { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long ArticleId { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class CloseArticleResult
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long ArticleId { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool IsClosed { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
@@ -166,6 +205,8 @@ namespace Marketplace.RicardoSell
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class InsertArticleResult
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long ArticleId { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
@@ -318,6 +359,17 @@ namespace Marketplace.RicardoSell
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class UpdateArticleParameter
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid AntiforgeryToken { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long ArticleId { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ArticleInformationParameter ArticleInformation { get; set; }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public ArticleDescriptionParameter[] Descriptions { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
@@ -333,6 +385,8 @@ namespace Marketplace.RicardoSell
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
     public class UpdateArticleResult
     {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public long ArticleId { get; set; }
     }
 
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://ricardo.contracts")]
