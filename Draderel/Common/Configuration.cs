@@ -9,6 +9,9 @@ namespace Draderel.Common
     /// </summary>
     public class Configuration
     {
+        /// <summary>The key of the row it was built from, as a text.</summary>
+        public string ID { get; set; }
+
         public string Field { get; set; }
 
         public object Value { get; set; }

@@ -6,7 +6,7 @@ namespace Draderel.Interface
     ///     A value of a property (Eigenschaft): its Wawi id and its text.
     /// </summary>
     [Serializable]
-    public class Eigenschaftswert : WawiObject, IComparable<Eigenschaftswert>
+    public partial class Eigenschaftswert : WawiObject, IComparable<Eigenschaftswert>
     {
         public string Wert { get; set; }
 

@@ -155,3 +155,26 @@ CREATE TABLE IF NOT EXISTS x_Connector_SerializedTokensValues (
     Value LONGTEXT NOT NULL,
     AddDate DATETIME(6) NOT NULL DEFAULT CURRENT_TIMESTAMP(6)
 );
+
+-- The articles' media files and the shops they go to (TMedienDatei), and the pictures the Unicorn keeps (Images).
+CREATE TABLE IF NOT EXISTS uMediaFiles (
+    MediaFileID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    MediaFileArtId INT NULL,
+    MediaFile VARCHAR(1024) NULL,
+    MediaFileFile LONGBLOB NULL,
+    MediaFileFileThumb LONGBLOB NULL
+);
+
+CREATE TABLE IF NOT EXISTS uMediaFilesShops (
+    MediaFileID INT NOT NULL,
+    MediaFileShopKey VARCHAR(255) NOT NULL,
+    MediaFileShopSort INT NULL,
+    PRIMARY KEY (MediaFileID, MediaFileShopKey)
+);
+
+CREATE TABLE IF NOT EXISTS tImages (
+    kImages INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(255) NULL,
+    cType VARCHAR(32) NULL,
+    bImage LONGBLOB NULL
+);

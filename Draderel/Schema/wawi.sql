@@ -508,3 +508,70 @@ DROP PROCEDURE IF EXISTS PHB_VersionInformation;
 CREATE PROCEDURE PHB_VersionInformation(OUT VersionInfo VARCHAR(32))
     SELECT CONCAT(SUBSTRING_INDEX(cVersion, '.', 1), '.', SUBSTRING_INDEX(SUBSTRING_INDEX(cVersion, '.', 2), '.', -1))
         INTO VersionInfo FROM tversion LIMIT 1;
+
+-- Customer groups and their category discounts (011/src/Table, Wawi/Table), the articles' media files and the shops
+-- they are online in (Unicorn/Wawi.JTL), the pictures of property values (Table, NewTable) with the Wawi's pictures,
+-- and the columns the NewTable TBenutzer names (a later Wawi's names beside the older cPasswort).
+CREATE TABLE IF NOT EXISTS tKundengruppe (
+    kKundengruppe INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(255) NULL,
+    cStandard CHAR(1) NOT NULL DEFAULT 'N',
+    nShopLogin TINYINT UNSIGNED NULL,
+    nNettoPreise TINYINT UNSIGNED NULL,
+    fRabatt DOUBLE NULL
+);
+
+CREATE TABLE IF NOT EXISTS tKategorieRabatt (
+    kKategorieRabatt INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kKategorie INT NULL,
+    kKundenGruppe INT NULL,
+    kShop INT NULL,
+    fRabatt DOUBLE NULL
+);
+
+CREATE TABLE IF NOT EXISTS tMedienDatei (
+    kMedienDatei INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kArtikel INT NULL,
+    cPfad VARCHAR(255) NULL,
+    cURL VARCHAR(255) NULL,
+    cKategorie VARCHAR(255) NULL,
+    cTyp VARCHAR(255) NULL,
+    nSort INT NULL
+);
+
+CREATE TABLE IF NOT EXISTS tMedienDateiShop (
+    kMedienDateiShop INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kMedienDatei INT NOT NULL,
+    kShop INT NOT NULL,
+    cInet VARCHAR(255) NULL,
+    _cInetDelAction VARCHAR(1) NULL,
+    UNIQUE KEY (kMedienDatei, kShop)
+);
+
+CREATE TABLE IF NOT EXISTS tBild (
+    kBild INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cQuelle VARCHAR(255) NULL
+);
+
+CREATE TABLE IF NOT EXISTS tEigenschaftWertPict (
+    kEigenschaftWertPict INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kEigenschaftWert INT NULL,
+    kBild INT NULL,
+    nInet TINYINT UNSIGNED NULL,
+    kPlattform INT NULL,
+    kShop INT NULL,
+    cPfad VARCHAR(255) NULL,
+    cTyp VARCHAR(255) NULL,
+    nGroesse INT NULL,
+    nTextRow INT NOT NULL DEFAULT 0
+);
+
+ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cPass VARCHAR(255) NULL;
+ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS kFirma INT NULL;
+ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cTel VARCHAR(255) NULL;
+ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cMail VARCHAR(255) NULL;
+ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cAbteilung VARCHAR(255) NULL;
+ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cFax VARCHAR(255) NULL;
+ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cMobil VARCHAR(255) NULL;
+ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cHinweis VARCHAR(255) NULL;
+ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cpwsalt CHAR(36) NULL;

@@ -80,7 +80,7 @@ namespace Draderel.Wawi.JTL.Table
 
                 TEigenschaftWertPict tEigenschaftWertPict = new TEigenschaftWertPict();
 
-                tEigenschaftWertPict.EigenschaftWert = eigenschaftswert.Id;
+                tEigenschaftWertPict.EigenschaftWert = (int)eigenschaftswert.WawiId;
                 tEigenschaftWertPict.Path = imageData.Path;
                 tEigenschaftWertPict.Type = "image/png";
                 tEigenschaftWertPict.Size = data.Length;

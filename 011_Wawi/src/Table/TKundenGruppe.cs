@@ -9,7 +9,7 @@ using Draderel.Interface;
 
 namespace Draderel.Wawi.JTL.Table
 {
-    public sealed class TKundenGruppe : WawiTable, ITransformable<Interface.Kundengruppe>
+    public sealed partial class TKundenGruppe : WawiTable, ITransformable<Interface.Kundengruppe>
     {
         public override string TableName { get { return "tkundengruppe"; } }
 
@@ -35,10 +35,10 @@ namespace Draderel.Wawi.JTL.Table
         public static void AddKundenGruppen(DatabaseConnector wawi, Artikel artikel)
         {
 
-            wawi.ExecuteNonQuery("INSERT IGNORE INTO {{__TABLE_TARTIKELPREIS__}} ( kArtikel, kKundenGruppe ) (SELECT {{2}}, kKundengruppe FROM {{__TABLE_TKUNDENGRUPPE__}},{{__TABLE_TARTIKEL__}} WHERE {{0}} = {{1}} GROUP BY kKundengruppe ) ORDER BY kKundengruppe;", artikel.ID, BuildPrimaryKey(artikel.ID), BuildPrimaryKey(((TArtikel) artikel.Reference).KArtikel));
-            wawi.ExecuteNonQuery("UPDATE {{__TABLE_TARTIKELPREIS__}} SET kArtikel = {{0}}, kKundenGruppe = {{1}}, fNettoPreis = 0 WHERE kKundenGruppe IS NULL AND kArtikel = {{0}}", artikel.ID, BuildPrimaryKey(TKundenGruppe.GetStandard(wawi, null).KKundenGruppe));
+            wawi.ExecuteNonQuery("INSERT IGNORE INTO {{__TABLE_TARTIKELPREIS__}} ( kArtikel, kKundenGruppe ) (SELECT {{2}}, kKundengruppe FROM {{__TABLE_TKUNDENGRUPPE__}},{{__TABLE_TARTIKEL__}} WHERE {{0}} = {{1}} GROUP BY kKundengruppe ) ORDER BY kKundengruppe;", artikel.ArtikelID, BuildPrimaryKey(artikel.ArtikelID), BuildPrimaryKey(((TArtikel2) artikel.Reference).KArtikel));
+            wawi.ExecuteNonQuery("UPDATE {{__TABLE_TARTIKELPREIS__}} SET kArtikel = {{0}}, kKundenGruppe = {{1}}, fNettoPreis = 0 WHERE kKundenGruppe IS NULL AND kArtikel = {{0}}", artikel.ArtikelID, BuildPrimaryKey(TKundenGruppe.GetStandard(wawi, null).KKundenGruppe));
             wawi.ExecuteNonQuery("INSERT IGNORE INTO {{__TABLE_PTARTIKELPREIS__}} ( kGruppe ) (SELECT kKundengruppe FROM {{__TABLE_TKUNDENGRUPPE__}} GROUP BY kKundengruppe ) ORDER BY kKundengruppe;");
-            wawi.ExecuteNonQuery("UPDATE {{__TABLE_PTARTIKELPREIS__}} SET kGruppe = {{1}} WHERE kGruppe IS NULL", BuildPrimaryKey(TKundenGruppe.GetStandard(wawi, null).KKundenGruppe));
+            wawi.ExecuteNonQuery("UPDATE {{__TABLE_PTARTIKELPREIS__}} SET kGruppe = {{0}} WHERE kGruppe IS NULL", BuildPrimaryKey(TKundenGruppe.GetStandard(wawi, null).KKundenGruppe));
 
         }
 

@@ -11,10 +11,10 @@ namespace Draderel.Common.Database
     /// </summary>
     public partial class DatabaseConnector
     {
-        /// <summary>Runs the statement; the number of rows it touched.</summary>
+        /// <summary>Runs the statement (its table placeholders filled, <c>{{__TABLE_X__}}</c>); the number of rows it touched.</summary>
         public int ExecuteNonQuery(string sql)
         {
-            return Execute(sql);
+            return Execute(FillTemplate(sql, new object[0]));
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 namespace Draderel.Common.Database
 {
     /// <summary>The value of one column of a row, read and written as the type the row asks for.</summary>
-    public sealed class RowColumn
+    public sealed partial class RowColumn
     {
         private object value;
         private IStrongBox box;

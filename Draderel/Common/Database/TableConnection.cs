@@ -1,7 +1,7 @@
 namespace Draderel.Common.Database
 {
     /// <summary>A database with one table to write rows to (<see cref="DatabaseConnector.Clone"/>).</summary>
-    public class TableConnection
+    public partial class TableConnection
     {
         private readonly DatabaseConnector database;
         private readonly string tableName;

@@ -513,6 +513,10 @@ namespace Draderel.Common.Database
                 string text = ((string)value).Trim();
                 return text == "1" || text.Equals("Y", StringComparison.OrdinalIgnoreCase) || text.Equals("true", StringComparison.OrdinalIgnoreCase);
             }
+            if (target.IsPrimitive && (value as string == "Y" || value as string == "N"))
+            {
+                return Convert.ChangeType((string)value == "Y" ? 1 : 0, target, CultureInfo.InvariantCulture);
+            }
             if (target == typeof(Guid))
             {
                 return value is byte[] ? new Guid((byte[])value) : Guid.Parse(value.ToString());

@@ -55,7 +55,7 @@ namespace Draderel.Wawi.JTL.NewTable
         public static void AddImages(DatabaseConnector unicorn, DatabaseConnector wawi, UShop shop, EigenschaftBase eigenschaftBase, Eigenschaftswert eigenschaftswert)
         {
             Dictionary<string, Clause> clauses = new Dictionary<string, Clause>() {
-                { @"kBild", new Clause(eigenschaftswert.Id, ClauseGlue.And, ClauseComparer.Equal, true) }
+                { @"kEigenschaftWert", new Clause(eigenschaftswert.WawiId, ClauseGlue.And, ClauseComparer.Equal, true) }
             };
 
             List<TEigenschaftWertPict> picts = WawiSqlTable<TEigenschaftWertPict>.FindMulti(wawi, clauses);
@@ -68,7 +68,7 @@ namespace Draderel.Wawi.JTL.NewTable
                 TBild bild = WawiSqlTable<TBild>.Find(wawi, pict.Bild);
 
                 eigenschaftswert.Bilder.Add(
-                    new Image(@"eigenschaftwert", new Identifier(@"eigenschaftwert", eigenschaftswert.Id), bild.Id, bild.GetPath()));
+                    new Image(@"eigenschaftwert", new Identifier(@"eigenschaftwert", eigenschaftswert.WawiId), bild.Id, bild.GetPath()));
             }
         }
     }

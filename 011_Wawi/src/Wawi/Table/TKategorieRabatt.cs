@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Draderel.Common;
 using Draderel.Common.Database;
 using Draderel.Interface;
-using Draderel.Common.Exception;
 
 namespace Draderel.Wawi.JTL.Table
 {

@@ -1,7 +1,7 @@
 namespace Draderel.Common.Database.Unicorn.TableSql
 {
     /// <summary>A condition of <see cref="WawiSqlTable{T}"/>: the column equals the value.</summary>
-    public sealed class Clause
+    public sealed partial class Clause
     {
         public Clause(string column, object value)
         {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Draderel.Common.Database.Unicorn.TableSql
 {
     /// <summary>Finds the rows of the table of <typeparamref name="T"/> by their key or by a condition.</summary>
-    public static class WawiSqlTable<T> where T : TableObject, new()
+    public static partial class WawiSqlTable<T> where T : TableObject, new()
     {
         /// <summary>The row of the key; null when there is none.</summary>
         public static T Find(DatabaseConnector databaseConnector, long id)

@@ -6,7 +6,7 @@ using Draderel.Interface;
 
 namespace Draderel.Wawi.JTL.Table
 {
-    public sealed class TMedienDatei : WawiTable
+    public sealed partial class TMedienDatei : WawiTable
     {
         public override string TableName { get { return "tmediendatei"; } }
 
@@ -42,7 +42,7 @@ namespace Draderel.Wawi.JTL.Table
         {
             if (artikel.MediaFiles != null && artikel.MediaFiles.Length > 0)
             {
-                int wawiArtikelId = artikel.ArticlewawiJTLId;
+                int wawiArtikelId = (int)artikel.WawiId;
 
                 var wawiMediaFilesConn = wawi.Clone("tmediendatei");
                 var wawiMediaFilesShopConn = wawi.Clone("tmediendateishop");
@@ -94,9 +94,9 @@ namespace Draderel.Wawi.JTL.Table
                         continue;
 
                     dataStruct = new Struct("tmediendateishop");
-                    dataStruct.Append(wawiMediaFilesShopConn.PrepareSaveDataRow(new Struct("tmediendateishop", "kMedienDatei=" + wawiFileId + " AND kShop='" + wawi.CurrentShopId + "'")));
+                    dataStruct.Append(wawiMediaFilesShopConn.PrepareSaveDataRow(new Struct("tmediendateishop", "kMedienDatei=" + wawiFileId + " AND kShop='" + wawi.Id + "'")));
                     dataStruct.Append("kMedienDatei", wawiFileId);
-                    dataStruct.Append("kShop", wawi.CurrentShopId);
+                    dataStruct.Append("kShop", wawi.Id);
                     dataStruct.Append("cInet", file.Remote);
                     dataStruct.Append("_cInetDelAction", true);
                     wawiMediaFilesShopConn.SaveDataRow(dataStruct, false);

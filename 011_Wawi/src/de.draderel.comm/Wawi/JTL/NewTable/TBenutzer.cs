@@ -12,7 +12,7 @@ namespace Draderel.Wawi.JTL.NewTable
     /// <see cref="WawiType.Common"/>
     /// </para>
     /// </summary>
-    public sealed class TBenutzer : WawiTable
+    public sealed partial class TBenutzer : WawiTable
     {
         public override string TableName
         {

@@ -9,7 +9,7 @@ namespace Draderel.Wawi.JTL.NewTable
     /// <summary>
     /// JTL-Wawi table 'tBild' as POCO.
     /// </summary>
-    public sealed class TBild : WawiTable
+    public sealed partial class TBild : WawiTable
     {
         #region POCO
 

@@ -1,0 +1,8 @@
+namespace Draderel.Common.Database.Unicorn
+{
+    public partial class UShop
+    {
+        /// <summary>The shop's id in the Unicorn.</summary>
+        public int UshopID => Id;
+    }
+}
