@@ -27,7 +27,7 @@ namespace Draderel.Tests.Marketplace
                         "{\"result\":{\"success\":-1,\"errors\":{\"error\":[{\"code\":3110,\"message\":\"Name\\nfehlt \",\"help\":\"name\"}]}}}");
 
                     Assert.Equal(RakutenSuccess.Error, reader.Result.Success);
-                    var error = reader.Result.ToItemErrors((RakutenConnector)Settings.Instance.Connector).Single();
+                    var error = reader.Result.ToItemErrors((RakutenConnector)global::Draderel.Marketplace.Rakuten.Settings.Instance.Connector).Single();
                     Assert.Equal("3110", error.Code);
                     Assert.Equal("Name fehltname", error.Message);
                 });
