@@ -3,11 +3,11 @@ using Draderel.Common.Database;
 namespace Draderel.Shared.Database
 {
     /// <summary>The SQL of the Wawi tables that keep it apart from their classes.</summary>
-    public static class DB
+    public static partial class DB
     {
-        public static class Sql
+        public static partial class Sql
         {
-            public static class Table
+            public static partial class Table
             {
                 public static class VersandExportVorlage
                 {

@@ -26,7 +26,7 @@ namespace Draderel.Wawi.JTL.NewTable {
                                      " WHERE p.cName = 'kVersandzone' AND p.kVersandzone = '{0}'" +
                                      " AND cISO = '{1}'";
 
-            long steuerzone = wawi.GetLong(ausnahmeSQL, shop.Versandzone, land.LandEnum.TwoLetters);
+            long steuerzone = wawi.GetLong(ausnahmeSQL, shop.Versandzone, land.Iso2);
             if(steuerzone > 0)
                 return steuerzone;
 

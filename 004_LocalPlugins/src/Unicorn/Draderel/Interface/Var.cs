@@ -4,7 +4,7 @@ using Draderel.Shared;
 
 namespace Draderel.Interface
 {
-    public class Var
+    public partial class Var
     {
         public string Value { get; set; }
         public GUIType Type { get; set; }

@@ -45,14 +45,14 @@ namespace Draderel.Wawi.JTL.NewTable
         {
             return new Sprache()
             {
-                Id = FindId,
+                WawiId = Id,
                 NameEnglisch = NameEng,
-                NameDeutsch = NameDeu
+                Name = NameDeu
             };
         }
         public Sprache Convert(Sprache sprache)
         {
-            return sprache.UpdateId(FindId)
+            return sprache.UpdateId(Id)
                 .UpdateNameEnglisch(NameEng)
                 .UpdateNameDeutsch(NameDeu)
                 .UpdateWawiStandard(Standard);
@@ -75,11 +75,11 @@ namespace Draderel.Wawi.JTL.NewTable
             TSpracheUsed spracheUsed = GetStandardId(wawi);
             var s = new Sprache()
             {
-                Id = spracheUsed.Id,
+                WawiId = spracheUsed.Id,
                 NameEnglisch = spracheUsed.NameEng,
-                NameDeutsch = spracheUsed.NameDeu,
+                Name = spracheUsed.NameDeu,
                 Iso = spracheUsed.ISO,
-                WawiStandard = spracheUsed.Standard
+                Standard = spracheUsed.Standard
             };
             return s;
         }

@@ -38,9 +38,9 @@ namespace Draderel.Wawi.JTL.NewTable
         public Sprache Convert()
         {
             return new Sprache(){
-                Id = FindId,
+                WawiId = Id,
                 NameEnglisch = NameEng,
-                NameDeutsch = NameDeu
+                Name = NameDeu
             };
         }
     }
