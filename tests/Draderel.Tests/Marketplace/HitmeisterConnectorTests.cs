@@ -20,7 +20,7 @@ namespace Draderel.Tests.Marketplace
         [Fact]
         public void AnUploadedArticleIsListedAndTheDeleteActionRemovesIt()
         {
-            using (var standIn = new HitmeisterStandIn())
+            using (var standIn = new PythonStandIn("hitmeister/hitmeister_standin.py"))
             using (var database = new UnicornDatabase())
             {
                 UShop shop = AddShop(database, standIn);
@@ -50,7 +50,7 @@ namespace Draderel.Tests.Marketplace
         [Fact]
         public void TheStockModulePostsTheWawisQuantity()
         {
-            using (var standIn = new HitmeisterStandIn())
+            using (var standIn = new PythonStandIn("hitmeister/hitmeister_standin.py"))
             using (var database = new UnicornDatabase())
             {
                 UShop shop = AddShop(database, standIn);
@@ -80,7 +80,7 @@ namespace Draderel.Tests.Marketplace
         [Fact]
         public void AStockPostTheMarketplaceRefusesIsNotRecorded()
         {
-            using (var standIn = new HitmeisterStandIn())
+            using (var standIn = new PythonStandIn("hitmeister/hitmeister_standin.py"))
             using (var database = new UnicornDatabase())
             {
                 UShop shop = AddShop(database, standIn);
@@ -111,7 +111,7 @@ namespace Draderel.Tests.Marketplace
         [Fact]
         public void TheGetTaskBringsTheOrdersInOnce()
         {
-            using (var standIn = new HitmeisterStandIn())
+            using (var standIn = new PythonStandIn("hitmeister/hitmeister_standin.py"))
             using (var database = new UnicornDatabase())
             {
                 var settings = new HitmeisterShopSettings { ShopAktiv = true, SyncBestellungen = true, ApiUrl = standIn.Url, JtlAccess = WawiDatabase.Access };
@@ -142,7 +142,7 @@ namespace Draderel.Tests.Marketplace
         [Fact]
         public void TheSentTaskHandsTheShipmentOnAndGoesOnPastARefusedOneAndAnUnknownOne()
         {
-            using (var standIn = new HitmeisterStandIn())
+            using (var standIn = new PythonStandIn("hitmeister/hitmeister_standin.py"))
             using (var database = new UnicornDatabase())
             {
                 var settings = new HitmeisterShopSettings { ShopAktiv = true, SyncBestellungen = true, ApiUrl = standIn.Url, JtlAccess = WawiDatabase.Access };
@@ -185,14 +185,14 @@ namespace Draderel.Tests.Marketplace
             }
         }
 
-        private static UShop AddShop(UnicornDatabase database, HitmeisterStandIn standIn)
+        private static UShop AddShop(UnicornDatabase database, PythonStandIn standIn)
         {
             return database.AddShop("hitmeister", Marketplaces.Hitmeister, true,
                 new HitmeisterShopSettings { ShopAktiv = true, ApiUrl = standIn.Url, JtlAccess = WawiDatabase.Access });
         }
 
         /// <summary>Lists the article at the stand-in, as a seller did before.</summary>
-        private static string List(string sku, HitmeisterStandIn standIn)
+        private static string List(string sku, PythonStandIn standIn)
         {
             standIn.Post("/listing/set/" + sku, new
             {
@@ -203,7 +203,7 @@ namespace Draderel.Tests.Marketplace
         }
 
         /// <summary>A buyer's order of the article at the stand-in; its id.</summary>
-        private static string Order(HitmeisterStandIn standIn, string sku)
+        private static string Order(PythonStandIn standIn, string sku)
         {
             return (string)standIn.Post("/_standin/orders", new
             {

@@ -99,7 +99,7 @@ namespace Draderel.Tests.Marketplace
             {
                 ShopSettings settings = Settings(standIn);
                 UShop shop = database.AddShop("melmefen", Marketplaces.MelmeFen, true, settings);
-                standIn.Post("/melmefen/purchase", "{\"itemnum\": " + AddItem(standIn) + ", \"buyer\": \"Erika\"}");
+                standIn.Send("POST", "/melmefen/purchase", "{\"itemnum\": " + AddItem(standIn) + ", \"buyer\": \"Erika\"}", "application/json");
 
                 // The connector turns no sale into an order yet (its GetBestellung returns none): the sale is fetched, none saved.
                 Assert.Equal(0, new TaskSyncBestellungGet(shop, settings).Start());

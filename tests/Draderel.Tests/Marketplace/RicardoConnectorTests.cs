@@ -131,8 +131,8 @@ namespace Draderel.Tests.Marketplace
                 {
                     string id = null;
                     Connector.Use(shop, c => c.AddArtikel(Teekanne(), s => id = s, Assert.Empty));
-                    standIn.Post("/_standin/purchase", "{\"article_id\": " + id + ", \"price\": 19.9, \"payment_method_id\": 3, " +
-                        "\"buyer\": {\"id\": 77, \"first_name\": \"Anna\", \"last_name\": \"Muster\", \"street\": \"Bahnhofstrasse 1\", \"zip\": \"8001\", \"city\": \"Zürich\", \"country_id\": 1}}");
+                    standIn.Send("POST", "/_standin/purchase", "{\"article_id\": " + id + ", \"price\": 19.9, \"payment_method_id\": 3, " +
+                        "\"buyer\": {\"id\": 77, \"first_name\": \"Anna\", \"last_name\": \"Muster\", \"street\": \"Bahnhofstrasse 1\", \"zip\": \"8001\", \"city\": \"Zürich\", \"country_id\": 1}}", "application/json");
                     ShopSettings settings = null;
                     DatabaseConnector.DoWithUnicorn(unicorn => settings = SettingsConnector.LoadSettings(unicorn, shop));
 
