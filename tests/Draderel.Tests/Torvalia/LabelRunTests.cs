@@ -22,7 +22,7 @@ namespace Draderel.Tests.Torvalia
     {
         private const int Versand = 9001;
 
-        private readonly ShipcloudStandIn shipcloud = new ShipcloudStandIn();
+        private readonly ShipcloudStandIn shipcloud;
         private readonly UnicornDatabase unicorn = new UnicornDatabase();
         private readonly string spool = Path.Combine(Path.GetTempPath(), "printer-" + Guid.NewGuid().ToString("N"));
 
@@ -44,6 +44,7 @@ namespace Draderel.Tests.Torvalia
                                  "INSERT IGNORE INTO tVersandart (kVersandart, cName, fZusatzGewicht, nExpress) VALUES (1, 'DHL Paket', 0.2, 0), (2, 'DHL Nachnahme', 0.2, 0);" +
                                  "INSERT IGNORE INTO tZahlungsart (kZahlungsart, cName) VALUES (1, 'Rechnung'), (2, 'Nachnahme');" +
                                  "INSERT IGNORE INTO tArtikel (kArtikel, cArtNr, fVKNetto, fGewicht) VALUES (9001, 'A-9001', 41.93, 1.2);");
+            shipcloud = new ShipcloudStandIn();
         }
 
         /// <summary>A pending shipment of an order on the old schema, its delivery address at the given zip code.</summary>
