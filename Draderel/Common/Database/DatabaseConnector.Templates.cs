@@ -54,10 +54,7 @@ namespace Draderel.Common.Database
         private TableObject ReadRow(Type type, System.Data.IDataRecord record)
         {
             var row = (TableObject)Activator.CreateInstance(type, true);
-            for (int i = 0; i < record.FieldCount; i++)
-            {
-                row.SetColumn(record.GetName(i), record.GetValue(i));
-            }
+            row.SetColumns(record);
             row.WawiDatabase = this;
             return row;
         }

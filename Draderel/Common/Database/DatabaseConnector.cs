@@ -266,15 +266,7 @@ namespace Draderel.Common.Database
             TableObject.AssertNoInjection(this, prototype.TableName, prototype.KeyName);
             TableObject row = null;
             Read("SELECT * FROM " + prototype.TableName + " WHERE " + prototype.KeyName + " = @id",
-                new[] { new KeyValuePair<string, object>("@id", id) }, record =>
-                {
-                    row = (TableObject)Activator.CreateInstance(type, true);
-                    for (int i = 0; i < record.FieldCount; i++)
-                    {
-                        row.SetColumn(record.GetName(i), record.GetValue(i));
-                    }
-                    row.WawiDatabase = this;
-                });
+                new[] { new KeyValuePair<string, object>("@id", id) }, record => row = ReadRow(type, record));
             return row;
         }
 

@@ -8,10 +8,7 @@ namespace Draderel.Common.Database
         public static T GetTableObject<T>(this IDataRecord reader) where T : TableObject, new()
         {
             var row = new T();
-            for (int i = 0; i < reader.FieldCount; i++)
-            {
-                row.SetColumn(reader.GetName(i), reader.GetValue(i));
-            }
+            row.SetColumns(reader);
             return row;
         }
     }

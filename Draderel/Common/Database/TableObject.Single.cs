@@ -24,10 +24,7 @@ namespace Draderel.Common.Database
             {
                 if (!found)
                 {
-                    for (int i = 0; i < record.FieldCount; i++)
-                    {
-                        SetColumn(record.GetName(i), record.GetValue(i));
-                    }
+                    SetColumns(record);
                     WawiDatabase = select.Database;
                     found = true;
                 }

@@ -28,6 +28,8 @@ namespace Draderel.Common.Database
 
         private static readonly ConcurrentDictionary<Type, TableObject> prototypes = new ConcurrentDictionary<Type, TableObject>();
         private static readonly ConcurrentDictionary<Type, string> registeredKeys = new ConcurrentDictionary<Type, string>();
+        private static readonly ConcurrentDictionary<Tuple<Type, string, string>, PropertyInfo> columnProperties =
+            new ConcurrentDictionary<Tuple<Type, string, string>, PropertyInfo>();
         private static readonly Regex identifier = new Regex(@"^[A-Za-z_][A-Za-z0-9_]*(\.[A-Za-z_][A-Za-z0-9_]*)?$");
 
         [ThreadStatic]
@@ -109,10 +111,7 @@ namespace Draderel.Common.Database
             databaseConnector.Read("SELECT * FROM " + TableName + " WHERE " + condition + " LIMIT 1",
                 new[] { new KeyValuePair<string, object>("@" + parameter, value) }, record =>
                 {
-                    for (int i = 0; i < record.FieldCount; i++)
-                    {
-                        SetColumn(record.GetName(i), record.GetValue(i));
-                    }
+                    SetColumns(record);
                     found = true;
                 });
             return found;
@@ -461,6 +460,15 @@ namespace Draderel.Common.Database
             column.Set(ToType(value, column.Type));
         }
 
+        /// <summary>Takes the columns of the record the reader stands on.</summary>
+        internal void SetColumns(System.Data.IDataRecord record)
+        {
+            for (int i = 0; i < record.FieldCount; i++)
+            {
+                SetColumn(record.GetName(i), record.GetValue(i));
+            }
+        }
+
         internal void SetColumn(string column, object value)
         {
             bool mapped = false;
@@ -469,22 +477,39 @@ namespace Draderel.Common.Database
                 entry.Set(ToType(value, entry.Type));
                 mapped = true;
             }
-            PropertyInfo property = mapped ? null : GetType().GetProperty(PropertyOf(column), BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase)
-                                                    ?? GetType().GetProperties().FirstOrDefault(p => p.Name.EndsWith("_" + column, StringComparison.OrdinalIgnoreCase));
-            if (property != null && property.Name == nameof(Id) && !string.Equals(column, KeyName, StringComparison.OrdinalIgnoreCase))
+            if (mapped)
             {
-                property = null;
+                return;
             }
-            if (property != null && property.CanWrite && property.GetIndexParameters().Length == 0)
+            PropertyInfo property = PropertyOfColumn(column);
+            if (property != null)
             {
                 property.SetValue(this, ToType(value, property.PropertyType));
                 Add(new ColumnAccessor(column, property.Name, property.PropertyType, () => property.GetValue(this),
                     read => property.SetValue(this, read), string.Equals(column, KeyName, StringComparison.OrdinalIgnoreCase)));
             }
-            else if (!mapped)
+            else
             {
                 values[column] = value is DBNull ? null : value;
             }
+        }
+
+        /// <summary>
+        ///     The property a column that no registered column takes is read into and written back from: the one of its
+        ///     name without the type prefix (cName: Name) or ending in "_" and its name (Artikel_kArtikel); <see cref="Id"/>
+        ///     only for the key. Null when there is none. Found once per table class and column.
+        /// </summary>
+        private PropertyInfo PropertyOfColumn(string column)
+        {
+            return columnProperties.GetOrAdd(Tuple.Create(GetType(), TableName, column), _ =>
+            {
+                PropertyInfo property = GetType().GetProperty(PropertyOf(column), BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase)
+                                        ?? GetType().GetProperties().FirstOrDefault(p => p.Name.EndsWith("_" + column, StringComparison.OrdinalIgnoreCase));
+                bool key = string.Equals(column, KeyName, StringComparison.OrdinalIgnoreCase);
+                return property == null || (property.Name == nameof(Id) && !key) || !property.CanWrite || property.GetIndexParameters().Length > 0
+                    ? null
+                    : property;
+            });
         }
 
         internal static object ToDatabase(object value)

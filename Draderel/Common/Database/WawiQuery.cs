@@ -30,10 +30,7 @@ namespace Draderel.Common.Database
             database.Read(sql + (conditions.Count > 0 ? " WHERE " + string.Join(" AND ", conditions) : string.Empty) + " LIMIT 1", null, record =>
             {
                 row = new WawiDataRow(from) { WawiDatabase = database };
-                for (int i = 0; i < record.FieldCount; i++)
-                {
-                    row.SetValue(record.GetName(i), record.GetValue(i));
-                }
+                row.SetColumns(record);
             });
             return row;
         }
