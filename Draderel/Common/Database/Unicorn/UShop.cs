@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using Draderel.Common.Settings;
@@ -25,20 +26,22 @@ namespace Draderel.Common.Database.Unicorn
 
         public bool Active { get; set; }
 
-        private DatabaseConnector exportDatabaseConnection;
+        private static readonly ConcurrentDictionary<int, DatabaseConnector> exportDatabaseConnections = new ConcurrentDictionary<int, DatabaseConnector>();
 
-        /// <summary>The connection to the shop's JTL-Wawi, opened when first used.</summary>
+        /// <summary>
+        ///     The connection to the shop's JTL-Wawi, opened when first asked for and kept for the shop: the shop's rows are
+        ///     read anew each time, its connection is not.
+        /// </summary>
         public DatabaseConnector ExportDatabaseConnection
         {
             get
             {
-                if (exportDatabaseConnection == null)
+                return exportDatabaseConnections.GetOrAdd(Id, id =>
                 {
-                    var wawi = new DatabaseConnector { Id = Id };
+                    var wawi = new DatabaseConnector { Id = id };
                     DatabaseConnector.DoWithUnicorn(unicorn => wawi.Connect(SettingsConnector.LoadSettings(unicorn, this, false).JtlAccess, true));
-                    exportDatabaseConnection = wawi;
-                }
-                return exportDatabaseConnection;
+                    return wawi;
+                });
             }
         }
 
