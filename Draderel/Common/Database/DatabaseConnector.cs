@@ -169,8 +169,7 @@ namespace Draderel.Common.Database
         /// <summary>The first row the query reads; the parameters are the properties of an object (<c>new { VorlageName = "x" }</c> for <c>@VorlageName</c>).</summary>
         public T Read<T>(string sql, object parameters) where T : TableObject, new()
         {
-            return ReadRows<T>(sql, parameters.GetType().GetProperties()
-                .Select(property => new KeyValuePair<string, object>("@" + property.Name, property.GetValue(parameters)))).FirstOrDefault();
+            return this.Query<T>(sql, parameters).FirstOrDefault();
         }
 
         /// <summary>This database, to write rows of the table to.</summary>
