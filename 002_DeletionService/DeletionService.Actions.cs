@@ -69,7 +69,14 @@ namespace DeletionService
                             Artikel artikel = row.ToSubArtikel<Artikel>();
                             artikel.Artikelnummer = row.ShopId;
                             List<ItemError> failed = null;
-                            connector.DeleteeArtikel(artikel, s => { }, errors => failed = errors);
+                            try
+                            {
+                                connector.DeleteeArtikel(artikel, s => { }, errors => failed = errors);
+                            }
+                            catch (Exception e)
+                            {
+                                failed = new List<ItemError> { new ItemError(e.Message) };
+                            }
                             if (failed == null)
                             {
                                 onDone(row);

@@ -4,6 +4,7 @@ using Draderel.Common.Database;
 using Draderel.Common.Database.Unicorn;
 using Draderel.Common.Logging;
 using Draderel.Interface;
+using Draderel.Interface.Exceptions;
 using Draderel.Marketplace;
 using Draderel.Utils;
 
@@ -50,7 +51,7 @@ namespace Draderel.Scheduler.Tasks
             var result = new Result();
             var artikelByShopId = new Dictionary<string, Artikel>();
             var bildRowsSeen = new HashSet<string>();
-            Catched("read the articles of " + shop, () => MarketplaceConnector.Use(shop, connector => connector.GetArtikel(artikel =>
+            bool listed = Catched("read the articles of " + shop, () => MarketplaceConnector.Use(shop, connector => connector.GetArtikel(artikel =>
             {
                 if (artikel == null)
                 {
@@ -100,6 +101,10 @@ namespace Draderel.Scheduler.Tasks
                     }
                 }
             }, false)));
+            if (!listed)
+            {
+                return new Result(); // a shop whose listing failed is not compared: all its records would count as ghosts
+            }
 
             var shopIdOfRow = new Dictionary<int, string>();
             foreach (UArtikel row in UArtikel.GetAll(unicorn, shop, nameof(Artikel)))
@@ -124,47 +129,63 @@ namespace Draderel.Scheduler.Tasks
         /// </summary>
         public static void Delete(DatabaseConnector unicorn, UShop shop, Result result)
         {
-            MarketplaceConnector.Use(shop, connector =>
+            Catched("delete the ghosts of " + shop, () => MarketplaceConnector.Use(shop, connector =>
             {
                 foreach (Artikel artikel in result.ArtikelErrors.Keys)
                 {
                     Catched("delete " + artikel, () =>
                     {
+                        bool refused = false;
                         connector.DeleteeArtikel(artikel,
                             s => Log.Verbose("Deleted {0} from shop", artikel),
-                            errors => Log.Warning("Could not delete {0} from shop: {1}", artikel, errors.Implode("; ")));
-                        UArtikel.Delete(unicorn, shop, artikel);
+                            errors => refused = Refused(artikel, errors));
+                        if (!refused)
+                        {
+                            UArtikel.Delete(unicorn, shop, artikel);
+                        }
                     });
                 }
                 foreach (Tuple<Artikel, ArtikelBild> key in result.ArtikelBildErrors.Keys)
                 {
                     Catched("delete " + key.Item2, () =>
                     {
+                        bool refused = false;
                         if (!result.ArtikelErrors.ContainsKey(key.Item1))
                         {
                             connector.DeleteeArtikelBild(key.Item1, key.Item2,
                                 s => Log.Verbose("Deleted {0} from shop", key.Item2),
-                                errors => Log.Warning("Could not delete {0} from shop: {1}", key.Item2, errors.Implode("; ")));
+                                errors => refused = Refused(key.Item2, errors));
                         }
-                        UArtikel.DeleteWithShopId(unicorn, shop, key.Item2);
+                        if (!refused)
+                        {
+                            UArtikel.DeleteWithShopId(unicorn, shop, key.Item2);
+                        }
                     });
                 }
-            });
+            }));
             foreach (Tuple<Artikel, UArtikel> key in result.UArtikelBildErrors.Keys)
             {
                 Catched("delete " + key.Item2, () => key.Item2.Delete(unicorn));
             }
         }
 
-        private static void Catched(string what, Action action)
+        private static bool Refused(object item, List<ItemError> errors)
+        {
+            Log.Warning("Could not delete {0} from shop: {1}", item, errors.Implode("; "));
+            return true;
+        }
+
+        private static bool Catched(string what, Action action)
         {
             try
             {
                 action();
+                return true;
             }
             catch (Exception e)
             {
                 Log.Error("Could not {0}: {1}", what, e.Message);
+                return false;
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Draderel.Common.Database;
 using Draderel.Common.Database.Unicorn;
 using Draderel.Common.Logging;
@@ -68,19 +69,23 @@ namespace Draderel.Tests.Marketplace
         }
 
         [Fact]
-        public void AnAuctionTheServiceDoesNotKnowIsLoggedAndItsRecordKept()
+        public void AnAuctionTheServiceDoesNotKnowIsLoggedAndItsRecordKeptAndTheNextIsStillEnded()
         {
             using (var standIn = new SoapStandIn())
             using (var database = new UnicornDatabase())
             {
                 UShop shop = AddShop(database, standIn);
-                string unknown = (DateTime.Now.Ticks % 1000000).ToString();
+                string unknown = "0" + DateTime.Now.Ticks % 1000000; // first by id and by name: the row before the known one
                 database.AddArtikel(shop, "Artikel", unknown, StatusValue.Archive, action: ActionValue.Del);
+                string id = null;
+                Connector.Use(shop, c => c.AddArtikel(new Artikel { Name = "Tasse", Preis = 5m, Menge = 1 }, s => id = s, Assert.Empty));
+                database.AddArtikel(shop, "Artikel", id, StatusValue.Archive, action: ActionValue.Del);
 
                 Delete(shop);
 
-                Assert.Contains("unknown item " + unknown, File.ReadAllText(Log.FilePath));
-                DatabaseConnector.DoWithUnicorn(unicorn => Assert.Single(UArtikel.GetAll(unicorn, shop, "Artikel")));
+                Assert.Contains("unknown item " + long.Parse(unknown), File.ReadAllText(Log.FilePath));
+                Assert.Null(standIn.State()["auvito"]["auctions"][id]);
+                DatabaseConnector.DoWithUnicorn(unicorn => Assert.Equal(unknown, UArtikel.GetAll(unicorn, shop, "Artikel").Single().ShopId));
             }
         }
     }

@@ -1,6 +1,8 @@
+using System.IO;
 using System.Linq;
 using Draderel.Common.Database;
 using Draderel.Common.Database.Unicorn;
+using Draderel.Common.Logging;
 using Draderel.Common.Settings.Shops;
 using Draderel.Interface;
 using Draderel.Scheduler.Tasks;
@@ -19,21 +21,25 @@ namespace Draderel.Tests.Marketplace
             using (var database = new UnicornDatabase())
             {
                 UShop shop = AddShop(database, standIn);
-                Offer(standIn, "MP-1", "MP-2", "MP-3");
+                Offer(standIn, "MP-1", "MP-2", "MP-3", "MP-4");
                 database.AddArtikel(shop, "Artikel", "MP-1", StatusValue.Archive);
                 database.AddArtikel(shop, "Artikel", "MP-2", StatusValue.Uploaded);
+                database.AddArtikel(shop, "Artikel", "MP-4", StatusValue.Uploaded);
 
                 DatabaseConnector.DoWithUnicorn(unicorn =>
                 {
                     TaskDetectGhosts.Result result = TaskDetectGhosts.CheckShop(unicorn, shop);
 
-                    Assert.Equal(3, result.ArtikelCount);
+                    Assert.Equal(4, result.ArtikelCount);
                     Assert.Equal(1, result.ArtikelErrorCount[TaskDetectGhosts.Missing]);
-                    Assert.Equal(1, result.ArtikelErrorCount["Uploaded/None"]);
+                    Assert.Equal(2, result.ArtikelErrorCount["Uploaded/None"]);
 
+                    // MP-4 is taken off meanwhile: MeinPaket refuses its deletion ("not known"), so its record stays.
+                    standIn.Send("POST", "/sync", "<uploadRequest xmlns=\"http://www.meinpaket.de/xsd/dietmar/1.0/products\" xmlns:c=\"http://www.meinpaket.de/xsd/dietmar/1.0/common\">"
+                        + "<deletions><productDeletion><c:productId>MP-4</c:productId></productDeletion></deletions></uploadRequest>", "text/xml");
                     TaskDetectGhosts.Delete(unicorn, shop, result);
 
-                    Assert.Equal(new[] { "MP-1" }, UArtikel.GetAll(unicorn, shop, "Artikel").Select(a => a.ShopId));
+                    Assert.Equal(new[] { "MP-1", "MP-4" }, UArtikel.GetAll(unicorn, shop, "Artikel").Select(a => a.ShopId).OrderBy(id => id));
                 });
                 Assert.Equal(new[] { "MP-1" }, ((JObject)standIn.State()["offers"]).Properties().Select(p => p.Name));
             }
@@ -57,6 +63,27 @@ namespace Draderel.Tests.Marketplace
                     Assert.Equal(new[] { "MP-UNKNOWN" }, UArtikel.GetAll(unicorn, shop, "Artikel").Select(a => a.ShopId));
                 });
                 Assert.Equal(new[] { "MP-4" }, standIn.State()["deleted"].Select(d => (string)d));
+            }
+        }
+
+        [Fact]
+        public void AShopWhoseListingFailsIsNeitherComparedNorDeleted()
+        {
+            using (var database = new UnicornDatabase())
+            {
+                UShop shop = database.AddShop("meinpaket", Marketplaces.MeinPaket, true, new MeinPaketShopSettings { ShopAktiv = true, SyncArtikel = true });
+                UArtikel artikel = database.AddArtikel(shop, "Artikel", "MP-5", StatusValue.Uploaded);
+                database.AddArtikel(shop, "ArtikelBild", "bild-5", StatusValue.Archive, artikel);
+
+                DatabaseConnector.DoWithUnicorn(unicorn =>
+                {
+                    TaskDetectGhosts.Result result = TaskDetectGhosts.CheckShop(unicorn, shop);
+
+                    Assert.Empty(result.UArtikelBildErrors);
+                    TaskDetectGhosts.Delete(unicorn, shop, result);
+                    Assert.Single(UArtikel.GetAll(unicorn, shop, "ArtikelBild"));
+                });
+                Assert.Contains(shop + ": the shop's settings name no SyncApiUrl", File.ReadAllText(Log.FilePath));
             }
         }
 
