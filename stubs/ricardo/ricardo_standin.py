@@ -15,6 +15,8 @@ request without a valid one is refused with error 401. A refused request is a SO
 error in a BusinessFault detail {ErrorCode (401, 400), Message}.
 - POST /_standin/purchase {"article_id": n, "buyer": {...}, "paid": true, "payment_method_id": 1, "quantity": 1}:
   a buyer buys an open article (the side of the marketplace the connector does not see); the article is sold.
+- POST /_standin/cancel {"article_id": n, "by": "buyer"}: the sale of the article is cancelled (SaleState 1 by the
+  buyer, 2 by the platform's operator, 3 by the seller).
 - GET /_standin/state: everything the stand-in holds (articles with what was sent for them, sales, tokens,
   requests), as JSON.
 
@@ -255,6 +257,15 @@ def purchase(order):
     return 201, sale
 
 
+def cancel(order):
+    sales = [s for s in STATE["sales"] if s["ArticleId"] == int(order.get("article_id", 0))]
+    by = {"buyer": 1, "operator": 2, "seller": 3}.get(order.get("by", "buyer"))
+    if not sales or by is None:
+        return 404, {"error": "no sale of article %s to cancel by %s" % (order.get("article_id"), order.get("by"))}
+    sales[-1]["Transaction"]["SaleState"] = by
+    return 200, sales[-1]
+
+
 class Handler(BaseHTTPRequestHandler):
     def send(self, status, body, content_type):
         self.send_response(status)
@@ -272,8 +283,8 @@ class Handler(BaseHTTPRequestHandler):
     def do_POST(self):
         data = self.rfile.read(int(self.headers.get("Content-Length", 0)))
         with LOCK:
-            if self.path == "/_standin/purchase":
-                status, sale = purchase(json.loads(data))
+            if self.path in ("/_standin/purchase", "/_standin/cancel"):
+                status, sale = (purchase if self.path.endswith("purchase") else cancel)(json.loads(data))
                 save()
                 return self.send(status, json.dumps(sale).encode(), "application/json")
             service = next((f for p, f in SERVICES.items() if self.path.endswith(p)), None)

@@ -151,6 +151,7 @@ namespace Draderel.Marketplace.Hood
             {
                 Id = text(order, "orderID"),
                 BestellNr = text(order, "orderID"),
+                MarktPlatz = Marketplaces.Hood,
                 Shopinfo = nameof(Marketplaces.Hood),
                 Bestelldatum = DateTime.Parse(text(order, "date") ?? DateTime.Now.ToString("s"), CultureInfo.InvariantCulture),
                 Lieferanschrift = buyer == null ? null : new Anschrift

@@ -119,7 +119,8 @@ namespace Draderel.Marketplace.Ricardo
                 .ToList();
             SoldArticleQueryResult sold = helper.GetSoldArticles(new global::Marketplace.RicardoSellerAccount.ArticleInformationParameter { MaxEntries_eq = 1000 }, 0, Shop.BestellAbgleichMarktplatzTage);
             List<Bestellung> bestellungen = new List<Bestellung>();
-            foreach (SoldArticleResult s in sold.SoldArticles.Where(s => s.SaleTime >= ab && s.SaleState == soldStatus
+            // The cancelled sales (states 1 to 3) too: GetStorno finds its cancellations among them.
+            foreach (SoldArticleResult s in sold.SoldArticles.Where(s => s.SaleTime >= ab && (s.SaleState == soldStatus || s.SaleState >= 1 && s.SaleState <= 3)
                 && (akzeptieren || s.PaymentState == 0) && (salesStatus < 0 || s.PaymentState == salesStatus)))
             {
                 bestellungen.AddRange(CreateBestellungsList(s, zahlungsarten) ?? new List<Bestellung>());

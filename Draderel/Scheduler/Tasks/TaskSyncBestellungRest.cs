@@ -47,7 +47,8 @@ namespace Draderel.Scheduler.Tasks
 
                 foreach (Storno storno in connector.GetStorno(StornoDays) ?? new System.Collections.Generic.List<Storno>())
                 {
-                    UBestellung row = UBestellung.Find(unicorn, Shop, storno.Bestellung.Id);
+                    // A Ricardo cancellation names its order by the sale's article (the order's id), not by the order.
+                    UBestellung row = UBestellung.Find(unicorn, Shop, storno.Bestellung?.Id ?? storno.MarktPlatzId.ToString());
                     if (row != null && !row.Canceled)
                     {
                         row.Canceled = true;

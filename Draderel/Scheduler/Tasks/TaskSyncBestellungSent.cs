@@ -66,6 +66,7 @@ namespace Draderel.Scheduler.Tasks
                 {
                     VersandInfo versandInfo = tVersand.ToVersandInfo(wawi, null, row.WawiId, Shop);
                     versandInfo.WawiId = tVersand.Id;
+                    versandInfo.Versanddienstleister = VersandartenManager.GetLogistiker(tVersand.Logistik).ToString().Replace('_', ' ');
                     versandInfo.SendDate = tVersand.Versendet;
                     lieferschein.VersandInfos.Add(versandInfo);
                 }

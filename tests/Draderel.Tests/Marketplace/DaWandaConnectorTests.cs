@@ -4,6 +4,7 @@ using Draderel.Common.Database;
 using Draderel.Common.Database.Unicorn;
 using Draderel.Common.Settings.Shops;
 using Draderel.Interface;
+using Draderel.Marketplace;
 using Draderel.Scheduler.Tasks;
 using Draderel.Tests.Common;
 using Newtonsoft.Json;
@@ -47,6 +48,7 @@ namespace Draderel.Tests.Marketplace
                     JToken order = standIn.State()["orders"][orderId];
                     Assert.Equal("shipped", (string)order["state"]);
                     Assert.Equal("00340434161094042599", (string)order["shipment"]["tracking_code"]);
+                    Assert.Equal("GLS", (string)order["shipment"]["shipping_partner"]);
                 }
                 finally
                 {
@@ -77,7 +79,7 @@ namespace Draderel.Tests.Marketplace
         }
 
         [Fact]
-        public void WithAKeyDaWandaRefusesNothingIsRecordedAsDone()
+        public void WithAKeyDaWandaRefusesNothingIsRecordedAsDoneAndAShopOfAnotherKeyIsNotHindered()
         {
             using (var standIn = new PythonStandIn("dawanda/dawanda_standin.py", ProviderKey))
             using (var database = new UnicornDatabase())
@@ -97,6 +99,14 @@ namespace Draderel.Tests.Marketplace
                     Assert.Single(UArtikel.GetAll(unicorn, shop, "Artikel"));
                 });
                 Assert.NotNull(standIn.State()["items"]["DW-ITEM-00003"]);
+
+                // Beside it a shop of the right key, whose connector still sends its own key once the other's is made.
+                UShop good = database.AddShop("dawanda-good", Marketplaces.DaWanda, true, Settings(standIn, ProviderKey));
+                MarketplaceConnector.Use(good, connector =>
+                {
+                    MarketplaceConnector.Use(shop, other => { });
+                    Assert.Single(connector.Bestellungen);
+                });
             }
         }
 

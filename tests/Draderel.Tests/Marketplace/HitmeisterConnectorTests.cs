@@ -140,7 +140,7 @@ namespace Draderel.Tests.Marketplace
         }
 
         [Fact]
-        public void TheSentTaskHandsTheShipmentOnAndGoesOnPastARefusedOneAndAnUnknownOne()
+        public void TheSentTaskHandsTheShipmentsOnWithTheirCarriersAndGoesOnPastARefusedOneAndAnUnknownOne()
         {
             using (var standIn = new PythonStandIn("hitmeister/hitmeister_standin.py"))
             using (var database = new UnicornDatabase())
@@ -150,6 +150,7 @@ namespace Draderel.Tests.Marketplace
                 string sku = List("HM-4-" + shop.Id, standIn);
                 string refused = Order(standIn, sku);
                 string taken = Order(standIn, sku);
+                string dhl = Order(standIn, sku);
                 WawiDatabase.Execute("INSERT INTO tArtikel (cArtNr) VALUES ('" + sku + "')");
                 int wawiId = 920000 + shop.Id * 10;
                 try
@@ -159,7 +160,7 @@ namespace Draderel.Tests.Marketplace
                     {
                         foreach (UBestellung row in UBestellung.GetOpen(unicorn, shop))
                         {
-                            row.WawiId = wawiId + (row.ShopId == refused ? 1 : 2);
+                            row.WawiId = wawiId + (row.ShopId == refused ? 1 : row.ShopId == taken ? 2 : 4);
                             unicorn.Update(row).Execute();
                         }
                     });
@@ -167,20 +168,24 @@ namespace Draderel.Tests.Marketplace
                     Ship(wawiId + 1, "x1");
                     Ship(wawiId + 2, "00340434161094042557");
                     Ship(wawiId + 3, "00340434161094042558");
+                    Ship(wawiId + 4, "0034 0434 1610 9404 2559", 1, "DHL");
 
-                    Assert.Equal(3, new TaskSyncBestellungSent(shop, settings).Start());
+                    Assert.Equal(4, new TaskSyncBestellungSent(shop, settings).Start());
 
                     JObject state = standIn.State();
-                    JToken shipment = state["shipments"].Single();
-                    Assert.Equal(taken, (string)shipment["order_number"]);
-                    Assert.Equal("00340434161094042557", (string)shipment["tracking_number"]);
+                    var shipments = state["shipments"].ToDictionary(t => (string)t["order_number"]);
+                    Assert.Equal(new[] { dhl, taken }.OrderBy(o => o), shipments.Keys.OrderBy(o => o));
+                    Assert.Equal("00340434161094042557", (string)shipments[taken]["tracking_number"]);
+                    Assert.Equal("GLS_PAKET", (string)shipments[taken]["shipping_service_key"]);
+                    Assert.Equal("00340434161094042559", (string)shipments[dhl]["tracking_number"]);
+                    Assert.Equal("DHL_PAKET", (string)shipments[dhl]["shipping_service_key"]);
                     Assert.Equal("sent", (string)state["orders"][taken]["state"]);
                 }
                 finally
                 {
                     WawiDatabase.Execute("DELETE FROM tArtikel WHERE cArtNr = '" + sku + "'");
-                    WawiDatabase.Execute("DELETE FROM tVersand WHERE kLieferschein IN (SELECT kLieferschein FROM tLieferschein WHERE kBestellung BETWEEN " + (wawiId + 1) + " AND " + (wawiId + 3) + ")");
-                    WawiDatabase.Execute("DELETE FROM tLieferschein WHERE kBestellung BETWEEN " + (wawiId + 1) + " AND " + (wawiId + 3));
+                    WawiDatabase.Execute("DELETE FROM tVersand WHERE kLieferschein IN (SELECT kLieferschein FROM tLieferschein WHERE kBestellung BETWEEN " + (wawiId + 1) + " AND " + (wawiId + 4) + ")");
+                    WawiDatabase.Execute("DELETE FROM tLieferschein WHERE kBestellung BETWEEN " + (wawiId + 1) + " AND " + (wawiId + 4));
                 }
             }
         }
@@ -217,12 +222,12 @@ namespace Draderel.Tests.Marketplace
             })["id"];
         }
 
-        /// <summary>A delivery note of the Wawi order with a sent GLS shipment (kLogistik 3) of the tracking code.</summary>
-        private static void Ship(int wawiBestellung, string trackingCode)
+        /// <summary>A delivery note of the Wawi order with a sent shipment of the tracking code, by GLS (kLogistik 3) or the carrier given.</summary>
+        private static void Ship(int wawiBestellung, string trackingCode, int logistik = 3, string logistiker = "GLS")
         {
             WawiDatabase.Execute("INSERT INTO tLieferschein (kBestellung, dErstellt) VALUES (" + wawiBestellung + ", NOW())");
-            WawiDatabase.Execute("INSERT INTO tVersand (kLieferschein, kLogistik, cIdentCode, dErstellt, dVersendet) SELECT kLieferschein, 3, '" + trackingCode
-                + "', NOW(), NOW() FROM tLieferschein WHERE kBestellung = " + wawiBestellung);
+            WawiDatabase.Execute("INSERT INTO tVersand (kLieferschein, kLogistik, cLogistiker, cIdentCode, dErstellt, dVersendet) SELECT kLieferschein, " + logistik
+                + ", '" + logistiker + "', '" + trackingCode + "', NOW(), NOW() FROM tLieferschein WHERE kBestellung = " + wawiBestellung);
         }
     }
 }

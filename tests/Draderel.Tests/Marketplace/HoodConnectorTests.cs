@@ -120,6 +120,7 @@ namespace Draderel.Tests.Marketplace
                         UBestellung row = UBestellung.GetOpen(unicorn, shop).Single();
                         Assert.Equal(orderId, row.ShopId);
                         Assert.Equal(2, row.ToBestellung().Bestellposition.Single().Anzahl);
+                        Assert.Equal(Marketplaces.Hood, row.ToBestellung().MarktPlatz);
                         row.WawiId = wawiId;
                         unicorn.Update(row).Execute();
                     });
@@ -131,8 +132,7 @@ namespace Draderel.Tests.Marketplace
                     JToken order = standIn.State()["sellers"][HoodStandIn.User]["orders"][orderId];
                     Assert.Equal("shipped", (string)order["status"]);
                     Assert.Equal("TRACK-77", (string)order["trackingCode"]);
-                    // The Wawi's shipment names no carrier the VersandInfo carries (its kLogistik gives the tracking link).
-                    Assert.Equal("Sonstige", (string)order["carrier"]);
+                    Assert.Equal("GLS", (string)order["carrier"]);
                 }
                 finally
                 {

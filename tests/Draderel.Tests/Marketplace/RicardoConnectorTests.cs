@@ -27,6 +27,7 @@ namespace Draderel.Tests.Marketplace
             {
                 ShopAktiv = true,
                 SyncBestellungen = true,
+                JtlAccess = WawiDatabase.Access,
                 ServiceUrl = standIn.Url,
                 Guid = "6f1c2a3b-0000-4000-8000-0000000000aa",
                 Login = login,
@@ -149,6 +150,34 @@ namespace Draderel.Tests.Marketplace
                         Assert.Equal(Zahlungsart.Kreditkarte, order.Zahlungsart);
                         Assert.Equal(19.9, order.Artikel.Single().VK);
                     });
+                }
+                finally
+                {
+                    RemoveTokens(shop);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheRestTaskRecordsASaleCancelledAtRicardoOnce()
+        {
+            using (var standIn = new RicardoStandIn(login, "secret"))
+            using (var database = new UnicornDatabase())
+            {
+                UShop shop = AddShop(database, standIn);
+                try
+                {
+                    string id = null;
+                    Connector.Use(shop, c => c.AddArtikel(Teekanne(), s => id = s, Assert.Empty));
+                    standIn.Send("POST", "/_standin/purchase", "{\"article_id\": " + id + ", \"payment_method_id\": 3, \"buyer\": {\"id\": 78, \"country_id\": 1}}", "application/json");
+                    ShopSettings settings = null;
+                    DatabaseConnector.DoWithUnicorn(unicorn => settings = SettingsConnector.LoadSettings(unicorn, shop));
+                    Assert.Equal(1, new TaskSyncBestellungGet(shop, settings).Start());
+                    standIn.Send("POST", "/_standin/cancel", "{\"article_id\": " + id + ", \"by\": \"buyer\"}", "application/json");
+
+                    Assert.Equal(1, new TaskSyncBestellungRest(shop, settings).Start());
+                    Assert.Equal(0, new TaskSyncBestellungRest(shop, settings).Start());
+                    DatabaseConnector.DoWithUnicorn(unicorn => Assert.True(UBestellung.Find(unicorn, shop, id).Canceled));
                 }
                 finally
                 {

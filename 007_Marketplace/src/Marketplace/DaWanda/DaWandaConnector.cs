@@ -28,9 +28,9 @@ namespace Draderel.Marketplace.DaWanda {
 
 
     private string apiKey;
-    private static string providerKey;
+    private string providerKey = "YOUR_PROVIDER_KEY";
 
-    private static string APIURL;
+    private string APIURL = "https://api.dawanda.com/v2/";
     private static string APIVERSION;
 
     private readonly Dictionary<string, string> versandklassen = new Dictionary<string, string>();
@@ -40,9 +40,6 @@ namespace Draderel.Marketplace.DaWanda {
     private readonly Dictionary<string, string> htmlFormat;
 
     static DaWandaConnector() {
-      providerKey = "YOUR_PROVIDER_KEY";
-
-      APIURL = "https://api.dawanda.com/v2/";
       APIVERSION = "application/vnd.dawanda.v2+xml";
     }
 
