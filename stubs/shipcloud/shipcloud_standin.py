@@ -20,7 +20,7 @@ PACKAGE_TYPES = {"dhl": ["parcel", "bulk"], "ups": ["parcel"], "dpd": ["parcel"]
                  "hermes": ["parcel"], "gls": ["parcel"], "fedex": ["parcel", "letter"]}
 # (prefix, number of random digits) of the generated tracking numbers
 TRACKING = {"dhl": ("", 12), "ups": ("1Z", 16), "dpd": ("", 14), "hermes": ("H", 19), "gls": ("", 11), "fedex": ("", 12)}
-SERVICES = ["standard", "returns", "one_day", "one_day_early"]  # Service.cs
+SERVICES = ["standard", "returns", "one_day", "one_day_early", "priority"]  # Service.cs
 ADDRESS_REQUIRED = ["street", "street_no", "city", "zip_code", "country"]
 COD_REQUIRED = ["amount", "currency", "bank_account_holder", "bank_name", "bank_account_number", "bank_code"]
 

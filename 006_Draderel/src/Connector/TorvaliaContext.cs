@@ -98,7 +98,10 @@ namespace Draderel.Torvalia
         protected override void ExitThreadCore()
         {
             core.Stop();
+            notifyIcon.Visible = false; // the icon goes with the program (left to Mono's finalizer, it hung the end)
+            notifyIcon.Dispose();
             base.ExitThreadCore();
+            Application.Exit(); // also when called before Application.Run (after the first login): the program ends
         }
 
         private bool CheckRegistry()

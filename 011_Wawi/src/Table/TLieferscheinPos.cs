@@ -14,6 +14,7 @@ namespace Draderel.Wawi.JTL.Table
         protected override void RegisterColumns()
         {
 
+            this.Columns.Add(new WawiColumn { Name = "kLieferscheinPos", Param = ParameterType.Key });
             this.Columns.Add(new WawiColumn { Name = "kLieferschein", Param = ParameterType.Key });
             this.Columns.Add(new WawiColumn { Name = "kBestellPos", Param = ParameterType.Key });
 

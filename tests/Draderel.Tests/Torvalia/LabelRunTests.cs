@@ -47,18 +47,21 @@ namespace Draderel.Tests.Torvalia
             shipcloud = new ShipcloudStandIn();
         }
 
-        /// <summary>A pending shipment of an order on the old schema, its delivery address at the given zip code.</summary>
+        /// <summary>
+        ///     A pending shipment of an order on the old schema, its delivery address at the given zip code. Its rows have
+        ///     ids of their own: order and shipment the id, order position +20, delivery note +40, its position +60.
+        /// </summary>
         private static void AddShipment(int id, string zip, int versandart)
         {
             WawiDatabase.Execute(string.Format(
                 "INSERT INTO tLieferadresse (kLieferAdresse, cVorname, cName, cStrasse, cPLZ, cOrt, cLand, cISO) VALUES ({0}, 'Max', 'Mustermann', 'Musterstraße 12', '{1}', 'Berlin', 'Deutschland', 'DE');" +
                 "INSERT INTO tBestellung (kBestellung, cBestellNr, cInetBestellNr, kZahlungsArt, kLieferAdresse, kVersandArt, dErstellt) VALUES ({0}, 'AU-{0}', 'INET-{0}', {2}, {0}, {2}, NOW());" +
                 "INSERT INTO tBestellungEckdaten (kBestellungEckdaten, fWert, fZahlung, cWaehrung) VALUES ({0}, 49.90, 0, 'EUR');" +
-                "INSERT INTO tBestellpos (kBestellPos, kBestellung, kArtikel, fAnzahl, fVKNetto) VALUES ({0}, {0}, 9001, 1, 41.93);" +
-                "INSERT INTO tLieferschein (kLieferschein, kBestellung, cLieferscheinNr) VALUES ({0}, {0}, 'LS-{0}');" +
-                "INSERT INTO tLieferscheinPos (kLieferscheinPos, kLieferschein, kBestellPos, fAnzahl) VALUES ({0}, {0}, {0}, 1);" +
-                "INSERT INTO tVersand (kVersand, kLieferschein, kLogistik, kVersandArt) VALUES ({0}, {0}, 1, {2});" +
-                "INSERT INTO tVersandPos (kVersand, kLieferscheinPos, fAnzahl) VALUES ({0}, {0}, 1);" +
+                "INSERT INTO tBestellpos (kBestellPos, kBestellung, kArtikel, fAnzahl, fVKNetto) VALUES ({0} + 20, {0}, 9001, 1, 41.93);" +
+                "INSERT INTO tLieferschein (kLieferschein, kBestellung, cLieferscheinNr) VALUES ({0} + 40, {0}, 'LS-{0}');" +
+                "INSERT INTO tLieferscheinPos (kLieferscheinPos, kLieferschein, kBestellPos, fAnzahl) VALUES ({0} + 60, {0} + 40, {0} + 20, 1);" +
+                "INSERT INTO tVersand (kVersand, kLieferschein, kLogistik, kVersandArt) VALUES ({0}, {0} + 40, 1, {2});" +
+                "INSERT INTO tVersandPos (kVersand, kLieferscheinPos, fAnzahl) VALUES ({0}, {0} + 60, 1);" +
                 "INSERT INTO tChangeCache (cType, kId) VALUES ('Versand', {0});", id, zip, versandart));
         }
 
@@ -138,6 +141,39 @@ namespace Draderel.Tests.Torvalia
                 Assert.Contains("(400) Bad Request", refused.Info);
                 Assert.Equal(ULabel.Printed, ULabel.Get(db, shop, Versand + 2).Status);
             });
+        }
+
+        /// <summary>
+        ///     New schema: a delivery note of two of the article, one of them in its first shipment, labelled already; the
+        ///     wizard of its second shipment offers at most the one left.
+        /// </summary>
+        [Fact]
+        public void TheWizardOffersTheNextShipmentOfADeliveryNoteWhatIsLeft()
+        {
+            AddShipment(Versand, "10115", 1);
+            WawiDatabase.Execute("UPDATE tversion SET cVersion = '1.6.46.2';" +
+                                 "UPDATE tLieferscheinPos SET fAnzahl = 2 WHERE kLieferscheinPos = " + (Versand + 60) + ";" +
+                                 "UPDATE tVersandPos SET kVersand = " + (Versand + 1) + " WHERE kVersand = " + Versand + ";" +
+                                 "UPDATE tVersand SET cIdentCode = '' WHERE kVersand = " + Versand + ";" +
+                                 "INSERT INTO tVersand (kVersand, kLieferschein, kLogistik, kVersandArt, cIdentCode) VALUES (" + (Versand + 1) + ", " + (Versand + 40) + ", 1, 1, 'TRACK-1')");
+            AddShop();
+            int offered = -1;
+            using (var wizard = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                wizard.Tick += (sender, args) =>
+                {
+                    FormTorvalia form = System.Windows.Forms.Application.OpenForms.OfType<FormTorvalia>().FirstOrDefault();
+                    if (form != null)
+                    {
+                        offered = FormTorvalia.LabelInfo.Articles.Single().MaxPossibleAmount;
+                        form.Close();
+                    }
+                };
+                wizard.Start();
+                new TaskCheckTorvalia().Start();
+            }
+
+            Assert.Equal(1, offered);
         }
 
         private static string Scalar(DatabaseConnector wawi, string sql)

@@ -17,6 +17,8 @@ namespace Draderel.Wawi.JTL.NewTable
 
         protected override void RegisterColumns()
         {
+            RegisterColumn("kLieferschein");
+            RegisterColumn("cIdentCode");
         }
     }
 }
