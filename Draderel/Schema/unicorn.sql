@@ -66,6 +66,25 @@ CREATE TABLE IF NOT EXISTS tBestellungen (
     KEY (IDShop, NummerInShop)
 );
 
+-- The cancellations the Unicorn is to tell a shop's marketplace (MeinPaket): the order's id there, the reason's id, and
+-- how far each got (cStatus: Pending; Uploaded once the marketplace confirmed it, Invalid when it refused it).
+CREATE TABLE IF NOT EXISTS tStornoRequest (
+    kStornoRequest INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kShop INT NOT NULL,
+    cShopBestellungID VARCHAR(255) NOT NULL,
+    cStornoGrundID VARCHAR(64) NULL,
+    cStatus VARCHAR(32) NOT NULL DEFAULT 'Pending',
+    UNIQUE KEY (kShop, cShopBestellungID)
+);
+
+-- The requests a shop's marketplace took to carry out later (MeinPaket's asynchronous uploads), by the id it gave them.
+CREATE TABLE IF NOT EXISTS tPlattformExport (
+    kPlattformExport INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kShop INT NOT NULL,
+    cPlattformExportRequestID VARCHAR(255) NOT NULL,
+    KEY (kShop)
+);
+
 -- The MD5 filetime list: what the stock module last handed to each shop.
 CREATE TABLE IF NOT EXISTS tMD5Filetime (
     kShop INT NOT NULL,

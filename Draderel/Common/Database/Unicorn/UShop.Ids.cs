@@ -4,5 +4,8 @@ namespace Draderel.Common.Database.Unicorn
     {
         /// <summary>The shop's id in the Unicorn.</summary>
         public int UshopID => Id;
+
+        /// <summary>The shop's id in the Unicorn.</summary>
+        public int Shop_ID => Id;
     }
 }

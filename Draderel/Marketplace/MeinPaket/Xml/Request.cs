@@ -1,4 +1,5 @@
 using System.Xml;
+using Draderel.Common.Settings;
 
 namespace Draderel.Marketplace.MeinPaket.Xml
 {
@@ -7,6 +8,9 @@ namespace Draderel.Marketplace.MeinPaket.Xml
     /// </summary>
     public abstract class Request
     {
+        /// <summary>The settings of the shop the request is for.</summary>
+        public MarketplaceSettings MarketplaceSettings { get; set; }
+
         protected abstract XmlNode CreateRequestNode(XmlDocument document);
     }
 }
