@@ -65,6 +65,7 @@ namespace Draderel.Interface
         public List<ArtikelAttribut> Attributes
         {
             get { return Attribute_Arr; }
+            set { Attribute_Arr = value; }
         }
     }
 }

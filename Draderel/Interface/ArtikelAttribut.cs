@@ -22,6 +22,14 @@ namespace Draderel.Interface
             Value_List.Add(value);
         }
 
+        /// <summary>An attribute with its value in each of the languages, in their order.</summary>
+        public ArtikelAttribut(string name, Dictionary<Sprache, string> values)
+            : this()
+        {
+            Name = name;
+            Value_List.AddRange(values.Values);
+        }
+
         /// <summary>The attribute's id in the Unicorn (tAttribut); null for one the Unicorn does not keep.</summary>
         public long? Id { get; set; }
 

@@ -178,3 +178,6 @@ CREATE TABLE IF NOT EXISTS tImages (
     cType VARCHAR(32) NULL,
     bImage LONGBLOB NULL
 );
+
+-- The language a shop sells in, by the Wawi's id (tSprache.kSprache; UShop.Language).
+ALTER TABLE tShop ADD COLUMN IF NOT EXISTS kSprache INT NULL;

@@ -575,3 +575,56 @@ ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cFax VARCHAR(255) NULL;
 ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cMobil VARCHAR(255) NULL;
 ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cHinweis VARCHAR(255) NULL;
 ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cpwsalt CHAR(36) NULL;
+
+-- ---------------------------------------------------------------------------------------------------------------
+-- The texts of configuration groups and items per language (1_4_9 TKonfiggruppesprache, TKonfigitemsprache), an
+-- article's attributes with their values per platform (Table TArtikelAttribute), and its features (Merkmale) with
+-- their values' texts per language (Table TArtikelMerkmal, WawiMerkmal, TMerkmalWertSprache), in their plainest form.
+CREATE TABLE IF NOT EXISTS tkonfiggruppesprache (
+    kKonfigGruppe INT UNSIGNED NOT NULL,
+    kSprache INT UNSIGNED NOT NULL,
+    cName VARCHAR(255) NULL,
+    cBeschreibung VARCHAR(255) NULL,
+    PRIMARY KEY (kKonfigGruppe, kSprache)
+);
+
+CREATE TABLE IF NOT EXISTS tkonfigitemsprache (
+    kKonfigitem VARCHAR(10) NOT NULL,
+    kSprache INT UNSIGNED NOT NULL,
+    cName VARCHAR(255) NULL,
+    cBeschreibung VARCHAR(255) NULL,
+    PRIMARY KEY (kKonfigitem, kSprache)
+);
+
+CREATE TABLE IF NOT EXISTS tArtikelAttribut (
+    kArtikelAttribut INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kArtikel INT NOT NULL,
+    cName VARCHAR(255) NULL,
+    cWertVarchar VARCHAR(255) NULL,
+    cWertAmazon VARCHAR(255) NULL,
+    cWertEbay VARCHAR(255) NULL
+);
+
+CREATE TABLE IF NOT EXISTS tArtikelMerkmal (
+    kArtikelMerkmal INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kMerkmal INT NOT NULL,
+    kMerkmalWert INT NOT NULL,
+    kArtikel INT NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS tMerkmal (
+    kMerkmal INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(255) NULL
+);
+
+CREATE TABLE IF NOT EXISTS tMerkmalWertSprache (
+    kMerkmalWert INT NOT NULL,
+    kSprache INT NOT NULL,
+    cWert VARCHAR(255) NULL,
+    cSeo VARCHAR(255) NULL,
+    cMetaTitle VARCHAR(255) NULL,
+    cMetaKeywords VARCHAR(255) NULL,
+    cMetaDescription VARCHAR(255) NULL,
+    cBeschreibung TEXT NULL,
+    PRIMARY KEY (kMerkmalWert, kSprache)
+);

@@ -42,7 +42,7 @@ namespace Draderel.Wawi.JTL.Table
                     break;
             }
 
-            return wawi.Query($"SELECT cName, {attributColumn} AS cWertVarchar FROM tArtikelAttribut WHERE kArtikel = @ AND {attributColumn} <> ''", artikelId)
+            return wawi.Query<TArtikelAttribute>($"SELECT cName, {attributColumn} AS cWertVarchar FROM tArtikelAttribut WHERE kArtikel = @ AND {attributColumn} <> ''", artikelId)
                 .ToDictionary<TArtikelAttribute, string, string>(
                     attribute => attribute.Name,
                     attribute => attribute.Value);

@@ -28,7 +28,7 @@ namespace Draderel.Wawi.JTL.Table
 
         public static void AddMerkmale(DatabaseConnector wawi, DatabaseConnector unicorn, UShop shop, Artikel artikel)
         {
-            var models = wawi.Query("SELECT * FROM tArtikelMerkmal WHERE kArtikel = @", artikel.Id);
+            var models = wawi.Query<TArtikelMerkmal>("SELECT * FROM tArtikelMerkmal WHERE kArtikel = @", artikel.WawiId);
             var attributes = artikel.Attributes ?? new List<ArtikelAttribut>();
             
             foreach (var model in models)
