@@ -7,5 +7,11 @@ namespace Draderel.Common
         {
             return text?.Trim().ToLower();
         }
+
+        /// <summary>The text without surrounding blanks, in upper case (a Wawi's type code: SELECTBOX); null stays null.</summary>
+        public static string ToU(this string text)
+        {
+            return text?.Trim().ToUpperInvariant();
+        }
     }
 }

@@ -6,7 +6,7 @@ namespace Draderel.Interface
     ///     A property (Eigenschaft) of an article: its Wawi id and its name.
     /// </summary>
     [Serializable]
-    public class EigenschaftBase : WawiObject, IComparable, IComparable<EigenschaftBase>
+    public partial class EigenschaftBase : WawiObject, IComparable, IComparable<EigenschaftBase>
     {
         /// <summary>How the value is given: chosen from a list, or typed in freely.</summary>
         public enum EigenschaftTyp

@@ -575,3 +575,56 @@ ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cFax VARCHAR(255) NULL;
 ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cMobil VARCHAR(255) NULL;
 ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cHinweis VARCHAR(255) NULL;
 ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cpwsalt CHAR(36) NULL;
+
+-- Reservations of ordered articles (Table TReserviert), an article's texts per language as the older tables write them
+-- (Wawi/Table TArtikelSprache), and the properties and their values with the values' languages (the NewTable
+-- TEigenschaft and TEigenschaftwert, read with their language rows joined to tsprache).
+CREATE TABLE IF NOT EXISTS tReserviert (
+    kReserviert INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kArtikel INT NOT NULL,
+    fAnzahl DOUBLE NULL,
+    kKey INT NULL,
+    kPlattform INT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS tArtikelSprache (
+    kArtikel INT NOT NULL,
+    kSprache INT NOT NULL,
+    cName VARCHAR(255) NULL,
+    cBeschreibung TEXT NULL,
+    cKurzBeschreibung TEXT NULL,
+    cSeo VARCHAR(255) NULL,
+    kPlattform INT NULL,
+    PRIMARY KEY (kArtikel, kSprache)
+);
+
+CREATE TABLE IF NOT EXISTS teigenschaft (
+    kEigenschaft INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kArtikel INT NULL,
+    cWaehlbar CHAR(1) NULL,
+    nSort INT NULL,
+    cTyp VARCHAR(255) NULL,
+    cAktiv CHAR(1) NULL
+);
+
+CREATE TABLE IF NOT EXISTS teigenschaftwert (
+    kEigenschaftWert INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kEigenschaft INT NULL,
+    fAufpreis DECIMAL(25,13) NULL,
+    fAufpreisNetto DECIMAL(25,13) NULL,
+    fGewichtDiff DECIMAL(25,13) NULL,
+    cArtNr VARCHAR(255) NULL,
+    nSort INT NULL,
+    fLagerbestand DECIMAL(25,13) NULL,
+    fPackeinheit DECIMAL(25,13) NULL,
+    cBarcode VARCHAR(255) NULL,
+    cAktiv CHAR(1) NULL,
+    cInet CHAR(1) NULL
+);
+
+CREATE TABLE IF NOT EXISTS teigenschaftwertsprache (
+    kEigenschaftWert INT NOT NULL,
+    kSprache INT NOT NULL,
+    cName VARCHAR(255) NULL,
+    PRIMARY KEY (kEigenschaftWert, kSprache)
+);

@@ -40,7 +40,7 @@ namespace Draderel.Wawi.JTL.Table
         {
             TReserviert tReserviert = new TReserviert();
 
-            tReserviert.Artikel = artikel.Id;
+            tReserviert.Artikel = (int)artikel.ArtikelId;
             tReserviert.Anzahl = tBestellpos.CalculateAmount();
             tReserviert.Key = 0;
             tReserviert.Platform = 0;

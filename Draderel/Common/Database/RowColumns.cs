@@ -17,7 +17,10 @@ namespace Draderel.Common.Database
             this.owner = owner;
         }
 
-        /// <summary>The column of the name the row knows it by; null when the table registers none of it.</summary>
+        /// <summary>
+        ///     The column of the name the row knows it by; null when the table registers none of it. Set, the column takes the
+        ///     value given (<c>m_row.Col[".Aufpreis"] = 1.5m</c>); a column the table does not register is refused.
+        /// </summary>
         public RowColumn this[string alias]
         {
             get
@@ -25,6 +28,15 @@ namespace Draderel.Common.Database
                 owner.EnsureRegistered();
                 RowColumn column;
                 return columns.TryGetValue(alias, out column) ? column : null;
+            }
+            set
+            {
+                RowColumn column = this[alias];
+                if (column == null)
+                {
+                    throw new KeyNotFoundException("The row registers no column " + alias);
+                }
+                column.Value = value?.Value;
             }
         }
 

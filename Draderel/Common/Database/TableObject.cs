@@ -123,9 +123,16 @@ namespace Draderel.Common.Database
             WawiDatabase = databaseConnector;
         }
 
-        /// <summary>Reads the first row whose column holds the value into this row; its key, or -1 when there is none.</summary>
+        /// <summary>
+        ///     Reads the first row whose column holds the value into this row; its key, or -1 when there is none. With rows read
+        ///     (<see cref="Fill"/>), stands on the first of them that holds it: its position, or -1.
+        /// </summary>
         public long Search(string column, object value)
         {
+            if (filled != null)
+            {
+                return SearchFilled(column, value);
+            }
             AssertNoInjection(WawiDatabase, TableName, column);
             return SelectFrom(WawiDatabase, column + " = @value", "value", value) ? PrimaryId : -1;
         }
@@ -133,6 +140,7 @@ namespace Draderel.Common.Database
         /// <summary>Makes this row a new one, to be inserted by <see cref="Apply"/>.</summary>
         public void AddNew()
         {
+            AddFilled();
             values.Clear();
             Id = 0;
         }
@@ -237,14 +245,24 @@ namespace Draderel.Common.Database
             return values.TryGetValue(column, out value) && value != null ? new TableValue<T>((T)ToType(value, typeof(T))) : null;
         }
 
+        /// <summary>Sets the value of a column; of the one registered as the key read as <see cref="Id"/>, the Id.</summary>
         protected void SetValue(string column, object value)
         {
+            if (IsIdColumn(column))
+            {
+                Id = Convert.ToInt32(value, CultureInfo.InvariantCulture);
+                return;
+            }
             values[column] = value;
         }
 
         /// <summary>The value read for a column; null when the row holds none.</summary>
         protected object GetValue(string column)
         {
+            if (IsIdColumn(column))
+            {
+                return Id;
+            }
             object value;
             return values.TryGetValue(column, out value) ? value : null;
         }
@@ -295,7 +313,7 @@ namespace Draderel.Common.Database
 
         protected void SetValue<T>(string column, T value)
         {
-            values[column] = value;
+            SetValue(column, (object)value);
         }
 
         /// <summary>The groups of columns a table's columns are registered in, and that a select reads.</summary>

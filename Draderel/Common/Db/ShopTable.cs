@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
 using Draderel.Common.Database;
 
 namespace Draderel.Common.Db
@@ -43,6 +45,20 @@ namespace Draderel.Common.Db
             }
             Type type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
             return (T)Convert.ChangeType(value, type);
+        }
+
+        /// <summary>
+        ///     The description as a summary of plain text, as the Wawi's article text takes it (cBeschreibung): its HTML tags
+        ///     dropped, its entities decoded and its blanks folded; empty for none.
+        /// </summary>
+        public static string CreateSummaryDescription(string description)
+        {
+            if (string.IsNullOrEmpty(description))
+            {
+                return string.Empty;
+            }
+            string text = WebUtility.HtmlDecode(Regex.Replace(description, "<[^>]*>", " "));
+            return Regex.Replace(text, @"\s+", " ").Trim();
         }
 
         private string Sql(string columns, string where)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Draderel.Common;
 using Draderel.Common.Database;
+using Draderel.Common.Db;
 using Draderel.Interface;
 
 namespace Draderel.Wawi.JTL.Table
@@ -72,7 +73,7 @@ namespace Draderel.Wawi.JTL.Table
 		{			
 			TArtikelSprache tArtikelSprache = new TArtikelSprache ();
 			tArtikelSprache.Connect(wawi.Connection);
-			string sql = String.Format(@"SELECT * FROM tArtikelSprache WHERE kArtikel='{0}'", artikel.Id);
+			string sql = String.Format(@"SELECT * FROM tArtikelSprache WHERE kArtikel='{0}'", artikel.ArtikelId);
 			long eintraege = tArtikelSprache.Fill(sql);
             long nMaxId = 0, nMax2Id = 0;
 
@@ -120,7 +121,7 @@ namespace Draderel.Wawi.JTL.Table
 				}
 
 				// insert only is possible if artikel not deleted!
-				if(artikel.Id > 0)
+				if(artikel.ArtikelId > 0)
 					tArtikelSprache.Insert();
 			}
 			else{
@@ -129,7 +130,7 @@ namespace Draderel.Wawi.JTL.Table
 				{
 					tArtikelSprache.AddNew();
 					tArtikelSprache.SetValue("kSprache", 1);
-                    tArtikelSprache.SetValue("kArtikel", artikel.Id);
+                    tArtikelSprache.SetValue("kArtikel", artikel.ArtikelId);
                     tArtikelSprache.SetValue("cName", artikel.Title);
                     tArtikelSprache.SetValue("cBeschreibung", ShopTable.CreateSummaryDescription(artikel.LongDescription));
                     tArtikelSprache.SetValue("cKurzBeschreibung", artikel.ShortDescription ?? String.Empty);

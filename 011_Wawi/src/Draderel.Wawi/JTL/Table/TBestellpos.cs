@@ -2,7 +2,7 @@ namespace Draderel.Wawi.JTL.Table
 {
     using Draderel.Common.Database;
 
-    public sealed class TBestellpos : WawiTable
+    public sealed partial class TBestellpos : WawiTable
     {
         public override string TableName { get { return "tBestellpos"; } }
 
