@@ -6,7 +6,7 @@ namespace Draderel.Interface
     ///     A customer group of the Wawi.
     /// </summary>
     [Serializable]
-    public class Kundengruppe
+    public partial class Kundengruppe
     {
         public Kundengruppe()
         {

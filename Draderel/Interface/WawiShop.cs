@@ -1,7 +1,7 @@
 namespace Draderel.Interface
 {
     /// <summary>A shop of the Wawi an article is sold in: its key (kShop) and whether the article is exported to it (cExportAktiv).</summary>
-    public class WawiShop
+    public partial class WawiShop
     {
         public WawiShop(long id, string inet)
         {

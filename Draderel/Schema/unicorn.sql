@@ -178,3 +178,14 @@ CREATE TABLE IF NOT EXISTS tImages (
     cType VARCHAR(32) NULL,
     bImage LONGBLOB NULL
 );
+
+-- The shop software a shop runs on (UShop.Typ: "OXID", …), and the articles in the categories of OXID shops
+-- (UKategorieartikel, OXID's oxobject2category: the ids in the shop of the assignment, its article and its category).
+ALTER TABLE tShop ADD COLUMN IF NOT EXISTS cTyp VARCHAR(64) NULL;
+
+CREATE TABLE IF NOT EXISTS tKategorieArtikel (
+    OXID VARCHAR(32) NOT NULL PRIMARY KEY,
+    OXOBJECTID VARCHAR(32) NOT NULL,
+    OXCATID VARCHAR(32) NOT NULL,
+    KEY (OXCATID)
+);

@@ -575,3 +575,65 @@ ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cFax VARCHAR(255) NULL;
 ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cMobil VARCHAR(255) NULL;
 ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cHinweis VARCHAR(255) NULL;
 ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS cpwsalt CHAR(36) NULL;
+
+-- ---------------------------------------------------------------------------------------------------------------
+-- The Wawi's shops and what belongs to them (NewTable TShop, TKategorieShop, TShopKundenGruppe, TQueue), in their
+-- plainest form: the shops (kPlattform: the platform their queue entries name), the categories and customer groups of
+-- each shop, the queue of the shops, the Wawi's options (TOptions: GetConfigByPath, the JTL shops' connections as XML
+-- under plugin.connector.shop), its companies (Firma()) and the column its administrators are found by.
+CREATE TABLE IF NOT EXISTS tShop (
+    kShop INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cAPIKey VARCHAR(255) NULL,
+    cName VARCHAR(255) NULL,
+    cServerWeb VARCHAR(255) NULL,
+    cBenutzerWeb VARCHAR(255) NULL,
+    cPasswortWeb VARCHAR(255) NULL,
+    nHttpPut TINYINT UNSIGNED NULL,
+    nShopAuftragsNr TINYINT UNSIGNED NULL,
+    nGesperrt TINYINT UNSIGNED NULL,
+    kFirma INT NULL,
+    nAngebot TINYINT UNSIGNED NULL,
+    kKategorie INT NULL,
+    nTyp TINYINT UNSIGNED NULL,
+    kAlterShop INT NULL,
+    kPlattform INT NULL
+);
+
+CREATE TABLE IF NOT EXISTS tKategorieShop (
+    kKategorieShop INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kKategorie INT NULL,
+    kShop INT NULL,
+    cInet VARCHAR(255) NULL,
+    cDelInet VARCHAR(255) NULL,
+    nInBearbeitung TINYINT UNSIGNED NULL
+);
+
+CREATE TABLE IF NOT EXISTS tShopKundenGruppe (
+    kShopKundenGruppe INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    kShop INT NULL,
+    kKundengruppe INT NULL
+);
+
+CREATE TABLE IF NOT EXISTS tShopQueue (
+    kShopQueue INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    nShop INT NULL,
+    nPlattform INT NULL,
+    cName VARCHAR(255) NULL,
+    nWert INT NULL,
+    nAction INT NULL,
+    nOption1 INT NULL,
+    nOption2 INT NULL,
+    nInBearbeitung TINYINT UNSIGNED NULL
+);
+
+CREATE TABLE IF NOT EXISTS tOptions (
+    cKey VARCHAR(255) NOT NULL PRIMARY KEY,
+    cValue LONGTEXT NULL
+);
+
+CREATE TABLE IF NOT EXISTS tFirma (
+    kFirma INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    cName VARCHAR(255) NULL
+);
+
+ALTER TABLE tBenutzer ADD COLUMN IF NOT EXISTS Administrator TINYINT UNSIGNED NULL;

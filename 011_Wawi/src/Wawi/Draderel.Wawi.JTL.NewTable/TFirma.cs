@@ -3,7 +3,7 @@ using Draderel.Common.Database.Unicorn.TableSql;
 
 namespace Draderel.Wawi.JTL.NewTable
 {
-    public sealed class TFirma : WawiTable
+    public sealed partial class TFirma : WawiTable
     {
         public override string TableName => @"tfirma";
 

@@ -15,7 +15,7 @@ namespace Draderel.Wawi.JTL.NewTable
     /// <summary>
     /// Die Tabelle, die alle Shops beinhaltet.
     /// </summary>
-    public sealed class TShop : WawiTable, ITransformable<Draderel.Interface.WawiShop>
+    public sealed partial class TShop : WawiTable, ITransformable<Draderel.Interface.WawiShop>
     {
         /// <summary>
         /// Der Name der Tabelle.
@@ -163,8 +163,8 @@ namespace Draderel.Wawi.JTL.NewTable
             JTLShopXML.SoapPort = "";
             JTLShopXML.HostOption = 1;
             JTLShopXML.ImageUrl = "";
-            JTLShopXML.CustomerGroupId = ShopSettings.BruttoKundengruppe;
-            JTLShopXML.CurrencyId = ShopSettings.Waehrung;
+            JTLShopXML.CustomerGroupId = shopSettings.BruttoKundengruppe;
+            JTLShopXML.CurrencyId = shopSettings.Waehrung;
             wawi.SaveShort(JTLShopXML);
 
             var draderelShopNewEntry = tShopGet.Convert();

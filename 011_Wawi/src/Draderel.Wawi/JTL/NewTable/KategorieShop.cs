@@ -4,7 +4,7 @@ using Draderel.Interface;
 
 namespace Draderel.Wawi.JTL.NewTable
 {
-    public sealed class TKategorieShop : WawiTable
+    public sealed partial class TKategorieShop : WawiTable
     {
         public override string TableName
         {

@@ -3,7 +3,7 @@ using Draderel.Common.Database;
 
 namespace Draderel.Wawi.JTL.NewTable
 {
-    public sealed class TShopKundenGruppe : WawiTable
+    public sealed partial class TShopKundenGruppe : WawiTable
     {
         public override string TableName
         {
@@ -39,26 +39,26 @@ namespace Draderel.Wawi.JTL.NewTable
 
         protected override void RegisterColumns()
         {
-            Register("KundenGruppe");
-            Register("WebShop");
+            Register("kKundenGruppe");
+            RegisterColumn("kShop", "WebShop");
         }
 
         public static void SetGroupsToShop(DatabaseConnector wawi, TShop tShop)
         {
             if (tShop == null)
                 return;
-            Draderel.Interface.KundenGruppe.GetAll(wawi).ForEach(p =>
+            Draderel.Interface.Kundengruppe.GetAll(wawi).ForEach(p =>
                        {
                            if (null == Get("kShop = ?kShop AND kKundengruppe = ?kKundengruppe", wawi,
                                 new Dictionary<string, object>() { 
                                  {"?kShop", tShop.Id },
-                                 {"?kKundengruppe", p.Id }
+                                 {"?kKundengruppe", p.KundengruppenId }
                            }))
                            {
                                var newShopKundenGruppe = new TShopKundenGruppe();
                                newShopKundenGruppe.AutoFill();
                                newShopKundenGruppe.WebShop = tShop.Id;
-                               newShopKundenGruppe.KundenGruppe = p.Id;
+                               newShopKundenGruppe.KundenGruppe = p.KundengruppenId;
                                newShopKundenGruppe.Save(wawi);
                            }
                        }

@@ -47,7 +47,7 @@ namespace Draderel.Wawi.JTL.NewTable
                 .Where( q => q.Shop == tShop.Id )
                 .And( q => q.Plattform == tShop.Platform.Id )
                 .And( q => q.Name == "artikel" )
-                .And( q => q.Action == (int)ActionValue.Loeschen )
+                .And( q => q.Action == (int)ActionValue.Delete )
                 .Execute();
 
 			wawi
@@ -56,7 +56,7 @@ namespace Draderel.Wawi.JTL.NewTable
 				.Where( q => q.Shop == tShop.Id )
 				.And( q => q.Plattform == tShop.Platform.Id )
 				.And( q => q.Name == "artikel" )
-				.And( q => q.Action == (int)ActionValue.Loeschen )
+				.And( q => q.Action == (int)ActionValue.Delete )
 				.Execute();
         }
 
@@ -69,7 +69,7 @@ namespace Draderel.Wawi.JTL.NewTable
                 .And( q => q.Plattform == tShop.Platform.Id )
                 .And( q => q.Name == "artikel" )
                 .And( q => q.Wert == artikel.Wert )
-                .And( q => q.Action == (int)ActionValue.Loeschen )
+                .And( q => q.Action == (int)ActionValue.Delete )
                 .Execute();
 
 			wawi
@@ -79,7 +79,7 @@ namespace Draderel.Wawi.JTL.NewTable
 				.And( q => q.Plattform == tShop.Platform.Id )
 				.And( q => q.Name == "artikel" )
 				.And( q => q.Wert == artikel.Wert )
-				.And( q => q.Action == (int)ActionValue.Loeschen )
+				.And( q => q.Action == (int)ActionValue.Delete )
 				.Execute();
         }
 
@@ -91,7 +91,7 @@ namespace Draderel.Wawi.JTL.NewTable
                 .Where( q => q.Shop == tShop.Id )
                 .And( q => q.Plattform == tShop.Platform.Id )
                 .And( q => q.Name == "kategorie" )
-                .And( q => q.Action == (int)ActionValue.Loeschen )
+                .And( q => q.Action == (int)ActionValue.Delete )
                 .Execute();
 
 			wawi
@@ -100,7 +100,7 @@ namespace Draderel.Wawi.JTL.NewTable
 				.Where( q => q.Shop == tShop.Id )
 				.And( q => q.Plattform == tShop.Platform.Id )
 				.And( q => q.Name == "kategorie" )
-				.And( q => q.Action == (int)ActionValue.Loeschen )
+				.And( q => q.Action == (int)ActionValue.Delete )
 				.Execute();
         }
 
@@ -113,7 +113,7 @@ namespace Draderel.Wawi.JTL.NewTable
                 .And( q => q.Plattform == tShop.Platform.Id )
                 .And( q => q.Name == "kategorie" )
                 .And( q => q.Wert == kategorie.Wert )
-                .And( q => q.Action == (int)ActionValue.Loeschen )
+                .And( q => q.Action == (int)ActionValue.Delete )
                 .Execute();
 
 			wawi
@@ -123,7 +123,7 @@ namespace Draderel.Wawi.JTL.NewTable
 				.And( q => q.Plattform == tShop.Platform.Id )
 				.And( q => q.Name == "kategorie" )
 				.And( q => q.Wert == kategorie.Wert )
-				.And( q => q.Action == (int)ActionValue.Loeschen )
+				.And( q => q.Action == (int)ActionValue.Delete )
 				.Execute();
         }
 
