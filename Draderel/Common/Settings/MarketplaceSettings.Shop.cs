@@ -2,7 +2,7 @@ namespace Draderel.Common.Settings
 {
     public partial class MarketplaceSettings
     {
-        /// <summary>The id in the Unicorn of the shop the settings are for.</summary>
-        public int ShopID { get; set; }
+        /// <summary>The shop's id, as the shop's settings hold it (<see cref="ShopSettings.ShopID"/>).</summary>
+        public string ShopID { get; set; }
     }
 }

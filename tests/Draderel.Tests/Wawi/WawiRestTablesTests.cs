@@ -56,11 +56,13 @@ namespace Draderel.Tests.Wawi
         {
             WawiDatabase.Execute("REPLACE INTO tArtikelBeschreibung (kArtikel, kSprache, kPlattform, kShop, cName, cKurzBeschreibung) "
                                  + "VALUES (992203, 3, 1, 22, 'Tasse', 'kurz \u2713')");
+            WawiDatabase.Execute("INSERT INTO tArtikelAttribut (kArtikel, cName, cWertVarchar, cWertAmazon) VALUES (992203, 'Farbe', 'rot', 'red')");
             try
             {
                 DatabaseConnector.DoWith(wawi =>
                 {
                     var artikel = new Artikel { Id = "992203", ArtikelId = 992203 };
+                    Assert.Equal("red", TArtikelAttribute.GetAttributes(wawi, Marketplaces.Amazon, 992203)["Farbe"]);
                     var englisch = new List<Sprache> { Sprache.Englisch };
                     Draderel.Wawi.JTL.NewTable.TArtikelBeschreibung.UpdateBeschreibung(wawi, artikel, englisch, 22);
                     wawi.Execute("UPDATE tArtikelBeschreibung SET cName = 'Becher' WHERE kArtikel = 992203");
@@ -78,6 +80,7 @@ namespace Draderel.Tests.Wawi
             {
                 WawiDatabase.Execute("DELETE FROM tArtikelBeschreibung WHERE kArtikel = 992203");
                 WawiDatabase.Execute("DELETE FROM jf_Beschreibung WHERE kArtikel = 992203");
+                WawiDatabase.Execute("DELETE FROM tArtikelAttribut WHERE kArtikel = 992203");
             }
         }
     }
