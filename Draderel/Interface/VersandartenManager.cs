@@ -30,7 +30,7 @@ namespace Draderel.Interface
         /// </summary>
         public static LogistikerAddOn LoadAddOn(string name, DatabaseConnector wawi, UShop shop)
         {
-            return umh_Functions.LoadDynamicCode<LogistikerAddOn>(BasicManager.GetLogistik(name.Replace(" ", string.Empty)));
+            return umh_Functions.LoadDynamicCode<LogistikerAddOn>(BasicManager.GetLogistik(name));
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 
 namespace Draderel.Common.Database
 {
@@ -20,20 +21,10 @@ namespace Draderel.Common.Database
         /// </summary>
         public long Fill(string sql)
         {
-            var rows = new List<Dictionary<string, object>>();
-            WawiDatabase.Read(sql, null, record =>
-            {
-                var read = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-                for (int i = 0; i < record.FieldCount; i++)
-                {
-                    read[record.GetName(i)] = record.GetValue(i);
-                }
-                rows.Add(read);
-            });
-            filled = rows;
+            filled = WawiDatabase.Query(sql).Select(row => row.Values).ToList();
             position = -1;
             MoveTo(0);
-            return rows.Count;
+            return filled.Count;
         }
 
         /// <summary>Stands on the row read at the position (<see cref="Search"/> gives it); refuses one that was not read.</summary>
