@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
 namespace Draderel.Interface
 {
     public partial class Sprache
@@ -11,5 +15,10 @@ namespace Draderel.Interface
         {
             WawiId = wawiId;
         }
+
+        /// <summary>The languages this class names (<see cref="Deutsch"/>, <see cref="Englisch"/>, …).</summary>
+        internal static IEnumerable<Sprache> Known => typeof(Sprache).GetFields(BindingFlags.Public | BindingFlags.Static)
+            .Where(f => f.FieldType == typeof(Sprache))
+            .Select(f => (Sprache)f.GetValue(null));
     }
 }

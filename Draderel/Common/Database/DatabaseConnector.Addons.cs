@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using Draderel.Interface;
 
 namespace Draderel.Common.Database
@@ -28,10 +27,7 @@ namespace Draderel.Common.Database
         /// <exception cref="ArgumentException">The Wawi knows no language of the code.</exception>
         public static long GetLanguageIdFromIsoCode_Static(string iso)
         {
-            Sprache sprache = typeof(Sprache).GetFields(BindingFlags.Public | BindingFlags.Static)
-                .Where(f => f.FieldType == typeof(Sprache))
-                .Select(f => (Sprache)f.GetValue(null))
-                .FirstOrDefault(s => string.Equals(s.Cultur?.Name, iso, StringComparison.OrdinalIgnoreCase)
+            Sprache sprache = Sprache.Known.FirstOrDefault(s => string.Equals(s.Cultur?.Name, iso, StringComparison.OrdinalIgnoreCase)
                                      || string.Equals(s.Iso2, iso, StringComparison.OrdinalIgnoreCase));
             if (sprache == null)
             {

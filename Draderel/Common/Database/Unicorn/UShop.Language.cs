@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using Draderel.Interface;
 
 namespace Draderel.Common.Database.Unicorn
@@ -20,8 +19,7 @@ namespace Draderel.Common.Database.Unicorn
                 long id = GetField<long>(LANGUAGE);
                 return id == 0
                     ? Sprache.Deutsch
-                    : typeof(Sprache).GetFields(BindingFlags.Public | BindingFlags.Static).Select(member => member.GetValue(null))
-                          .OfType<Sprache>().FirstOrDefault(sprache => sprache.WawiId == id) ?? new Sprache(id);
+                    : Sprache.Known.FirstOrDefault(sprache => sprache.WawiId == id) ?? new Sprache(id);
             }
         }
 
