@@ -43,11 +43,16 @@ namespace Draderel.Interface
         /// </summary>
         public VersandDienstleister TryMapVersandDienstleister()
         {
-            string name = (Versanddienstleister ?? string.Empty).Trim().Split(' ')[0];
+            string name = (Versanddienstleister ?? string.Empty).Trim();
             VersandDienstleister versandDienstleister;
-            return Enum.TryParse(name, true, out versandDienstleister) && Enum.IsDefined(typeof(VersandDienstleister), versandDienstleister)
-                ? versandDienstleister
-                : VersandDienstleister.Other;
+            foreach (string candidate in new[] { name.Replace(" ", string.Empty), name.Split(' ')[0] })
+            {
+                if (Enum.TryParse(candidate, true, out versandDienstleister) && Enum.IsDefined(typeof(VersandDienstleister), versandDienstleister))
+                {
+                    return versandDienstleister;
+                }
+            }
+            return VersandDienstleister.Other;
         }
 
         public string TrackingUrl { get; set; }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Draderel.Common.Database;
@@ -30,18 +31,25 @@ namespace Draderel.Scheduler.Tasks
                 foreach (UBestellung row in UBestellung.GetOpen(unicorn, Shop).Where(r => !r.Send && !r.Canceled && r.WawiId != 0))
                 {
                     CheckForInterruptFlag();
-                    BestellVersandInfo info = GetVersandInfo(wawi, row);
-                    if (info == null)
+                    try
                     {
-                        continue;
+                        BestellVersandInfo info = GetVersandInfo(wawi, row);
+                        if (info == null)
+                        {
+                            continue;
+                        }
+                        connector.SettVersendet(info, versandInfo =>
+                        {
+                            row.Send = true;
+                            row.Status = Status.Versandt;
+                            unicorn.Update(row).Execute();
+                            sent++;
+                        }, errors => Log.Warning("{0}: shipping of order {1} not taken: {2}", Shop, row.ShopId, errors.Implode("; ")));
                     }
-                    connector.SettVersendet(info, versandInfo =>
+                    catch (Exception e)
                     {
-                        row.Send = true;
-                        row.Status = Status.Versandt;
-                        unicorn.Update(row).Execute();
-                        sent++;
-                    }, errors => Log.Warning("{0}: shipping of order {1} not taken: {2}", Shop, row.ShopId, errors.Implode("; ")));
+                        Log.Error(string.Format("{0}: shipping of order {1} not handed on", Shop, row.ShopId), e);
+                    }
                 }
             })));
             Log.Info("{0}: {1} order(s) sent", Shop, sent);

@@ -140,7 +140,7 @@ namespace Draderel.Tests.Marketplace
         }
 
         [Fact]
-        public void TheSentTaskHandsTheShipmentsOnWithTheirCarriersAndGoesOnPastARefusedOneAndAnUnknownOne()
+        public void TheSentTaskHandsTheShipmentsOnWithTheirCarriersAndGoesOnPastOnesTheWawiOrTheMarketplaceRefuseAndAnUnknownOne()
         {
             using (var standIn = new PythonStandIn("hitmeister/hitmeister_standin.py"))
             using (var database = new UnicornDatabase())
@@ -151,41 +151,46 @@ namespace Draderel.Tests.Marketplace
                 string refused = Order(standIn, sku);
                 string taken = Order(standIn, sku);
                 string dhl = Order(standIn, sku);
+                string express = Order(standIn, sku);
                 WawiDatabase.Execute("INSERT INTO tArtikel (cArtNr) VALUES ('" + sku + "')");
                 int wawiId = 920000 + shop.Id * 10;
                 try
                 {
+                    DatabaseConnector.DoWithUnicorn(unicorn => unicorn.Insert(new UBestellung { Shop = shop.Id, ShopId = "M-CARRIER-15", WawiId = wawiId + 6, Created = System.DateTime.Now }));
                     new TaskSyncBestellungGet(shop, settings).Start();
                     DatabaseConnector.DoWithUnicorn(unicorn =>
                     {
-                        foreach (UBestellung row in UBestellung.GetOpen(unicorn, shop))
+                        foreach (UBestellung row in UBestellung.GetOpen(unicorn, shop).Where(r => r.WawiId == 0))
                         {
-                            row.WawiId = wawiId + (row.ShopId == refused ? 1 : row.ShopId == taken ? 2 : 4);
+                            row.WawiId = wawiId + (row.ShopId == refused ? 1 : row.ShopId == taken ? 2 : row.ShopId == dhl ? 4 : 5);
                             unicorn.Update(row).Execute();
                         }
                     });
                     DatabaseConnector.DoWithUnicorn(unicorn => unicorn.Insert(new UBestellung { Shop = shop.Id, ShopId = "M-UNKNOWN", WawiId = wawiId + 3, Created = System.DateTime.Now }));
+                    Ship(wawiId + 6, "00340434161094042550", 15, "Unbekannt");
                     Ship(wawiId + 1, "x1");
                     Ship(wawiId + 2, "00340434161094042557");
                     Ship(wawiId + 3, "00340434161094042558");
                     Ship(wawiId + 4, "0034 0434 1610 9404 2559", 1, "DHL");
+                    Ship(wawiId + 5, "00340434161094042560", 2, "DHL Express");
 
-                    Assert.Equal(4, new TaskSyncBestellungSent(shop, settings).Start());
+                    Assert.Equal(5, new TaskSyncBestellungSent(shop, settings).Start());
 
                     JObject state = standIn.State();
                     var shipments = state["shipments"].ToDictionary(t => (string)t["order_number"]);
-                    Assert.Equal(new[] { dhl, taken }.OrderBy(o => o), shipments.Keys.OrderBy(o => o));
+                    Assert.Equal(new[] { dhl, taken, express }.OrderBy(o => o), shipments.Keys.OrderBy(o => o));
                     Assert.Equal("00340434161094042557", (string)shipments[taken]["tracking_number"]);
                     Assert.Equal("GLS_PAKET", (string)shipments[taken]["shipping_service_key"]);
                     Assert.Equal("00340434161094042559", (string)shipments[dhl]["tracking_number"]);
                     Assert.Equal("DHL_PAKET", (string)shipments[dhl]["shipping_service_key"]);
+                    Assert.Equal("NONE", (string)shipments[express]["shipping_service_key"]);
                     Assert.Equal("sent", (string)state["orders"][taken]["state"]);
                 }
                 finally
                 {
                     WawiDatabase.Execute("DELETE FROM tArtikel WHERE cArtNr = '" + sku + "'");
-                    WawiDatabase.Execute("DELETE FROM tVersand WHERE kLieferschein IN (SELECT kLieferschein FROM tLieferschein WHERE kBestellung BETWEEN " + (wawiId + 1) + " AND " + (wawiId + 4) + ")");
-                    WawiDatabase.Execute("DELETE FROM tLieferschein WHERE kBestellung BETWEEN " + (wawiId + 1) + " AND " + (wawiId + 4));
+                    WawiDatabase.Execute("DELETE FROM tVersand WHERE kLieferschein IN (SELECT kLieferschein FROM tLieferschein WHERE kBestellung BETWEEN " + (wawiId + 1) + " AND " + (wawiId + 6) + ")");
+                    WawiDatabase.Execute("DELETE FROM tLieferschein WHERE kBestellung BETWEEN " + (wawiId + 1) + " AND " + (wawiId + 6));
                 }
             }
         }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Draderel.Common.Database;
 using Draderel.Interface;
 using Draderel.Tests.Common;
@@ -7,7 +8,7 @@ using Xunit;
 
 namespace Draderel.Tests.Wawi
 {
-    /// <summary>The tables of 011's group R: a RalveZa text row, the wawi4_src stock view, an article's texts per language.</summary>
+    /// <summary>The tables of 011's group R: a RalveZa text row, the wawi4_src stock view, an article's texts per language (rewritten, and handed on).</summary>
     public class WawiRestTablesTests
     {
         [Fact]
@@ -52,16 +53,21 @@ namespace Draderel.Tests.Wawi
             }
         }
         [Fact]
-        public void ArticleTextsOfAnotherLanguageAreHandedOnOnceInItsCodePage()
+        public void ArticleTextsAreRewrittenAndThoseOfAnotherLanguageHandedOnOnceInItsCodePage()
         {
             WawiDatabase.Execute("REPLACE INTO tArtikelBeschreibung (kArtikel, kSprache, kPlattform, kShop, cName, cKurzBeschreibung) "
                                  + "VALUES (992203, 3, 1, 22, 'Tasse', 'kurz \u2713')");
             WawiDatabase.Execute("INSERT INTO tArtikelAttribut (kArtikel, cName, cWertVarchar, cWertAmazon) VALUES (992203, 'Farbe', 'rot', 'red')");
+            WawiDatabase.Execute("REPLACE INTO tArtikelSprache (kArtikel, kSprache, cName, cBeschreibung) VALUES (992203, 1, 'Tasse', 'alt')");
             try
             {
                 DatabaseConnector.DoWith(wawi =>
                 {
-                    var artikel = new Artikel { Id = "992203", ArtikelId = 992203 };
+                    var artikel = new Artikel { Id = "992203", ArtikelId = 992203, Title = "Becher", LongDescription = "<b>neu</b>" };
+                    TArtikelSprache.UpdateBeschreibung(wawi, artikel, null);
+                    TArtikelSprache german = wawi.Select<TArtikelSprache>("kArtikel = 992203 AND kSprache = 1").Single();
+                    Assert.Equal("Becher", german.Name);
+                    Assert.Equal("neu", german.Beschreibung);
                     Assert.Equal("red", TArtikelAttribute.GetAttributes(wawi, Marketplaces.Amazon, 992203)["Farbe"]);
                     var englisch = new List<Sprache> { Sprache.Englisch };
                     Draderel.Wawi.JTL.NewTable.TArtikelBeschreibung.UpdateBeschreibung(wawi, artikel, englisch, 22);
@@ -81,6 +87,7 @@ namespace Draderel.Tests.Wawi
                 WawiDatabase.Execute("DELETE FROM tArtikelBeschreibung WHERE kArtikel = 992203");
                 WawiDatabase.Execute("DELETE FROM jf_Beschreibung WHERE kArtikel = 992203");
                 WawiDatabase.Execute("DELETE FROM tArtikelAttribut WHERE kArtikel = 992203");
+                WawiDatabase.Execute("DELETE FROM tArtikelSprache WHERE kArtikel = 992203");
             }
         }
     }

@@ -144,6 +144,7 @@ namespace Draderel.Wawi.JTL.Table
 					tArtikelSprache.SetValue("cName", artikel.Title);
                     tArtikelSprache.SetValue("cBeschreibung", ShopTable.CreateSummaryDescription(artikel.LongDescription));
                     tArtikelSprache.SetValue("cKurzBeschreibung", artikel.ShortDescription ?? String.Empty);
+                    tArtikelSprache.Insert();
 				}
 			}
 		}
