@@ -109,8 +109,16 @@ namespace Draderel.Addon.Katalogdaten.unicornEAN
                     int restPos = start + magischeExpressionKlammer.Length;
 
                     int ende = text.IndexOf(magischeExpressionKlammerEnde, restPos, restLen);
-                    teil2 = text.Substring(ende + magischeExpressionKlammerEnde.Length);
-                    zuErsetzen = text.Substring(restPos, ende - restPos);
+                    if (ende < 0)
+                    {
+                        teil2 = "";
+                        zuErsetzen = text.Substring(restPos);
+                    }
+                    else
+                    {
+                        teil2 = text.Substring(ende + magischeExpressionKlammerEnde.Length);
+                        zuErsetzen = text.Substring(restPos, ende - restPos);
+                    }
                 }
                 else
                 {
