@@ -244,9 +244,9 @@ namespace Draderel.Addon.Katalogdaten.unicornEAN
                 }
 
                 // Prüfe wie die Längenverhältnisse sind
-                if (answer.Langbeschreibung.Length > minlength && uBeschreibung[0].Value.Length >= minlength)
+                if (answer.Langbeschreibung.Length > minlength && uBeschreibung[1].Value.Length >= minlength)
                 {
-                    if (uBeschreibung[0].Value.Length < answer.Langbeschreibung.Length)
+                    if (uBeschreibung[1].Value.Length < answer.Langbeschreibung.Length)
                     {
                         artikel.setBeschreibung(answer.Langbeschreibung, langID, 1);
                     }
