@@ -13,8 +13,15 @@ namespace Draderel.Addon.Katalogdaten.codecheck
 {
     public class CodecheckResponse
     {
+        [JsonProperty]
         public SuccessValue Success { get; private set; }
+        [JsonProperty]
         public CodecheckProduct Result { get; private set; }
+
+        [JsonConstructor]
+        private CodecheckResponse()
+        {
+        }
 
         public CodecheckResponse(string response)
         {
