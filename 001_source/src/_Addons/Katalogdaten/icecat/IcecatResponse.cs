@@ -17,6 +17,10 @@ namespace Draderel.Addon.Katalogdaten.icecat
             XElement icecatresponse = XElement.Parse(response);
             this.Success = ((bool)icecatresponse.Attribute("success") == true) ? SuccessValue.True : SuccessValue.False;
             var product = icecatresponse.Element("Product");
+            if (product == null)
+            {
+                return;
+            }
             this.Result = new IcecatProduct
             {
                 Code = (int)product.Attribute("Code"),
