@@ -122,7 +122,16 @@ namespace Draderel.Addon.Katalogdaten.unicornEAN.Communication
                 StreamReader reader = new StreamReader(stream);
 
                 // Daten verarbeiten                
-                string data_serialized = reader.ReadToEnd();
+                string data_serialized;
+                try
+                {
+                    data_serialized = reader.ReadToEnd();
+                }
+                finally
+                {
+                    reader.Close();
+                    response.Close();
+                }
 
                 // Prüfen, ob die Atwort vom EanPortal gültig ist
                 answerIsValid = true;
@@ -153,6 +162,7 @@ namespace Draderel.Addon.Katalogdaten.unicornEAN.Communication
                             serverIsValid = false;
                             break;
                     }
+                    httpResponse.Close();
                 }
                 else
                 {
