@@ -28,7 +28,7 @@ namespace Draderel.Addon.TextSpinning.ASW2
                 if (desc.Kurztext.Length == 0)
                     desc.Kurztext = desc.Langtext.Length < 100 ?
                                     desc.Langtext.Trim() + "..." :
-                                    SpinText(AutoReplaceText(desc.Langtext)).Substring(0, 100).Trim() + "...";
+                                    CutText(SpinText(AutoReplaceText(desc.Langtext)), 100).Trim() + "...";
                 else
                     desc.Kurztext = SpinText(AutoReplaceText(desc.Kurztext));
 
@@ -49,6 +49,11 @@ namespace Draderel.Addon.TextSpinning.ASW2
                 return HomonymTransformation(TransformBasicRules(text));
             }
             return inputText;
+        }
+
+        private static string CutText(string text, int maxLength)
+        {
+            return text.Length > maxLength ? text.Substring(0, maxLength) : text;
         }
 
         public string AutoReplaceText(string inputText, int minWordLength = 4)
