@@ -331,6 +331,11 @@ namespace DeletionService
                         appSettings = applicationSettings;
                     }, false, Log.LogLevel.Verbose);
 
+                    if (appSettings == null)
+                    {
+                        return;
+                    }
+
                     useBackgroundWorker = appSettings.UseShopBackgroundWorker;
 
                     try
@@ -1389,7 +1394,11 @@ namespace DeletionService
             {
                 DatabaseConnector.DoWith(delegate (DatabaseConnector unicorn)
                 {
-                    onShop.Invoke(checkHashInt, unicorn, null, null);
+                    foreach (UShop shop in shopModulo.Keys.ToList())
+                    {
+                        ShopSettings shopSettings = SettingsConnector.LoadSettings(unicorn, shop, false);
+                        onShop.Invoke(checkHashInt, unicorn, shop, shopSettings);
+                    }
                 }, new UnicornLogin());
             }
             catch (KeyNotFoundException)
@@ -1445,7 +1454,14 @@ namespace DeletionService
             {
                 DatabaseConnector.DoWith(delegate (DatabaseConnector unicorn)
                 {
-                    onShop.Invoke(unicorn, null, null);
+                    foreach (UShop shop in UShop.GetShops(unicorn, false))
+                    {
+                        ShopSettings shopSettings = SettingsConnector.LoadSettings(unicorn, shop, false);
+                        if (shopSettings != null)
+                        {
+                            onShop.Invoke(unicorn, shop, shopSettings);
+                        }
+                    }
                 }, new UnicornLogin());
             }
             catch (KeyNotFoundException)
