@@ -92,7 +92,7 @@ namespace Draderel.Interface
 
             if (mappingObject != null)
             {
-                ShopId = mappingObject.ShopId;
+                ShopId = mappingObject.shopId;
 
                 Shop = mappingObject.Shop;
                 Status = mappingObject.Status;
