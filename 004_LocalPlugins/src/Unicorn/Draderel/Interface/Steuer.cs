@@ -170,7 +170,7 @@ namespace Draderel.Interface
             {
                 return MwSt13P5;
             }
-            switch ((int)satz)
+            switch (MathUtils.IsApproximatelyEqual(satz, Math.Round(satz), 0.0001m) ? (int)Math.Round(satz) : -1)
             {
                 case 0:
                     return NoMwSt;
