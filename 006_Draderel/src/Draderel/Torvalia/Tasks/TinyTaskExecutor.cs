@@ -136,7 +136,7 @@ namespace Draderel.Torvalia {
                     if (this.interrupted) return;
                     {
                         Thread thread = new Thread(this.Loop) { Name = string.Format("{0} {1}", this.name, this.threads.Count + 1) };
-                        this.threads.Add(thread);
+                        lock (this.threads) this.threads.Add(thread);
                         thread.Start();
                         Log.Verbose("Thread started", thread.Name);
                     }
@@ -185,7 +185,7 @@ namespace Draderel.Torvalia {
         private void Interrupt(Scheduler.Executor.Task task) {
             Log.Method();
             lock (currentTasks) {
-                threads.Remove(task.Worker);
+                lock (threads) threads.Remove(task.Worker);
                 currentTasks.Remove(task);
                 interruptedTasks.Add(task);
             }
