@@ -26,7 +26,7 @@ namespace Draderel.Torvalia.shipcloud
 
         #region "Variablen"
 
-        public static string apiKey = string.Empty;
+        public string apiKey = string.Empty;
 
         private Draderel.Common.Settings.Shops.ShipcloudShopSettings shipcloudSettings;
 
@@ -67,6 +67,7 @@ namespace Draderel.Torvalia.shipcloud
             try
             {
                 bool success = false;
+                string previousKey = apiKey;
 
                 if (credentials != null)
                 {
@@ -78,6 +79,7 @@ namespace Draderel.Torvalia.shipcloud
                     err => success = false
                     );
 
+                apiKey = previousKey;
                 return success;
             }
             catch
@@ -351,6 +353,7 @@ namespace Draderel.Torvalia.shipcloud
                 catch (Exception ex)
                 {
                     Log.Warning(ex);
+                    throw;
                 }
             }
             return Content;
