@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Draderel.Common;
 using Draderel.Common.Database;
 using Draderel.Common.Database.Unicorn;
@@ -61,8 +62,8 @@ namespace Draderel.Torvalia {
 					}
 					
 					Log.ReleaseVerbose("Arbeitsplatzname in Logistikeinstellungen wird korrigiert: {0}", instance);
-					shopSettings.JtlAccess.Instance = shopSettings.JtlAccess.Instance.Replace("dbwms", instance);
-					shopSettings.JtlAccess.Instance = shopSettings.JtlAccess.Instance.Replace("db-wms", instance);
+					shopSettings.JtlAccess.Instance = Regex.Replace(shopSettings.JtlAccess.Instance, "dbwms", instance.Replace("$", "$$"), RegexOptions.IgnoreCase);
+					shopSettings.JtlAccess.Instance = Regex.Replace(shopSettings.JtlAccess.Instance, "db-wms", instance.Replace("$", "$$"), RegexOptions.IgnoreCase);
 					Log.ReleaseVerbose("Neue Instanz: {0}", shopSettings.JtlAccess.Instance);
 				}
 				//Versuch mit Wawi zu verbinden
@@ -193,8 +194,8 @@ namespace Draderel.Torvalia {
 							if (instance.Contains("|")) {
 								instance = instance.Substring(0, instance.IndexOf("|"));
 							}
-							shopSettings.JtlAccess.Instance = shopSettings.JtlAccess.Instance.Replace("dbwms", instance);
-							shopSettings.JtlAccess.Instance = shopSettings.JtlAccess.Instance.Replace("db-wms", instance);
+							shopSettings.JtlAccess.Instance = Regex.Replace(shopSettings.JtlAccess.Instance, "dbwms", instance.Replace("$", "$$"), RegexOptions.IgnoreCase);
+							shopSettings.JtlAccess.Instance = Regex.Replace(shopSettings.JtlAccess.Instance, "db-wms", instance.Replace("$", "$$"), RegexOptions.IgnoreCase);
 							
 						}
 						DatabaseConnector.DoWith(delegate(DatabaseConnector wawi) {
@@ -217,7 +218,7 @@ namespace Draderel.Torvalia {
 											//ILogistker hollen
 											var iLogistiker = LogistikerUtils.GetLogistiker(shop, logistiker.Name);
 											//prüfen in Liste der Logistiker vorhanden?
-											if (lInterLogistiker.Any(p => p.Name.Equals(iLogistiker.Name))) {
+											if (iLogistiker != null && lInterLogistiker.Any(p => p.Name.Equals(iLogistiker.Name))) {
 												//für alle versandarten
 												foreach (var vart in wawi.Select<Wawi.JTL.Table.TVersandart>().Where(Wawi.JTL.Table.TVersandart.Columns.Id, logistiker.Id).Execute()) {
 													//zuweissen
@@ -242,7 +243,7 @@ namespace Draderel.Torvalia {
 											//ILogistker hollen
 											var iLogistiker = LogistikerUtils.GetLogistiker(shop, logistiker.Name);
 											//prüfen in Liste der Logistiker vorhanden?
-											if (lInterLogistiker2.Any(p => p.Name.Equals(iLogistiker.Name))) {
+											if (iLogistiker != null && lInterLogistiker2.Any(p => p.Name.Equals(iLogistiker.Name))) {
 												//zuweissen in logistikerklasse
 												logistiker.ExportVorlage = Convert.ToInt32(exportWmsVorlageId);
 												wawi.Save(logistiker);
