@@ -265,6 +265,12 @@ namespace Draderel.Torvalia
                     }
                 }
 
+                if (labelInfo.Logistiker == null)
+                {
+                    OnError(ItemError.Torvalia.LogistikerNotFound.ToList(), onError, false);
+                    return;
+                }
+
                 if (!SupportedLogistikers().Any(l => l.Name.Equals(labelInfo.Logistiker.Name)))
                 {
                     OnError(new ItemError(string.Format(Resources.torvalia_logistiker_not_found, labelInfo.Logistiker.Name), false).ToList(), onError, false);
@@ -1023,7 +1029,7 @@ namespace Draderel.Torvalia
                             float weight = article.Artikel.VersandGewicht > 0 ? article.Artikel.VersandGewicht : article.Artikel.ArtikelGewicht;
                             weight *= 1000;
                             labelInfo.Weight += Convert.ToInt32(Math.Ceiling(weight*article.AmountInParcel));
-                            labelInfo.Warenwert += article.Artikel.Preis;
+                            labelInfo.Warenwert += article.Artikel.Preis * article.AmountInParcel;
                         }
 
                     }
@@ -1559,6 +1565,7 @@ namespace Draderel.Torvalia
             catch (Exception exception)
             {
                 Log.Warning(exception);
+                OnError(new ItemError(exception.ToString()).ToList(), onError, false);
             }
 
             try
