@@ -43,7 +43,7 @@ namespace Draderel.Torvalia
 			get
 			{
 				if (parcels != null) return parcels;
-				return new Parcel[] { new Parcel(), new Parcel(), new Parcel(), new Parcel(), new Parcel(), new Parcel(), new Parcel(), new Parcel() };
+				return parcels = new Parcel[] { new Parcel(), new Parcel(), new Parcel(), new Parcel(), new Parcel(), new Parcel(), new Parcel(), new Parcel() };
 			}
 			set
 			{
