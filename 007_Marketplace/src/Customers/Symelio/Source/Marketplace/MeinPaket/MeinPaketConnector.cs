@@ -311,7 +311,7 @@ namespace Draderel.Marketplace.MeinPaket
       var postData = request.Serialize();
       var dataStream = webRequest.GetRequestStream();
       var dataBytes = Encoding.Default.GetBytes( postData );
-      dataStream.Write( dataBytes, 0, postData.Length );
+      dataStream.Write( dataBytes, 0, dataBytes.Length );
       dataStream.Close( );
       MyHelper.LogLevelWrite("Awaiting response from MeinPaket...", 3);
       try
