@@ -51,7 +51,7 @@ namespace Draderel.Marketplace.Hitmeister.Exchange {
         //In die Optionsmaske von Unicorn darf normalerweise nur der Prozentanteil der Marge eingegeben werden. 
         //Ist der Mindestpreis missbräuchlich überschrieben worden, wird er stattdessen als Festpreis übernommen.
         if (Helper.TryFormatToPercentValue(referencePrice, artikel.KaufartikelFields.MinimumPrice.Value, "") == "marketplace-offers") {
-          this.ApplyMinPreisAsMarge((decimal)artikel.KaufartikelFields.MinimumPrice);
+          this.ApplyMinPreisAsMarge((decimal)referencePrice * (decimal)artikel.KaufartikelFields.MinimumPrice / 100);
         } else if (marketplaceSettings.Preis.UseAbsolutePriceMinimum) {
           this.ApplyAbsoluteMinPreis((decimal)artikel.KaufartikelFields.MinimumPrice);
         }
