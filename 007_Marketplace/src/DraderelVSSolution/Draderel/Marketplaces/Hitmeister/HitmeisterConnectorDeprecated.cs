@@ -70,7 +70,7 @@ namespace Draderel.Marketplace.Hitmeister {
         parameters["sku"] = artikel.SKU;
         parameters["price"] = artikel.KaufartikelFields.RecommendedPrice;
       }
-      parameters["ts_edited"] = artikel.LastModified.ToString(@"dd\.MM\.yyyy hh\:mm");
+      parameters["ts_edited"] = artikel.LastModified.ToString(@"dd\.MM\.yyyy HH\:mm");
       return parameters;
     }
 
