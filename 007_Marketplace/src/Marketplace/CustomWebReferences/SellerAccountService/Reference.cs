@@ -140,7 +140,7 @@ namespace Marketplace.RicardoSellerAccount {
         public bool IsCustomerTemplate {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-				return true;
+				return default(bool);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {}
