@@ -100,19 +100,19 @@ namespace Draderel.Marketplace.DaWanda {
         var hasErrors = false;
 
         var node = XmlHelper.SelectSingle(XmlDocument(requestResult.Data), "//errors");
-        var msg = node.FirstChild.InnerText;
+        var msg = node != null && node.FirstChild != null ? node.FirstChild.InnerText : "";
 
         var dw_itemNoCleanse = new Regex("invalid item code '([-0-9]+)'", RegexOptions.IgnoreCase);
-        var dw_info = new Regex("^[0-9]{10}$", RegexOptions.IgnoreCase);
+        var dw_info = new Regex("^-[0-9]+$", RegexOptions.IgnoreCase);
         if (dw_itemNoCleanse.IsMatch(msg)) {
           var noMatch = dw_itemNoCleanse.Match(msg);
           var itemNo = noMatch.Groups[1];
-          if (dw_info.IsMatch(itemNo.Value) && int.Parse(itemNo.Value) < 0) {
+          if (dw_info.IsMatch(itemNo.Value)) {
             msg = itemNo.Value == "-1" ? "Artikel nicht gefunden" : "Artikel wurde bereits exportiert";
             errors.Add(new ItemError(artikel, msg));
             hasErrors = true;
           } else {
-            UQL.LogError(LogType.CONNECTOR, String.Format("Artikelnummer von DaWanda bereinigt: alle Zahlen außer dieser Artikelnummer werden gelöscht: {0}", itemNo.ToString()));
+            UQL.LogError(LogType.CONNECTOR, String.Format("Unbekannte Artikelnummer von DaWanda: {0}", itemNo.ToString()));
           }
 
         } else {
@@ -126,9 +126,10 @@ namespace Draderel.Marketplace.DaWanda {
             hasErrors = true;
           }
         }
-        if (hasErrors) {
-          onError(errors);
+        if (!hasErrors) {
+          errors.Add(new ItemError(artikel, String.IsNullOrEmpty(msg) ? requestResult.Status.ToString() : msg));
         }
+        onError(errors);
       } else {
         onSuccess("OK");
       }
@@ -307,7 +308,7 @@ namespace Draderel.Marketplace.DaWanda {
             var order = GetOrder(id);
             if (order != null) {
               order = InvokeErfassungsHandler(order);
-              var bestellnr = String.Format("{0}_{1}", id, XmlHelper.Value(document, "orders/state"));
+              var bestellnr = String.Format("{0}_{1}", id, XmlHelper.Value(xmlNode, "state"));
               bestellnr = KonflikAufloesung.Konflikt(order.BestellKopf.Vater, bestellnr);
               var datum = Converter.ToDateTime(
                 Util.CreateLocalTimeStamp(DateTimeHelper.Parse("yyMMdd").TimestampForPostgreSql),
@@ -356,13 +357,13 @@ namespace Draderel.Marketplace.DaWanda {
       }
       var document = XmlDocument(response.Data);
       var existingComments = new List<ordersOrderCommentsComment>(XmlSerializer.Deserialize<ordersOrderCommentsComment[]>(document));
-      var newComments = existingComments.Where(Bemerkung => Bemerkung.Datum != UQL.STUB_YYYY_MM_DD_hh_mm).ToList();
+      var newComments = new List<string> { feedback };
             foreach (var Bemerkung in newComments) {
                 document = cache.GetXmlDocument(MarketplaceName + "/bestellung.xml");
                 document.SelectSingleNode("//payload/order/id").InnerText = externeBestellId.ToString();
                 var comment = document.SelectSingleNode("//order/comments/comment");
-                comment.SelectSingleNode("text").InnerText = Bemerkung.Text;
-                comment.SelectSingleNode("user").InnerText = Bemerkung.Autor;
+                comment.SelectSingleNode("text").InnerText = Bemerkung;
+                comment.SelectSingleNode("user").InnerText = shopSettings.merchant_id;
                 response = Request("POST", "orders/" + externeBestellId + "/comments", document);
                 if (response.Status != HttpStatusCode.Created) {
                     onError(new List<ItemError> { new ItemError(bestellung, response.Status.ToString() + ": " + response.Data) });
