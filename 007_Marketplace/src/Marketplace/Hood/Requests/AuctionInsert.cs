@@ -45,6 +45,28 @@ namespace Draderel.Marketplace.Hood.Requests
         public AuctionInsert(HoodConnector connector)
         {
             this.connector = connector;
+            this.renew = false;
+            this.useSecondCategory = false;
+            this.category2 = "";
+            this.useBold = false;
+            this.useBackground = false;
+            this.useGallery = false;
+            this.useCategory = false;
+            this.useXXLImage = false;
+            this.useHomepage = false;
+            this.useHomepageImage = false;
+            this.usewireTransfer = true;
+            this.usecashOnDelivery = true;
+            this.usecash = true;
+            this.useescrow = true;
+            this.useseeDescription = true;
+            this.useclickAndBuy = true;
+            this.usepayPal = true;
+            this.usemoneyBookers = true;
+            this.usemoneyBookersEscrow = true;
+            this.useinvoice = true;
+            this.useBillSAFE = true;
+            this.useSofortueberweisung = true;
         }
 
         #endregion
@@ -55,7 +77,7 @@ namespace Draderel.Marketplace.Hood.Requests
         {
             get
             {
-                return true;
+                return usewireTransfer;
             }
             set
             {
@@ -67,7 +89,7 @@ namespace Draderel.Marketplace.Hood.Requests
         {
             get
             {
-                return true;
+                return usecashOnDelivery;
             }
             set
             {
@@ -79,7 +101,7 @@ namespace Draderel.Marketplace.Hood.Requests
         {
             get
             {
-                return true;
+                return usecash;
             }
             set
             {
@@ -91,7 +113,7 @@ namespace Draderel.Marketplace.Hood.Requests
         {
             get
             {
-                return true;
+                return useescrow;
             }
             set
             {
@@ -103,7 +125,7 @@ namespace Draderel.Marketplace.Hood.Requests
         {
             get
             {
-                return true;
+                return useseeDescription;
             }
             set
             {
@@ -115,7 +137,7 @@ namespace Draderel.Marketplace.Hood.Requests
         {
             get
             {
-                return true;
+                return useclickAndBuy;
             }
             set
             {
@@ -127,7 +149,7 @@ namespace Draderel.Marketplace.Hood.Requests
         {
             get
             {
-                return true;
+                return usepayPal;
             }
             set
             {
@@ -139,7 +161,7 @@ namespace Draderel.Marketplace.Hood.Requests
         {
             get
             {
-                return true;
+                return usemoneyBookers;
             }
             set
             {
@@ -151,7 +173,7 @@ namespace Draderel.Marketplace.Hood.Requests
         {
             get
             {
-                return true;
+                return usemoneyBookersEscrow;
             }
             set
             {
@@ -383,29 +405,7 @@ namespace Draderel.Marketplace.Hood.Requests
                 }
             }
 
-            this.renew = false;
-            this.useSecondCategory = false;
             this.category = artikel.Result.ArtikelModel.ArtikelKategorien[0].Category;
-            this.category2 = "";
-            this.useBold = false;
-            this.useBackground = false;
-            this.useGallery = false;
-            this.useCategory = false;
-            this.useXXLImage = false;
-            this.useHomepage = false;
-            this.useHomepageImage = false;
-            this.usewireTransfer = true;
-            this.usecashOnDelivery = true;
-            this.usecash = true;
-            this.useescrow = true;
-            this.useseeDescription = true;
-            this.useclickAndBuy = true;
-            this.usepayPal = true;
-            this.usemoneyBookers = true;
-            this.usemoneyBookersEscrow = true;
-            this.useinvoice = true;
-            this.useBillSAFE = true;
-            this.useSofortueberweisung = true;
 
             syralioArtikel.state = SyralioArtikelState.FINISHED;
             syralioArtikel.id = artikel.Result.ArtikelModel.ID;
