@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using Draderel.Common.Database;
 using Draderel.Common.Database.Unicorn.Store;
@@ -74,7 +75,7 @@ namespace Draderel.Marketplace.Hood.Requests
             priceperUnit.InnerText = StatusArtikel.Preis.ToString("F2");
             theArticle.AppendChild(priceperUnit);
             XmlElement quantityttoSell = xml.CreateElement("QUANTITY_TO_SELL");
-            quantityttoSell.InnerText = StatusArtikel.ArtikelModel.Lagerbestand.ToString("N");
+            quantityttoSell.InnerText = decimal.Truncate(StatusArtikel.ArtikelModel.Lagerbestand).ToString(CultureInfo.InvariantCulture);
             theArticle.AppendChild(quantityttoSell);
             details.AppendChild(detailoutput0);
             details.AppendChild(detailoutput1);
