@@ -363,7 +363,7 @@ namespace Draderel.Marketplace.Hood.Requests
             // search
             XmlElement searchStringElement = basisContainer.CreateElement("Search");
 
-            searchString = "";
+            searchString = searchString ?? "";
 
             searchStringElement.InnerText = searchString;
             request.AppendChild(searchStringElement);
@@ -628,7 +628,7 @@ namespace Draderel.Marketplace.Hood.Requests
                     #endregion
                 }
             }
-            catch (Exception e) { }
+            catch (Exception e) { success = false; LogManager.GetCurrentClassLogger().Error(e, "AuctionInsertBild::AddArtikel Exception"); }
             #endregion
         }
 
@@ -692,7 +692,7 @@ namespace Draderel.Marketplace.Hood.Requests
                     #endregion
                 }
             }
-            catch (Exception e) { }
+            catch (Exception e) { success = false; LogManager.GetCurrentClassLogger().Error(e, "AuctionInsertBild::AddArtikel Exception"); }
             #endregion
         }
 
