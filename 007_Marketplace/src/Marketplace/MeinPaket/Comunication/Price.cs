@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Xml.Serialization;
 
 namespace Draderel.Marketplace.MeinPaket.Comunication {
@@ -8,7 +9,7 @@ namespace Draderel.Marketplace.MeinPaket.Comunication {
         [XmlText]
         public string ValueFormatted {
             get { return Value.ToString("0.00"); }
-            set { Value = float.Parse(value); }
+            set { Value = double.Parse(value, CultureInfo.InvariantCulture); }
         }
 
 		[XmlIgnore]
