@@ -52,6 +52,8 @@ namespace Draderel.Marketplace.Rakuten {
                     }
                     if (rakutenResultWrapper.Result.ToItemErrors((RakutenConnector)Settings.Instance.Connector).Count == 1) return false;
                     throw new ConnectorError(StringUtil.RemoveBlockSeparators(rakutenResultWrapper.Result.ToItemErrors((RakutenConnector)Settings.Instance.Connector).XMLSerialize()));
+                } catch (ConnectorError) {
+                    throw;
                 } catch {
                     throw e;
                 }
