@@ -138,6 +138,7 @@ namespace Draderel.Marketplace.Ricardo
                 return;
 
             CheckToken();
+            string createdId = null;
             for (int retry = 0; retry < MAXIMUM_RETRY_COUNT; retry++)
             {
                 try
@@ -165,6 +166,7 @@ namespace Draderel.Marketplace.Ricardo
                         return;
                     }
 
+                    createdId = newId;
                     Shop.MarktplatzId = Convert.ToInt32(newId);
 
                     #region Delete Cache
@@ -233,6 +235,12 @@ namespace Draderel.Marketplace.Ricardo
                 }
                 catch (Exception e)
                 {
+                    if (createdId != null)
+                    {
+                        AddLog(e, LogStatus.ERROR);
+                        onSuccess(createdId);
+                        return;
+                    }
                     if (retry + 1 < MAXIMUM_RETRY_COUNT)
                         continue;
                     AddLog(e, LogStatus.ERROR);
@@ -485,7 +493,7 @@ namespace Draderel.Marketplace.Ricardo
                 ManufacturerPartNumber = artikel.Hersteller.Teilenummer,
                 Ean = artikel.EAN,
                 ShippingWeight = weightInfo.Weight != null ? (int)(weightInfo.Weight * 1000) : (int?)null,
-                ArticleVolume = (!weightInfo.IsAccurate || weightInfo.Weight == null || height == 0 || length == 0 || width == 0 || artikel.EU.ELand > 0 || artikel.IstAbholartikel) ? (double?)null : weightInfo.Weight.Value / 1000d * height * length * width,
+                ArticleVolume = (!weightInfo.IsAccurate || weightInfo.Weight == null || height == 0 || length == 0 || width == 0 || artikel.EU.ELand > 0 || artikel.IstAbholartikel) ? (double?)null : (double)height * length * width / 1000d,
                 SupplierArticleNumber = artikel.ArtikelNr
             };
             return articleInformationParam;
@@ -755,7 +763,7 @@ namespace Draderel.Marketplace.Ricardo
                 }
                 else if (handle == 3)
                 {
-                    Token = "-1";
+                    Token = "";
                     RefreshToken(false);
                     return GetStorno(days);
                 }
@@ -947,8 +955,9 @@ namespace Draderel.Marketplace.Ricardo
                 }
                 else if (handle == 3)
                 {
-                    Token = "-1";
+                    Token = "";
                     RefreshToken(false);
+                    CheckToken();
                     SetVersendet(info, onSuccess, onError);
                     return;
                 }
@@ -1073,7 +1082,7 @@ namespace Draderel.Marketplace.Ricardo
                 }
                 else if (handle == 3)
                 {
-                    Token = "-1";
+                    Token = "";
                     RefreshToken(false);
                     SetBezahlt(info, onSuccess, onError);
                 }
@@ -1260,7 +1269,7 @@ namespace Draderel.Marketplace.Ricardo
                         && !String.IsNullOrWhiteSpace(savedToken.access_token))
                 {
                     AddLog("Token from Database loaded");
-                    if (savedToken.access_token != Token)
+                    if (savedToken.access_token != Token && savedToken.HasValidAccessToken)
                     {
                         Token = savedToken.access_token;
                         return true;
