@@ -103,7 +103,7 @@ namespace Draderel.Marketplace.Hitmeister
                     active = true
                 });
 
-            Try(artikel, onSuccess, onError,
+            Try(artikel, s => { }, e => { },
                 a =>
                 {
                     response = listing;
@@ -205,12 +205,12 @@ namespace Draderel.Marketplace.Hitmeister
         }
         public void SetArtikelQuick(Artikel artikel, Action<string> onSuccess, Action<List<ItemError>> onError, bool retry)
         {
-            ApiResponse response = new ApiRequest.ApiResponse(0, new HttpResponseMessage(HttpStatusCode.OK), null);
-            Try(artikel, onSuccess, onError,
+            ApiResponse response = new ApiRequest.ApiResponse(0, new HttpResponseMessage(HttpStatusCode.ServiceUnavailable), null);
+            Try(artikel, s => { }, e => { },
                 a =>
                 {
                     if (artikel.Menge == 0)
-                        return CreateRequest($"/listing/set/{artikel.Artikelnummer}").Delete();
+                        return response = CreateRequest($"/listing/set/{artikel.Artikelnummer}").Delete();
 
                     var forReturn = CreateRequest($"/listing/set/{artikel.Artikelnummer}")
                         .Post(new
@@ -409,11 +409,11 @@ namespace Draderel.Marketplace.Hitmeister
                         .Select(a => a.First().Update(artikel =>
                         {
                             var result = hitmeisterBestellungen["orders"].Select(h => h.products).FlattenToList().Where(p => p.sku.Equals(a.Key, StringComparison.CurrentCultureIgnoreCase));
-                            artikel.MwSt = result.Count();
-                            artikel.Einkaufspreis = result.Select(r => double.Parse(r.price)).Sum();
+                            artikel.Menge = result.Count();
+                            artikel.Einkaufspreis = result.Select(r => double.Parse(r.price, System.Globalization.CultureInfo.InvariantCulture)).Sum();
                           
                             if (status.Equals("In Bearbeitung") || status.Equals("Versandt"))
-                            artikel.VK = double.Parse(hitmeisterBestellung.gross_amount) - double.Parse(hitmeisterBestellung.affiliate_fee.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                            artikel.VK = double.Parse(hitmeisterBestellung.gross_amount, System.Globalization.CultureInfo.InvariantCulture) - double.Parse(hitmeisterBestellung.affiliate_fee.ToString(), System.Globalization.CultureInfo.InvariantCulture);
 
                             if (hitmeisterBestellung.properties != null)
                             {
@@ -442,8 +442,8 @@ namespace Draderel.Marketplace.Hitmeister
                     zlkidOrder.city                 = hitmeisterBestellung.address.city;
                     zlkidOrder.country              = hitmeisterBestellung.address.country;
                     zlkidOrder.company              = hitmeisterBestellung.properties == null ? "" : hitmeisterBestellung.properties.company;
-                    zlkidOrder.payment_method       = hitmeisterBestellung.payment_method.name;
-                    zlkidOrder.payment_fee          = double.Parse(hitmeisterBestellung.payment_fee).ToString("F");
+                    zlkidOrder.payment_method       = hitmeisterBestellung.payment_method == null ? "" : hitmeisterBestellung.payment_method.name;
+                    zlkidOrder.payment_fee          = double.Parse(hitmeisterBestellung.payment_fee, System.Globalization.CultureInfo.InvariantCulture).ToString("F");
                     zlkidOrder.payment_transfer_id  = hitmeisterBestellung.properties == null ? "" : hitmeisterBestellung.properties.payment_transaction_id;
                     zlkidOrder.main_order_number    = hitmeisterBestellung.properties == null ? "" : hitmeisterBestellung.properties.main_order_number;
                     zlkidOrder.purchase_date        =hitmeisterBestellung.created_at.ToString("");
@@ -452,9 +452,9 @@ namespace Draderel.Marketplace.Hitmeister
                     zlkidOrder.email                =hitmeisterBestellung.BuyerEmail;
                     zlkidOrder.fee                  = (hitmeisterBestellung.affiliate_fee).ToString("F");
                     zlkidOrder.fee2                 ="0";
-                    zlkidOrder.total_paid_to_customer = double.Parse(hitmeisterBestellung.gross_amount).ToString("F");
+                    zlkidOrder.total_paid_to_customer = double.Parse(hitmeisterBestellung.gross_amount, System.Globalization.CultureInfo.InvariantCulture).ToString("F");
                     zlkidOrder.delivery_date        =hitmeisterBestellung.max_delivery_date.ToString("dd.MM.yyyy");
-                    zlkidOrder.cashondelvery        = hitmeisterBestellung.delivery_speed.name.ToLower().IndexOf("collection") >= 0 ? "1" : "0";
+                    zlkidOrder.cashondelvery        = hitmeisterBestellung.delivery_speed != null && hitmeisterBestellung.delivery_speed.name.ToLower().IndexOf("collection") >= 0 ? "1" : "0";
 
                     bestellung
                         .set("ZlkID",               hitmeisterBestellung.id.ToString())
@@ -471,9 +471,9 @@ namespace Draderel.Marketplace.Hitmeister
                         .set("ZlLieferungEnthalten",null)
                         .set("ZlGebuehrWebsite",    (hitmeisterBestellung.affiliate_fee).ToString("F"))
                         .set("ZlGebuehrWebsite2",   "0")
-                        .set("ZlPayPalGebuehr",     double.Parse(hitmeisterBestellung.payment_fee).ToString("F"))
+                        .set("ZlPayPalGebuehr",     double.Parse(hitmeisterBestellung.payment_fee, System.Globalization.CultureInfo.InvariantCulture).ToString("F"))
                         .set("ZlPayPalGebuehr2",    "0")
-                        .set("ZlAuszahlung",        double.Parse(hitmeisterBestellung.gross_amount).ToString("F"))
+                        .set("ZlAuszahlung",        double.Parse(hitmeisterBestellung.gross_amount, System.Globalization.CultureInfo.InvariantCulture).ToString("F"))
                         .set("ZlZlKurs",            "0")
                         .set("ZlDatum",             ""+hitmeisterBestellung.created_at);
 
