@@ -130,7 +130,7 @@ namespace Draderel.Marketplace.Rakuten
 
             var sb = new StringBuilder();
 
-            sb.Append($"boundary={boundary}\r\n");
+            sb.Append($"--{boundary}\r\n");
             sb.Append($"Content-Disposition: form-data; name=\"{name}\"; filename=\"{fileName}\"\r\n");
             sb.Append($"Content-Type: {fileMime}\r\n\r\n");
             sb.Append($"{data}\r\n--{boundary}--");
