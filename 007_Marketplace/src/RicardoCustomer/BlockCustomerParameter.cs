@@ -33,10 +33,11 @@ namespace Marketplace.RicardoCustomer
         {
             get
             {
-                return true;
+                return this.SendMailToCustomerField;
             }
             set
             {
+                this.SendMailToCustomerField = value;
             }
         }
     }
