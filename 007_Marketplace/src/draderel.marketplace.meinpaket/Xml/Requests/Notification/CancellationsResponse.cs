@@ -73,32 +73,35 @@ namespace Draderel.Marketplace.MeinPaket.Xml.Requests.Notification
 
         public void ProcessResults(CancellationsRequest request)
         {
-            var shopId = request.Stornos.Select(x => x.TaskItem.ShopBestellungID).First();
+            foreach (var shopId in request.Stornos.Select(x => x.TaskItem.ShopBestellungID).Distinct().ToList())
+            {
+                var stornos = request.Stornos.Where(x => x.TaskItem.ShopBestellungID == shopId).ToList();
 
-            if (this.Confirmations.Contains(shopId))
-            {
-                request.Stornos.ForEach(stornoTask =>
+                if (this.Confirmations.Contains(shopId))
                 {
-                    stornoTask.Payload.Status = BestellStatus.StornoRequestStatus.SucessfulTransmitted;
-                    stornoTask.Success = true;
-                });
-            }
-            else
-            {
-                if (!request.Stornos.Any(x => x.Success == false))
-                {
-                    request.Stornos.ForEach(stornoTask =>
+                    stornos.ForEach(stornoTask =>
                     {
-                        stornoTask.Success = false;
+                        stornoTask.Payload.Status = BestellStatus.StornoRequestStatus.SucessfulTransmitted;
+                        stornoTask.Success = true;
                     });
                 }
-
-                foreach (var error in this.Errors.Where(x => x.Consignment == shopId))
+                else
                 {
-                    var stornoTask = request.Stornos.Where(task => task.TaskItem.ShopBestellungID == error.Consignment && task.TaskItem.OrderStatus != BestellStatus.StornoRequestStatus.SucessfulTransmitted.ToString()).First();
-                    stornoTask.Payload.Status = BestellStatus.StornoRequestStatus.ErrorMessageFromMarketplace;
-                    stornoTask.Errors.Add(new ItemError(error.Message, error.Code));
-                    stornoTask.Success = false;
+                    if (!stornos.Any(x => x.Success == false))
+                    {
+                        stornos.ForEach(stornoTask =>
+                        {
+                            stornoTask.Success = false;
+                        });
+                    }
+
+                    foreach (var error in this.Errors.Where(x => x.Consignment == shopId))
+                    {
+                        var stornoTask = request.Stornos.Where(task => task.TaskItem.ShopBestellungID == error.Consignment && task.TaskItem.OrderStatus != BestellStatus.StornoRequestStatus.SucessfulTransmitted.ToString()).First();
+                        stornoTask.Payload.Status = BestellStatus.StornoRequestStatus.ErrorMessageFromMarketplace;
+                        stornoTask.Errors.Add(new ItemError(error.Message, error.Code));
+                        stornoTask.Success = false;
+                    }
                 }
             }
         }
