@@ -74,11 +74,11 @@ namespace Draderel.Marketplace.MeinPaket.Xml.Requests.Notification
 
         public void ProcessResults(ConsignmentsRequest request)
         {
-            var shopId = request.BestellVersandInfos.Select(x => x.TaskItem.ShopBestellungID).First();
-
+            foreach (var shopId in request.BestellVersandInfos.Select(x => x.TaskItem.ShopBestellungID).Distinct().ToList())
+            {
             if (this.Confirmations.Contains(shopId))
             {
-                request.BestellVersandInfos.ForEach(stornoTask =>
+                request.BestellVersandInfos.Where(x => x.TaskItem.ShopBestellungID == shopId).ToList().ForEach(stornoTask =>
                 {
                     stornoTask.Payload.VersandMelden = BestellStatus.VersandInfoSendenStatus.SucessfulTransmitted;
                     stornoTask.Success = true;
@@ -86,9 +86,9 @@ namespace Draderel.Marketplace.MeinPaket.Xml.Requests.Notification
             }
             else
             {
-                if (!request.BestellVersandInfos.Any(x => x.Success == false))
+                if (!request.BestellVersandInfos.Where(x => x.TaskItem.ShopBestellungID == shopId).Any(x => x.Success == false))
                 {
-                    request.BestellVersandInfos.ForEach(stornoTask =>
+                    request.BestellVersandInfos.Where(x => x.TaskItem.ShopBestellungID == shopId).ToList().ForEach(stornoTask =>
                     {
                         stornoTask.Success = false;
                     });
@@ -102,6 +102,7 @@ namespace Draderel.Marketplace.MeinPaket.Xml.Requests.Notification
                     stornoTask.Errors.Add(new ItemError(error.Message, error.Code));
                     stornoTask.Success = false;
                 }
+            }
             }
         }
     }
