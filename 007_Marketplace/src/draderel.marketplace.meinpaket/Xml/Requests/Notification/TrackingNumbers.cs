@@ -31,7 +31,7 @@ namespace Draderel.Marketplace.MeinPaket.Xml.Requests.Notification
 				retVal.Add(node);
 			}
 
-			return null;
+			return retVal;
 		}
 	}
 }
