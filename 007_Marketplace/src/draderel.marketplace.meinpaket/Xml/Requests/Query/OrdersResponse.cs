@@ -205,13 +205,13 @@ namespace Draderel.Marketplace.MeinPaket.Xml.Requests.Query
             var companyNode = order.SelectSingleNode("dn:customer/dn:company", xmlNamespaceManager);
             var lastNameNode = order.SelectSingleNode("dn:customer/dn:last_name", xmlNamespaceManager);
             var streetNode = order.SelectSingleNode("dn:customer/dn:address/dn:street", xmlNamespaceManager);
-            var specialNode = order.SelectSingleNode("dn:customer/dn:address/part_of_building", xmlNamespaceManager);
+            var specialNode = order.SelectSingleNode("dn:customer/dn:address/dn:part_of_building", xmlNamespaceManager);
             var streetAdditionalNode = order.SelectSingleNode("dn:customer/dn:address/dn:line1", xmlNamespaceManager);
             var cityNode = order.SelectSingleNode("dn:customer/dn:address/dn:city", xmlNamespaceManager);
             var codeNode = order.SelectSingleNode("dn:customer/dn:address/dn:zip", xmlNamespaceManager);
             var emailNode = order.SelectSingleNode("dn:customer/dn:email", xmlNamespaceManager);
             var countryNode = order.SelectSingleNode("dn:customer/dn:address/dn:country", xmlNamespaceManager);
-            var phoneNode = order.SelectSingleNode("dn:customer/telephone", xmlNamespaceManager);
+            var phoneNode = order.SelectSingleNode("dn:customer/dn:telephone", xmlNamespaceManager);
             var phoneAreaNode = order.SelectSingleNode("dn:customer/dn:address/dn:telephone/dn:area", xmlNamespaceManager);
             var phoneCountryNode = order.SelectSingleNode("dn:customer/dn:address/dn:telephone/dn:country", xmlNamespaceManager);
 
@@ -282,6 +282,7 @@ namespace Draderel.Marketplace.MeinPaket.Xml.Requests.Query
             detail.ArtNr = null;
             detail.Bezeichnung = itemNode.SelectSingleNode("dn:desc_short", xmlNamespaceManager).InnerText;
             detail.Angebotsnummer = itemNode.SelectSingleNode("dn:api_offer_key", xmlNamespaceManager).InnerText;
+            storno.Details.Add(detail);
             return storno;
         }
     }
