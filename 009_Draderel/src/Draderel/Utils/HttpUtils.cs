@@ -52,7 +52,19 @@ namespace Draderel.Utils
                 }
             }
 
-            var response = (HttpWebResponse)request.GetResponse();
+            HttpWebResponse response;
+            try
+            {
+                response = (HttpWebResponse)request.GetResponse();
+            }
+            catch (WebException ex)
+            {
+                var errorResponse = ex.Response as HttpWebResponse;
+                if (throwUnauthorized == true && errorResponse != null &&
+                    errorResponse.StatusCode == HttpStatusCode.Unauthorized)
+                    throw new UnauthorizedAccessException();
+                throw;
+            }
 
             if (throwUnauthorized == true && response.StatusCode.ToString() == "Unauthorized")
                 throw new UnauthorizedAccessException();
@@ -95,7 +107,7 @@ namespace Draderel.Utils
                 if (parameterType.IsPrimitive || parameterType == typeof(string))
                     return pair.Value;
 
-                if (!parameterType.IsArray && (parameterType.IsGenericType &&
+                if (!parameterType.IsArray && (!parameterType.IsGenericType ||
                  (parameterType.GetGenericTypeDefinition() != typeof(List<>) ||
                   parameterType.GetGenericTypeDefinition().GetInterface(typeof(IEnumerable<>).Name) == null)))
                     return serializer(pair.Value);
@@ -108,7 +120,7 @@ namespace Draderel.Utils
                     return "[" + string.Join(",", array) + "]";
                 }
 
-                var enumerable = ((IEnumerable<object>)pair.Value)
+                var enumerable = ((System.Collections.IEnumerable)pair.Value).Cast<object>()
                     .Select(o => o.GetType().IsPrimitive ? o : serializer(o));
                 return "[" + string.Join(",", enumerable) + "]";
             }), null);
