@@ -85,7 +85,7 @@ namespace Draderel.Utils
             var fi = new System.IO.FileInfo(file);
             using (var fs = fi.OpenRead())
             {
-                AddStream(zip, fs, fi.FullName);
+                AddStream(zip, fs, ZipEntry.CleanName(System.IO.Path.Combine(rootFolder ?? "", fi.Name)));
                 fs.Close();
             }
         }
