@@ -45,7 +45,7 @@ namespace Draderel.Utils
                     xmlLine = xml.ReadInnerXml();
                     foreach (Until until in untils)
                     {
-                        dict.Add(until.name, xml.ReadInnerXml());
+                        dict[until.name] = xml.ReadInnerXml();
                     }
 
                 }
@@ -124,7 +124,7 @@ namespace Draderel.Utils
                 return;
             }
             XmlElement xmlElement = document.CreateElement(name);
-            xmlElement.SetAttribute(attributeName, value.ToString());
+            xmlElement.SetAttribute(attributeName, Convert.ToString(value));
             node.AppendChild(xmlElement);
         }
         /// <summary>
@@ -157,7 +157,7 @@ namespace Draderel.Utils
             if (node.SelectSingleNode(name, xmlNamespaceManager) != null && node.SelectSingleNode(name, xmlNamespaceManager).FirstChild != null)
             {
                 // cast and return
-                v = float.Parse(node.SelectSingleNode(name, xmlNamespaceManager).FirstChild.Value);
+                v = float.Parse(node.SelectSingleNode(name, xmlNamespaceManager).FirstChild.Value, System.Globalization.CultureInfo.InvariantCulture);
             }
             return v;
         }
