@@ -169,7 +169,7 @@ namespace Draderel.Utils
             lock (cacheLocker)
             {
                 cache.RemoveAll(co => (DateTime.Now - co.LifeTime).TotalSeconds > CacheLifetimeSeconds);
-                ApiRequestCacheObjet cacheObject = cache.Find(co => co.Hash == hash);
+                ApiRequestCacheObjet cacheObject = method == "GET" ? cache.Find(co => co.Hash == hash) : null;
                 if (cacheObject != null)
                 {
                     // if found in cache
@@ -269,7 +269,7 @@ namespace Draderel.Utils
                     }
                 }
             }
-            return new ApiResponse<T>(0, null, null, null, Option.Empty); //For some reason things did not go as planned.
+            return new ApiResponse<T>(response?.StatusCode ?? 0, response?.StatusMessage?.OrDefault(null), response?.Body?.OrDefault(null), null, Option.Empty); //For some reason things did not go as planned.
         }
 
         public ApiResponse Request(string method, bool throwUnauthorized = false)
@@ -517,6 +517,7 @@ namespace Draderel.Utils
                     {
                         Logger("ProtocolError: " + errorResponseObject.StatusDescription);
                         response = new ApiResponse((int)errorResponseObject.StatusCode, errorResponseObject.StatusDescription);
+                        return response;
                     }
                 }
                 else
