@@ -393,7 +393,7 @@ namespace StockService
                                             where
 	                                            mdproperty.mdpropertykey = @MDPROPERTYWAWIPICTURE
                                             and
-	                                            mdpropertyImage.mdpropertykey = @MDPROPERTYUNICORNPICTURE;");
+	                                            mdpropertyImage.mdpropertykey = " + PROPERTY_ID + @";");
                                         wawi.Execute(
                                             @"update
 	                                            mdpropertysubvalue 
