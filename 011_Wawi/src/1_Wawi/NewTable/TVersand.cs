@@ -39,7 +39,7 @@ namespace Draderel.Wawi.JTL.NewTable {
             Columns.Add(new DateTimeColumn(() => Erstellt, value => Erstellt = value, "dErstellt"));
             Columns.Add(new GenericColumn<string>(() => Hinweis, value => Hinweis = value, "cHinweis"));
             Columns.Add(new GenericColumn<decimal>(() => Gewicht, value => Gewicht = value, "fGewicht"));
-            Columns.Add(new GenericColumn<int>(() => VersandArt, value => VersandArt = value, "nVersandArt"));
+            Columns.Add(new GenericColumn<int>(() => VersandArt, value => VersandArt = value, "kVersandArt"));
             Columns.Add(new GenericColumn<string>(() => Logistiker, value => Logistiker = value, "cLogistiker"));
             Columns.Add(new GenericColumn<string>(() => FulfillmentCenter, value => FulfillmentCenter = value, "cFulfillmentCenter"));
             Columns.Add(new DateTimeColumn(() => Ankunftszeit, value => Ankunftszeit = value, "dAnkunftszeit"));
@@ -53,10 +53,11 @@ namespace Draderel.Wawi.JTL.NewTable {
 
         public static void Save(DatabaseConnector wawi, VersandInfo info) {
             var lieferschein = wawi.GetWhere<TLieferschein>("kVersandArt = '{0}' AND cTrackingId = '{1}'", info.VersandartWawi, EscapeSql(info.IdentCode));
-            if(lieferschein != null)
+            if(lieferschein != null) {
+                wawi.Execute("UPDATE tLieferschein SET cNachname='{2}' WHERE kVersandArt = '{0}' AND cTrackingId = '{1}' AND cNachname=''", info.VersandartWawi, EscapeSql(info.IdentCode), EscapeSql(info.Nachname));
                 return;
+            }
             
-            wawi.Execute("UPDATE tLieferschein SET cNachname='{2}' WHERE kVersandArt = '{0}' AND cTrackingId = '{1}' AND cNachname=''", info.VersandartWawi, EscapeSql(info.IdentCode), EscapeSql(info.Nachname));
 
             var tVersand = wawi.GetWhere<TVersand>("kVersandArt = '{0}' AND cIdentCode = '{1}'", info.VersandartWawi, EscapeSql(info.IdentCode));
             if(tVersand != null)
@@ -86,7 +87,7 @@ namespace Draderel.Wawi.JTL.NewTable {
 
                 TVersand version = wawi.GetWhere<TVersand>("kLieferschein = '{0}'", tLieferschein.Id);
                 if(version != null)
-                    return;
+                    continue;
 
                 TVersand tVersand2 = new TVersand {
                     Lieferschein = tLieferschein.Id,
