@@ -74,7 +74,7 @@ namespace Draderel.Wawi.JTL.NewTable
                     wawi.Do(QueryAction.Insert(QueryClause.Into(TableNames.TMerkmalSprache).Column(TableNames.TMerkmalSprache, MTableName.Merkmal).Value(mId).Also(MTableName.Sprache).Value(shop.GetDefaultI18N.WawiI18N.Id)));
                 }
 
-                unicorn.Insert(new TArtikelMerkmal { Artikel = artikel.ShopArtikelId, Merkmal = mId, MerkmalWert = valueExists.Value });
+                wawi.Insert(new TArtikelMerkmal { Artikel = artikel.ShopArtikelId, Merkmal = mId, MerkmalWert = valueExists.Value });
             }
         }
 
