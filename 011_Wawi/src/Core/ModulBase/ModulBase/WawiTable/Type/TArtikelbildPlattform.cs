@@ -77,6 +77,7 @@ namespace Draderel.Wawi.JTL.NewTable
 
                 foreach (TArtikelbildPlattform tArtikelbildPlattform in wawi.Execute<TArtikelbildPlattform>(SelectQuery.Create(SelectQuery.None).Where(valueDictionaryShops).Filter(artikelBildPlattform => artikelBildPlattform.Bild == bilder.Id)))
                 {
+                    tArtikelbildPlattform.Bild = tArtikelbild.Id;
                     tArtikelbildPlattform.Artikel = artikel.ShopArtikelId;
                     tArtikelbildPlattform.Plattform = artikel.Plattform.Id;
                     tArtikelbildPlattform.Shop = shop.ShopId;
