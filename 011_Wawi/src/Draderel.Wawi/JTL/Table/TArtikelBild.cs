@@ -55,11 +55,11 @@ namespace Draderel.Wawi.JTL.Table
                 var sourceDir = Shell.Expand(jtlImageSetting.Split(' ')[0]);
                 var destinationDir = Shell.Expand(jtlImageSetting.Split(' ')[1]);
 
-                image = System.IO.Path.Combine(destinationDir, $"{artikel.ArtNr}.jpg");
+                image = System.IO.Path.Combine(destinationDir, $"{artikel.ArtNr}_{model.Nr}.jpg");
                 var file = System.IO.Path.Combine(wawi[ShippingBase.SHIPPI_NET_IMAGE_ROOT].Value, model.Path);
                 if (!string.IsNullOrEmpty(model.Path) && System.IO.File.Exists(file))
                 {
-                    System.IO.File.Move(file, System.IO.Path.Combine(sourceDir, $"{artikel.ArtNr}.jpg"));
+                    System.IO.File.Move(file, System.IO.Path.Combine(sourceDir, $"{artikel.ArtNr}_{model.Nr}.jpg"));
                     Logger.Current.Info($"Seperating {file} for product '{artikel.ArtNr}'...");
                 }
                 if (System.IO.File.Exists(image))
@@ -68,7 +68,7 @@ namespace Draderel.Wawi.JTL.Table
                     var dir = System.IO.Path.Combine(wawi[ShippingBase.SHIPPI_IMAGE_ROOT].Value, $"artikel{artikel.Id}");
                     Directory.CreateDirectory(dir);
 
-                    model.Path = System.IO.Path.Combine($"{dir}", $"detail_{artikel.ArtNr}.jpg");
+                    model.Path = System.IO.Path.Combine($"{dir}", $"detail_{artikel.ArtNr}_{model.Nr}.jpg");
                     Logger.Current.Info($"Loading image '{model.Path}' for product '{artikel.ArtNr}'...");
                     model.Size = buffer.Length;
                     wawi.Save("UPDATE tArtikelBild SET cPfad = @, nGroesse = @ WHERE kArtikel = @ AND nNr = @ AND nMainArtikelBild = @",
