@@ -70,7 +70,15 @@ namespace Draderel.Wawi.JTL.Table
                     .Where(x => !attributes
                         .Select(y => y.Name)
                         .Contains(x.Name))
-                    .Select(x => x.Convert()));
+                    .Select(x =>
+                    {
+                        var attribut = x.Convert();
+                        foreach (var value in GetValues(x, wawi, supportedLanguages))
+                        {
+                            attribut.Values[value.Key] = value.Value;
+                        }
+                        return attribut;
+                    }));
 
                 artikel.Attributes = attributes;
             }
@@ -150,7 +158,7 @@ namespace Draderel.Wawi.JTL.Table
             return new ArtikelAttribut
             {
                 Name = Name,
-                Internet = Internet == "N",
+                Internet = Internet != "N",
                 Pos = Pos,
                 Values = new Dictionary<Sprache, string>
                 {
