@@ -98,7 +98,7 @@ namespace Draderel.Wawi.JTL.NewTable
 				foreach (ArtikelBild img in bilder.Where(image => new Uri(image.Path).Segments.Last().Remove(".jpg").Remove(".gif").Remove(".png").Remove(".") == imagePath).Where(image => image.Active)) {
 					// shop is target, if it is set
 					int plattformInet = shop == null || img.PlattformInet.Plattform.Id == shop.Plattform.Id ? 0 : img.PlattformInet.Plattform.Id;
-					versionen.Add(plattformInet, img);
+					versionen[plattformInet] = img;
 
 					TArtikelBildContent inhalt = Load<TArtikelBildContent>(
 						wawi,
@@ -108,7 +108,6 @@ namespace Draderel.Wawi.JTL.NewTable
 					);
 					if (inhalt.Nr == 1) {
 						nr1Vorhanden = true;
-						break;
 					}
 				}
 
