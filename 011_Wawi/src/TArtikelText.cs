@@ -65,7 +65,7 @@ namespace Draderel.Wawi.JTL.Table {
                 TArtikelText find = wawi.SqlConnection.ReadFirstProcedure<TArtikelText>(new {Artikel = artikel.Id, Sprache = sprache.Id}, x => x.Artikel == artikel.Id && x.Sprache == sprache.Id);
 
                 if(find.Id > 0) {
-                    wawi.SqlConnection.ExecuteProcedure(new {Artikel = artikel.Id, Sprache = sprache.Id, artikel.Text.Title, artikel.Text.Caption, artikel.Text.Description}, "tartikelsprache", "kArtikel", "kSprache", "cBeschreibung", "cKurzBeschreibung", "cName");
+                    wawi.SqlConnection.ExecuteProcedure(new {Artikel = artikel.Id, Sprache = sprache.Id, artikel.Text.Description, artikel.Text.Caption, artikel.Text.Title}, "tartikelsprache", "kArtikel", "kSprache", "cBeschreibung", "cKurzBeschreibung", "cName");
                 } else {
                     wawi.SqlConnection.InsertProcedure(new {Artikel = artikel.Id, Sprache = sprache.Id, Description = artikel.Text.Description, Caption = artikel.Text.Caption, Title = artikel.Text.Title}, "tartikelsprache");
                 }
