@@ -133,7 +133,7 @@ namespace Draderel.Wawi.JTL.Table {
                                     new Column {Field = "fZusatzGewicht", Name = "ZusatzGewicht", Property = () => ZusatzGewicht},
                                     new Column {Field = "nEigeneVersandart", Name = "EigeneVersandart", Property = () => EigeneVersandart},
                                     new Column {Field = "kMainVersandart", Name = "MainVersandart", Property = () => MainVersandart},
-                                    new Column {Field = "nSort", Name = "VerwiegePflicht", Property = () => VerwiegePflicht},
+                                    new Column {Field = "nVerwiegePflicht", Name = "VerwiegePflicht", Property = () => VerwiegePflicht},
                                     new Column {Field = "kVersandberechnung", Name = "VersandVorlage", Property = () => VersandVorlage},
                                     new Column {Field = "kVerpackung", Name = "AdressExportVorlage", Property = () => AdressExportVorlage},
                                     new Column {Field = "nTrackingIDEingabePflicht", Name = "TrackingIDEingabePflicht", Property = () => TrackingIDEingabePflicht},
