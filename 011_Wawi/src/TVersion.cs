@@ -77,6 +77,7 @@ namespace Draderel.Wawi.JTL.Table {
 
             if(schema) {
                 //erneut abfragen..
+                versions.Remove(0L);
                 return GetVersion(wawi) >= new WawiSchemaVersion100();
             }
 
