@@ -161,6 +161,7 @@ namespace Draderel.Wawi.JTL
             if (!kategorien.TryGetValue(key, out kategorie))
             {
                 kategorieList.Add(kategorie = new Kategorie());
+                kategorien.Add(key, kategorie);
 
                 kategorie.Id = tKategorie.kKategorie;
                 kategorie.Sort = tKategorie.nSort;
