@@ -85,7 +85,10 @@ namespace Draderel.Wawi.JTL.Table
 
 					if (sprache.Id == 1)
 					{
-                        nMaxId = tmpKey;
+                        try{
+                            nMaxId = tmpKey;
+                            tArtikelSprache.SeekTo(nMaxId);
+                        }catch(Exception) { continue; }
 						tArtikelSprache.SetValue("cName", artikel.Title);
 
 						if (supportedLanguages.Count > 1)
