@@ -119,9 +119,10 @@ namespace Draderel.Wawi.JTL.Table
 			String datadir;
 
 			datadir = Configuration.GlComputerName().GetConfigurationSetting(Utils.Common.ConfigurationLocation.Wawi_WinRegistry, "PfadProgramVerzeichnis", null);
-			
+			if (String.IsNullOrEmpty(datadir))
+				datadir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
 
-			String exportdir = WmsExportPfad.Replace("{dirname}", datadir);
+			String exportdir = WmsExportPfad.Replace("{dirname}", datadir).Replace("{name}", "xml");
 
 			if (!Directory.Exists(String.Format(@"{0}", exportdir)))
 			{
