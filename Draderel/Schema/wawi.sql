@@ -354,6 +354,13 @@ CREATE TABLE IF NOT EXISTS tVersandExportVorlage (
 );
 CREATE OR REPLACE VIEW VersandExportVorlage AS SELECT * FROM tVersandExportVorlage;
 
+-- The bills of materials of articles (tArtikel.kStueckliste): their components and amounts.
+CREATE TABLE IF NOT EXISTS tStueckliste (
+    kStueckliste INT NOT NULL,
+    kArtikel INT NOT NULL,
+    fAnzahl DECIMAL(18,4) NULL
+);
+
 -- The bills of materials of order positions (none here: each position is one article).
 CREATE TABLE IF NOT EXISTS tBestellstueckliste (
     kBestellstueckliste INT NOT NULL AUTO_INCREMENT PRIMARY KEY,

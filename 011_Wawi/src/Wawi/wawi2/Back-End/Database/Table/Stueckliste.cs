@@ -6,7 +6,7 @@ namespace Draderel.Wawi.JTL.Table
 		{
 			get
 			{
-				return "tartikel";
+				return "tstueckliste";
 			}
 		}
 
