@@ -58,9 +58,9 @@ namespace Draderel.Wawi.JTL.NewTable
             TArtikelShop tArtikelShop = new TArtikelShop { Shop = wawiShop.Id };
             Dictionary<SelectQueryPart, object> valueDictionary = new Dictionary<SelectQueryPart, object> { { SelectQueryPart.With(() => tArtikelShop), tArtikelShop } };
 
-            foreach (FullArtikel fArtikel in wawi.Execute<FullArtikel>(SelectQuery.Create(SelectQueryPart.With(() => artikelMatch), SelectQueryPart.With(() => tArtikelShop, "Aktion")).Where(valueDictionary).And(SelectQueryPart.With(() => tArtikelShop, NameTable.MTableName.Aktion, "Aktion", WhereType.Not, QuickActions))))
+            foreach (FullArtikel fArtikel in wawi.Execute<FullArtikel>(SelectQuery.Create(SelectQueryPart.With(() => artikelMatch), SelectQueryPart.With(() => tArtikelShop, "Aktion")).Where(valueDictionary).And(SelectQueryPart.With(() => tArtikelShop, NameTable.MTableName.Aktion, "Aktion", WhereType.In, QuickActions))))
             {
-                wawi.Do(SelectDataQuery.Update.Value(TableNames.TArtikelShop, NameTable.MTableName.InBearbeitung, 0).Where(valueDictionary).And(SelectQueryPart.With(() => tArtikelShop, "Artikel", artikelMatch.KArtikel)));
+                wawi.Do(SelectDataQuery.Update.Value(TableNames.TArtikelShop, NameTable.MTableName.InBearbeitung, 0).Where(valueDictionary).And(SelectQueryPart.With(() => tArtikelShop, "Artikel", fArtikel.Artikel.KArtikel)));
 
                 artikelList.Add(fArtikel.Artikel, fArtikel.Aktion);
             }
@@ -85,7 +85,7 @@ namespace Draderel.Wawi.JTL.NewTable
 
             foreach (FullArtikel fArtikel in wawi.Execute<FullArtikel>(SelectQuery.Create(SelectQueryPart.With(() => artikelMatch), SelectQueryPart.With(() => tArtikelShop, "Aktion")).Where(valueDictionary).And(SelectQueryPart.With(() => tArtikelShop, Column.On(NameTable.MTableName.Aktion), "Aktion", WhereType.Not, QuickActions))))
             {
-                wawi.Do(SelectDataQuery.Update.Value(TableNames.TArtikelShop, NameTable.MTableName.InBearbeitung, 0).Where(valueDictionary).And(SelectQueryPart.With(() => tArtikelShop, "Artikel", artikelMatch.KArtikel)));
+                wawi.Do(SelectDataQuery.Update.Value(TableNames.TArtikelShop, NameTable.MTableName.InBearbeitung, 0).Where(valueDictionary).And(SelectQueryPart.With(() => tArtikelShop, "Artikel", fArtikel.Artikel.KArtikel)));
 
                 artikelList.Add(fArtikel.Artikel, fArtikel.Aktion);
             }
@@ -182,7 +182,7 @@ namespace Draderel.Wawi.JTL.NewTable
             TArtikelShop tArtikelShop = new TArtikelShop { InBearbeitung = true, Aktion = 1, Shop = wawiShopTarget.Id };
             wawi.Do(
                 SelectDataQuery.Delete
-                    .Where(SelectQueryPart.With(() => tArtikelShop), tArtikelShop).And(SelectQueryPart.With(() => tArtikelShop, (tAShop) => tAShop.Shop), 0));
+                    .Where(SelectQueryPart.With(() => tArtikelShop), tArtikelShop).And(SelectQueryPart.With(() => tArtikelShop, (tAShop) => tAShop.Shop), wawiShopTarget.Id));
 
             Artikel artikel = new Artikel();
             WawiShop wasShop = new WawiShop();
@@ -221,11 +221,11 @@ namespace Draderel.Wawi.JTL.NewTable
             TArtikelShop tArtikelShop = new TArtikelShop { Aktion = 2 };
             TArtikelShop tArtikelShop2 = new TArtikelShop();
 
-            wawi.Do(SelectDataQuery.Update.Value(TableNames.TArtikelShop, (shop) => shop.Aktion, (shop) => shop.Aktion).Where(SelectQueryPart.With(()=> tArtikelShop,(shop) => shop.Shop),wawiShop.Id).And(SelectQueryPart.With(()=> tArtikelShop, "Aktion", null, tArtikelShop.Aktion)).And(SelectQueryPart.With(()=> tArtikelShop2,(shop) => shop.Aktion), tArtikelShop2.Aktion));
+            wawi.Do(SelectDataQuery.Update.Value(TableNames.TArtikelShop, (shop) => shop.Aktion, tArtikelShop.Aktion).Where(SelectQueryPart.With(()=> tArtikelShop,(shop) => shop.Shop),wawiShop.Id).And(SelectQueryPart.With(()=> tArtikelShop2,(shop) => shop.Aktion), tArtikelShop2.Aktion));
         }
         public static void ReSheduleShopSpecificArtikel(DatabaseConnector wawi, WawiShop wawiShop, Artikel artikel)
         {
-            wawi.Do(SelectDataQuery.Update.Value(TableNames.TArtikelShop, (shop) => shop.Aktion, 2).Where(SelectQueryPart.With(() => new TArtikelShop(), (shop) => shop.Aktion), 2).And(TableNames.TArtikelShop, NameTable.MTableName.Shop, wawiShop.Id).And(TableNames.TArtikelShop, NameTable.MTableName.Artikel, artikel.KArtikel));
+            wawi.Do(SelectDataQuery.Update.Value(TableNames.TArtikelShop, (shop) => shop.Aktion, 2).Where(SelectQueryPart.With(() => new TArtikelShop(), (shop) => shop.Aktion), 0).And(TableNames.TArtikelShop, NameTable.MTableName.Shop, wawiShop.Id).And(TableNames.TArtikelShop, NameTable.MTableName.Artikel, artikel.KArtikel));
         }
         #endregion
     }
