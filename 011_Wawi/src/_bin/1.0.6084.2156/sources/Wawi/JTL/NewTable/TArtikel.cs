@@ -518,9 +518,10 @@ namespace Draderel.Wawi.JTL.NewTable
 			LoadVakos(wawi, unicorn, shop, kindArtikel, vako => UpdateChild(wawi, unicorn, shop, supportedLanguages, knownArtikel, artikel, vako, supportedFeatures, shopSettings, maxPictures), supportedFeatures, shopSettings);
 
 			var values = TinyJson.JSONReader.FromJson<Dictionary<string, string>>(kindArtikel.GetString(supportedFeatures, unicorn, shopSettings, this));
-			var filteredValues = values.Where(pair => artikel.Filter.PropertiesDict.ContainsKey(pair.Key)).ToDictionary(pair => pair.Key, pair => pair.Value);
+			var filteredValues = values.Where(pair => artikel.Filter?.PropertiesDict.ContainsKey(pair.Key) == true).ToDictionary(pair => pair.Key, pair => pair.Value);
 
-			artikel.Filter.PropertiesExtra = filteredValues;
+			if (artikel.Filter != null)
+				artikel.Filter.PropertiesExtra = filteredValues;
 
 			string kindKey = $"{TArtikelMapping.DataSource}:{kindArtikel.Number.RealValue}";
 			if (artikel.Master.Number.RealValue != kindKey && artikel.Master.Number.RealValue != kindArtikel.Number.RealValue)
@@ -1005,7 +1006,8 @@ namespace Draderel.Wawi.JTL.NewTable
 						artikel.Number,
 						parentArtNr);
 
-					variationArticle.SupportedFeatures = supportedFeatures;
+					if (variationArticle != null)
+						variationArticle.SupportedFeatures = supportedFeatures;
 				}
 
 				if (variationArticle == null) return;
