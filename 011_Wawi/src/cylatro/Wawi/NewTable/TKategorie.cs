@@ -41,7 +41,7 @@ namespace Draderel.Wawi.JTL.NewTable
         public static Int64 CountOnlySubcategories(DatabaseConnector wawi, UShop shop, Kategorie kategorie)
         {
             var hierarchie = GetChildrenTree(wawi, null, shop, kategorie);
-            return CountSubcategories(wawi, shop, hierarchie);
+            return CountSubcategories(wawi, shop, hierarchie) - 1;
         }
 
         private static Int64 CountSubcategories(DatabaseConnector wawi, UShop shop, Node<Kategorie> node)
@@ -273,7 +273,7 @@ namespace Draderel.Wawi.JTL.NewTable
         public Kategorie CreateKategorie(DatabaseConnector wawi, DatabaseConnector unicorn, UShop shop)
         {
             var kategorie = CreateKategorieFlat(wawi, unicorn, shop);
-            kategorie.Pfad = Name;
+            kategorie.Pfad = Pfad;
             kategorie.Ebene = Ebene;
 
             return kategorie;
