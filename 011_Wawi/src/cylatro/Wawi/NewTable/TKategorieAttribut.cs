@@ -53,7 +53,10 @@ namespace Draderel.Wawi.JTL.NewTable
                         Args = { { "cName", attributname } }
                     };
 
-                    var wert = wawi.Query(sql)[0].Columns["cWertVarchar"].Value.ToString();
+                    var werte = wawi.Query(sql);
+                    if (werte.Count == 0)
+                        continue;
+                    var wert = werte[0].Columns["cWertVarchar"].Value.ToString();
                     list[attributname] = wert;
                 }
             }
