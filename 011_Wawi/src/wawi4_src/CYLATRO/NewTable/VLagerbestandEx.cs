@@ -24,6 +24,8 @@ public class VLagerbestandEx : WawiTable
 
 
     queryResult.CreateObjects(new VLagerbestandEx());
+    if (queryResult.Count == 0)
+      return 0m;
     decimal lagerbestand = ((VLagerbestandEx)queryResult[0]).Verfuegbar + ((VLagerbestandEx)queryResult[0]).Reserviert;
     return lagerbestand;
   }
@@ -32,6 +34,8 @@ public class VLagerbestandEx : WawiTable
   {
     IResultSet queryResult = wawi.Query.Field("fVerfuegbar", "fInBetriebnahme", "fEigenerBestand").Server("lagerbestandEx").Container("kArtikel", artikel.Id).Execute();
     queryResult.CreateObjects(new VLagerbestandEx());
+    if (queryResult.Count == 0)
+      return 0m;
     decimal lagerbestand = ((VLagerbestandEx)queryResult[0]).EigenerBestand + ((VLagerbestandEx)queryResult[0]).Reserviert;
     return lagerbestand;
   }
