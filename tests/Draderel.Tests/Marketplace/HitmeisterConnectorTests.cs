@@ -100,6 +100,15 @@ namespace Draderel.Tests.Marketplace
                         Assert.Empty(unicorn.Select<UMD5Filetime>().Where(UMD5Filetime.ShopColumn, shop.Id).Execute());
                     });
                     Assert.Empty(standIn.State()["listings"]);
+
+                    // Nor one to a marketplace that does not answer.
+                    standIn.Dispose();
+                    DatabaseConnector.DoWithUnicorn(unicorn =>
+                    {
+                        ServiceUtils.ExecuteStockModule(1, unicorn, shop, null, true, false);
+
+                        Assert.Empty(unicorn.Select<UMD5Filetime>().Where(UMD5Filetime.ShopColumn, shop.Id).Execute());
+                    });
                 }
                 finally
                 {
@@ -117,7 +126,7 @@ namespace Draderel.Tests.Marketplace
                 var settings = new HitmeisterShopSettings { ShopAktiv = true, SyncBestellungen = true, ApiUrl = standIn.Url, JtlAccess = WawiDatabase.Access };
                 UShop shop = database.AddShop("hitmeister", Marketplaces.Hitmeister, true, settings);
                 string sku = List("HM-3-" + shop.Id, standIn);
-                string orderId = Order(standIn, sku);
+                string orderId = Order(standIn, sku, 2);
                 WawiDatabase.Execute("INSERT INTO tArtikel (cArtNr) VALUES ('" + sku + "')");
                 try
                 {
@@ -128,7 +137,10 @@ namespace Draderel.Tests.Marketplace
                     {
                         Bestellung bestellung = UBestellung.GetOpen(unicorn, shop).Single().ToBestellung();
                         Assert.Equal(orderId, bestellung.Id);
-                        Assert.Equal(sku, bestellung.Artikel.Single().Nummer);
+                        Artikel position = bestellung.Artikel.Single();
+                        Assert.Equal(sku, position.Nummer);
+                        Assert.Equal(2, position.Menge);
+                        Assert.Equal(19, position.MwSt);
                         Assert.Equal("Erika Muster", bestellung.Zahlungsliste["ZlName"]);
                     });
                 }
@@ -213,14 +225,14 @@ namespace Draderel.Tests.Marketplace
         }
 
         /// <summary>A buyer's order of the article at the stand-in; its id.</summary>
-        private static string Order(PythonStandIn standIn, string sku)
+        private static string Order(PythonStandIn standIn, string sku, int quantity = 1)
         {
             return (string)standIn.Post("/_standin/orders", new
             {
                 buyer = new { id_buyer = 7, email = "erika@example.org" },
                 full_name = "Erika Muster",
                 address = new { street = "Hauptstr. 1", zip = "10115", city = "Berlin", country = "DE" },
-                items = new[] { new { sku, quantity = 1 } },
+                items = new[] { new { sku, quantity } },
                 payment_method = "PayPal",
                 carrier = "DHL",
                 delivery_speed = "Standard",
