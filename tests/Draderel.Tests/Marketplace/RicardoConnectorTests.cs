@@ -61,6 +61,13 @@ namespace Draderel.Tests.Marketplace
                 UShop shop = AddShop(database, standIn);
                 try
                 {
+                    // A token an earlier run stored, which has run out since, is not sent again.
+                    DatabaseConnector.DoWithUnicorn(unicorn =>
+                    {
+                        unicorn.Execute("INSERT INTO x_Connector_SerializedTokensValues (Name, Value) VALUES ('" + login + "', '{\"access_token\":\"Bearer stale\",\"expires\":\"2000-01-01T00:00:00\"}')");
+                        unicorn.Execute("INSERT INTO x_Connector_SerializedTokens (Name, Value, MarketplaceConnector, ShopName, Mandant) VALUES ('" + login + "', '" + login
+                            + "', 'Draderel.Marketplace.Ricardo.RicardoConnector', '" + unicorn.Escape(shop.Name) + "', '1')");
+                    });
                     string id = null;
                     Connector.Use(shop, c => c.AddArtikel(Teekanne(), s => id = s, Assert.Empty));
 
