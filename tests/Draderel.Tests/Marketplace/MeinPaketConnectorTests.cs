@@ -53,7 +53,9 @@ namespace Draderel.Tests.Marketplace
             {
                 UShop shop = AddShop(database, standIn);
                 Offer(standIn, "MP-4");
+                Offer(standIn, "MP-Müsli");
                 database.AddArtikel(shop, "Artikel", "MP-4", StatusValue.Archive, action: ActionValue.Del);
+                database.AddArtikel(shop, "Artikel", "MP-Müsli", StatusValue.Archive, action: ActionValue.Del);
                 database.AddArtikel(shop, "Artikel", "MP-UNKNOWN", StatusValue.Archive, action: ActionValue.Del);
 
                 DatabaseConnector.DoWithUnicorn(unicorn =>
@@ -62,7 +64,7 @@ namespace Draderel.Tests.Marketplace
 
                     Assert.Equal(new[] { "MP-UNKNOWN" }, UArtikel.GetAll(unicorn, shop, "Artikel").Select(a => a.ShopId));
                 });
-                Assert.Equal(new[] { "MP-4" }, standIn.State()["deleted"].Select(d => (string)d));
+                Assert.Equal(new[] { "MP-4", "MP-Müsli" }, standIn.State()["deleted"].Select(d => (string)d).OrderBy(d => d));
             }
         }
 
