@@ -371,7 +371,7 @@ CREATE TABLE IF NOT EXISTS tBestellstueckliste (
 );
 
 -- ---------------------------------------------------------------------------------------------------------------
--- The tables of one table class per column-registration style of 011 (issue 20), in their plainest form:
+-- The tables of one table class per column-registration style of 011, in their plainest form:
 -- AddColumn/AddColumnPK (TKontodaten), COL_* names (TLieferschein, above), ColumnFlags (TKonfiggruppe),
 -- COLUMN_TYPE (THersteller), MssqlType (TSteuerzoneLand2).
 CREATE TABLE IF NOT EXISTS tKontodaten (
@@ -418,7 +418,7 @@ CREATE TABLE IF NOT EXISTS tSteuerzoneLand2 (
 );
 
 -- ---------------------------------------------------------------------------------------------------------------
--- 011 group R (issue 22): the Wawi's texts (RalveZa TText) and the stock view the wawi4_src VLagerbestandEx reads
+-- The Wawi's texts (RalveZa TText) and the stock view the wawi4_src VLagerbestandEx reads
 -- through the query builder (lagerbestandEx), in their plainest form.
 CREATE TABLE IF NOT EXISTS tText (
     kText INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -476,7 +476,7 @@ CREATE TABLE IF NOT EXISTS jf_Beschreibung (
     PRIMARY KEY (kArtikel, SprachISO)
 );
 
--- The NewTable generations and the query objects of 011 (issue 21), in their plainest form: the languages of the
+-- The NewTable generations and the query objects of 011, in their plainest form: the languages of the
 -- properties (TEigenschaftSprache, values kept in the row), the articles' shops with the procedure that reads an
 -- article's shops (TArtikelShop.GetShops), the positions of pick lists (TPicklistePos). Manufacturers: thersteller.
 CREATE TABLE IF NOT EXISTS teigenschaftsprache (
