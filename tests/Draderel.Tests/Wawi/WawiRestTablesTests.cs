@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Draderel.Tests.Wawi
 {
-    /// <summary>The tables of 011's group R: a RalveZa text row, the wawi4_src stock view, an article's texts per language (rewritten, and handed on).</summary>
+    /// <summary>Wawi tables of 011: a RalveZa text row, the wawi4_src stock view, an article's texts per language (rewritten, and handed on).</summary>
     public class WawiRestTablesTests
     {
         [Fact]
