@@ -76,33 +76,35 @@ namespace Draderel.Marketplace.MeinPaket.Xml.Requests.Notification
         {
             foreach (var shopId in request.BestellVersandInfos.Select(x => x.TaskItem.ShopBestellungID).Distinct().ToList())
             {
-            if (this.Confirmations.Contains(shopId))
-            {
-                request.BestellVersandInfos.Where(x => x.TaskItem.ShopBestellungID == shopId).ToList().ForEach(stornoTask =>
+                var versandInfos = request.BestellVersandInfos.Where(x => x.TaskItem.ShopBestellungID == shopId).ToList();
+
+                if (this.Confirmations.Contains(shopId))
                 {
-                    stornoTask.Payload.VersandMelden = BestellStatus.VersandInfoSendenStatus.SucessfulTransmitted;
-                    stornoTask.Success = true;
-                });
-            }
-            else
-            {
-                if (!request.BestellVersandInfos.Where(x => x.TaskItem.ShopBestellungID == shopId).Any(x => x.Success == false))
-                {
-                    request.BestellVersandInfos.Where(x => x.TaskItem.ShopBestellungID == shopId).ToList().ForEach(stornoTask =>
+                    versandInfos.ForEach(stornoTask =>
                     {
-                        stornoTask.Success = false;
+                        stornoTask.Payload.VersandMelden = BestellStatus.VersandInfoSendenStatus.SucessfulTransmitted;
+                        stornoTask.Success = true;
                     });
                 }
-
-                foreach (var error in this.Errors.Where(x => x.Consignment == shopId))
+                else
                 {
-                    var stornoTask = request.BestellVersandInfos.Where(task => task.TaskItem.ShopBestellungID == error.Consignment &&
-                                                                               task.TaskItem.VersandMelden != BestellStatus.VersandInfoSendenStatus.SucessfulTransmitted.ToString()).First();
-                    stornoTask.Payload.VersandMelden = BestellStatus.VersandInfoSendenStatus.ErrorMessageFromMarketplace;
-                    stornoTask.Errors.Add(new ItemError(error.Message, error.Code));
-                    stornoTask.Success = false;
+                    if (!versandInfos.Any(x => x.Success == false))
+                    {
+                        versandInfos.ForEach(stornoTask =>
+                        {
+                            stornoTask.Success = false;
+                        });
+                    }
+
+                    foreach (var error in this.Errors.Where(x => x.Consignment == shopId))
+                    {
+                        var stornoTask = request.BestellVersandInfos.Where(task => task.TaskItem.ShopBestellungID == error.Consignment &&
+                                                                                   task.TaskItem.VersandMelden != BestellStatus.VersandInfoSendenStatus.SucessfulTransmitted.ToString()).First();
+                        stornoTask.Payload.VersandMelden = BestellStatus.VersandInfoSendenStatus.ErrorMessageFromMarketplace;
+                        stornoTask.Errors.Add(new ItemError(error.Message, error.Code));
+                        stornoTask.Success = false;
+                    }
                 }
-            }
             }
         }
     }
