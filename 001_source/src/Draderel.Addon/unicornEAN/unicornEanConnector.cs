@@ -222,7 +222,7 @@ namespace Draderel.Addon.Katalogdaten.unicornEAN
 
                 // Prüfen was vorhanden ist
                 if (uBeschreibung[0] == null)
-                    uBeschreibung.Clear();
+                    uBeschreibung[0] = new BeschreibungsText(string.Empty);
 
                 // Mindestlänge für eine Kurz- bzw. Langbeschreibung erreicht
                 const int minlength = 256;
