@@ -176,6 +176,17 @@ namespace Draderel.Tests.Torvalia
             Assert.Equal(1, offered);
         }
 
+        /// <summary>A pickup without a day, the run's last fallback, is reported once and books nothing.</summary>
+        [Fact]
+        public void APickupWithoutADayIsReportedOnce()
+        {
+            TorvaliaConnector connector = TorvaliaConnectors.Create(AddShop());
+            connector.OnCreate();
+            int reported = 0;
+            connector.RequestPickup(null, new LabelInfo { Logistiker = new Draderel.Common.Exchange.Logistiker.DHL(), ShopId = "unknown" }, l => reported++, e => reported++);
+            Assert.Equal(1, reported);
+        }
+
         private static string Scalar(DatabaseConnector wawi, string sql)
         {
             using (ISqlReader reader = wawi.CreateReader(sql))

@@ -165,6 +165,7 @@ namespace Draderel.Torvalia.shipcloud
                 if (!day.HasValue)
                 {
                     onSuccess(labelInfo);
+                    return;
                 }
 
                 Pickup pickup = new Pickup();
