@@ -441,7 +441,7 @@ namespace Marketplace.OnBuy {
         
         private i18NValueDto[] nameField;
         
-        private object[][] valueField;
+        private object[] valueField;
 
         private string keyField;
 
@@ -461,7 +461,7 @@ namespace Marketplace.OnBuy {
         [global::System.Xml.Serialization.XmlArrayAttribute(Form=global::System.Xml.Schema.XmlSchemaForm.Unqualified)]
         [global::System.Xml.Serialization.XmlArrayItemAttribute("key", typeof(string), Form=global::System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
         [global::System.Xml.Serialization.XmlArrayItemAttribute("name", typeof(i18NTextDto), Form=global::System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
-        public object[][] value {
+        public object[] value {
             get {
                 return this.valueField;
             }
