@@ -23,8 +23,8 @@ namespace Draderel.Wawi.JTL.NewTable
 
         protected override void RegisterColumns()
         {
-            Register("kArtikel");
-            Register("kArtikelZustand");
+            RegisterColumn("kArtikel", "Hauptartikel");
+            RegisterColumn("kArtikelZustand", "ZustandArtikel");
         }
     }
 }
