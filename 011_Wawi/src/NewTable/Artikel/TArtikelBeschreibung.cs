@@ -55,7 +55,7 @@ namespace Draderel.Wawi.JTL.NewTable
 			return
 				Load<TArtikelBeschreibung>(
 					wawi,
-					"SELECT * FROM tArtikelBeschreibung WHERE kArtikel = '" + artikel.WawiId + "' AND kShop = '" + shopId + "' ORDER BY kPlattform DESC, kSprache DESC LIMIT 1",
+					"SELECT * FROM tArtikelBeschreibung WHERE kArtikel = '" + artikel.WawiId + "' AND kShop = '" + shopId + (sprache != null ? "' AND kSprache = '" + sprache.Id : "") + "' ORDER BY kPlattform DESC, kSprache DESC LIMIT 1",
 					dataRow => dataRow.Field<string>("cName") == String.Empty && dataRow.Field<string>("cBeschreibung") == String.Empty && dataRow.Field<string>("cKurzBeschreibung") == String.Empty,
 					0
 				);
