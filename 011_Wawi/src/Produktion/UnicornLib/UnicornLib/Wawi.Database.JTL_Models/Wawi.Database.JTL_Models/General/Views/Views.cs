@@ -83,7 +83,7 @@ namespace Draderel.Wawi.JTL.Views
         /// <summary>
         /// Read only Column: [fGewicht] FLOAT NOT NULL
         /// </summary>
-        public long ArtikelGewicht
+        public double ArtikelGewicht
         {
             get { return this["ArtikelGewicht"]; }
             set { this["ArtikelGewicht"] = value; }
