@@ -117,7 +117,7 @@ namespace Draderel.Wawi.JTL.Table
 
             this.RegisterColumn(x => this.AnsprechpartnerVorname, "cVorname", this.Validation<TWarenLager, string>().MaximalLength(20));
 
-            this.RegisterColumn(x => this.AnsprechpartnerName, "cName", this.Validation<TWarenLager, string>().MaximalLength(64));
+            this.RegisterColumn(x => this.AnsprechpartnerName, "cAnsprechpartner_Name", this.Validation<TWarenLager, string>().MaximalLength(64));
 
             this.RegisterColumn(x => this.AnsprechpartnerTel, "cTel", this.Validation<TWarenLager, string>().MaximalLength(30));
 
