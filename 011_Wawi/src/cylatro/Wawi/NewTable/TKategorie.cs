@@ -244,6 +244,7 @@ namespace Draderel.Wawi.JTL.NewTable
         {
             var kategorien = new List<Kategorie>();
             var oberkategorie = new TKategorie();
+            Kategorie ober = null;
             if (OberKategorie > 0)
             {
                 var select = new TSelect
@@ -264,10 +265,12 @@ namespace Draderel.Wawi.JTL.NewTable
             if (kategorien.Count > 0)
             {
                 oberkategorie = new TKategorie(kategorien[0].Row);
-                oberkategorie.LoadOberkat(wawi, unicorn, shop);
+                ober = oberkategorie.LoadOberkat(wawi, unicorn, shop);
             }
 
-            return CreateKategorie(wawi, unicorn, shop);
+            var result = CreateKategorie(wawi, unicorn, shop);
+            result.OberKategorie = ober;
+            return result;
         }
 
         public Kategorie CreateKategorie(DatabaseConnector wawi, DatabaseConnector unicorn, UShop shop)
