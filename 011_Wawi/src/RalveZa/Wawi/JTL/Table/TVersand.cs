@@ -58,7 +58,7 @@ namespace Draderel.Wawi.JTL.Table
             List<Draderel.Interface.BestellVersandInfo> result = new List<Draderel.Interface.BestellVersandInfo>();
             List<WawiData> wawiDataList = ShortConnector.SelectVersendeteAuftraege(wawi, unicorn, shop, "IDENTCODE %");
             Dictionary<long, Draderel.Interface.BestellVersandInfo> bestellVersandInfos = wawiDataList.GroupBy(wd => wd.lieferscheinId).ToDictionary(g => g.Key, g => g.First().GetBestellVersandInfo());
-            Dictionary<long, Draderel.Interface.LieferscheinVersandInfo> lieferscheinVersandInfos = wawiDataList.ToDictionary(wd => wd.lieferscheinId, wd => wd.GetLieferscheinVersandInfo());
+            Dictionary<long, Draderel.Interface.LieferscheinVersandInfo> lieferscheinVersandInfos = wawiDataList.GroupBy(wd => wd.lieferscheinId).ToDictionary(g => g.Key, g => g.First().GetLieferscheinVersandInfo());
 
             using (ISqlReader reader = wawi.CreateReader(@"SELECT * FROM dbo.tVersand WHERE cIdentCode LIKE 'IDENTCODE %'"))
             {
