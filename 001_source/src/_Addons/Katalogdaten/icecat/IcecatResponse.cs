@@ -47,7 +47,7 @@ namespace Draderel.Addon.Katalogdaten.icecat
                 ShortDesc = (string)product.Element("ProductDescription").Attribute("ShortDesc"),
                 ProdId = (string)product.Element("ProductObject").Attribute("Prod_id"),
                 Quality = (string)product.Element("ProductObject").Attribute("Quality"),
-                ProductFeature = (from el in product.Element("ProductFeatures").Elements("ProductFeature") select this.GetElement(el)).SelectMany(x => x).Select(z => new Feature() { Key = z.Key, Value = Convert.ToString(z.Value) }).ToList(),
+                ProductFeature = (from el in product.Element("ProductFeatures").Elements("ProductFeature") select this.GetElement(el)).SelectMany(x => x).Select(z => new Feature() { Key = z.Key, Value = z.Value is Dictionary<string, object> children ? string.Join(", ", children.Keys) : Convert.ToString(z.Value) }).ToList(),
                 ProductGallery = (from el in product.Element("ProductGallery").Elements("ProductPicture") select new Gallery() {
                     LowPic = (string)el.Attribute("LowPic"),
                     LowPicHeight = (string)el.Attribute("LowPicHeight"),
@@ -81,7 +81,7 @@ namespace Draderel.Addon.Katalogdaten.icecat
             {
                 { (string)el.Attribute("Presentation_Value"), el.Elements().Aggregate(new Dictionary<string, object>(), (properties, element) =>
                     {
-                        properties.Add((string)element.Value, element);
+                        properties[(string)element.Value] = element;
                         return properties;
                     })
                 }
