@@ -540,7 +540,7 @@ namespace Draderel.Marketplace.Hitmeister
                 List<Bestellung> orders = new List<Bestellung>();
 
                 orders.AddRange(GetBestellungen(-2 * 60 * 60));
-                orders.AddRange(GetBestellungen(-10 * 60 * 60));
+                orders.AddRange(GetBestellungen(-10 * 60 * 60).Where(b => orders.All(o => o.Id != b.Id)));
 
                 return orders;
             }

@@ -130,6 +130,7 @@ namespace Draderel.Tests.Marketplace
                 WawiDatabase.Execute("INSERT INTO tArtikel (cArtNr) VALUES ('" + sku + "')");
                 try
                 {
+                    MarketplaceConnector.Use(shop, connector => Assert.Single(connector.Bestellungen));
                     Assert.Equal(1, new TaskSyncBestellungGet(shop, settings).Start());
                     Assert.Equal(0, new TaskSyncBestellungGet(shop, settings).Start());
 
