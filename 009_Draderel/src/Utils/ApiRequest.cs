@@ -517,6 +517,10 @@ namespace Draderel.Utils
                     {
                         Logger("ProtocolError: " + errorResponseObject.StatusDescription);
                         response = new ApiResponse((int)errorResponseObject.StatusCode, errorResponseObject.StatusDescription);
+                        if (throwUnauthorized)
+                        {
+                            throw new ApiResponseException(response);
+                        }
                         return response;
                     }
                 }
