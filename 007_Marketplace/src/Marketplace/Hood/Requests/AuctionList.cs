@@ -75,12 +75,12 @@ namespace Draderel.Marketplace.Hood.Requests
 
             licence = xml.CreateElement("licence");
 
-            detailoutput0 = xml.CreateElement("detailoutput", "1");
-            detailoutput1 = xml.CreateElement("detailoutput", "2");
-            detailoutput2 = xml.CreateElement("detailoutput", "3");
-            detailoutput3 = xml.CreateElement("detailoutput", "4");
-            detailoutput4 = xml.CreateElement("detailoutput", "5");
-            detailoutput5 = xml.CreateElement("detailoutput", "6");
+            detailoutput0 = xml.CreateElement("detailoutput");
+            detailoutput1 = xml.CreateElement("detailoutput");
+            detailoutput2 = xml.CreateElement("detailoutput");
+            detailoutput3 = xml.CreateElement("detailoutput");
+            detailoutput4 = xml.CreateElement("detailoutput");
+            detailoutput5 = xml.CreateElement("detailoutput");
 
             licence.InnerText = this.license;
             requesttype.InnerText = "functioncall";
