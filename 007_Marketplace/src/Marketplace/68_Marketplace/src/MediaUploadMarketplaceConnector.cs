@@ -91,18 +91,21 @@ namespace Draderel.Marketplace
 						t.AutoReset = false;
 						t.Interval = this.settings.Edga + 1;
 
+						Timer subFather = new Timer();
+						subFather.AutoReset = false;
+
 						t.Elapsed += (s, a) =>
 						{
 							sub.Status = Status.Filling;
 							FillFile(sub);
 							t.Close();
-							father.Interval = Settings.Instance.GetFromMarketplaceSettings<int>("SetupTimeSpan") + 1;
-							father.Elapsed += (sender, e) =>
+							subFather.Interval = Settings.Instance.GetFromMarketplaceSettings<int>("SetupTimeSpan") + 1;
+							subFather.Elapsed += (sender, e) =>
 							{
 								sub.Status = Status.PrepareUpload;
-								father.Close();
+								subFather.Close();
 							};
-							father.Start();
+							subFather.Start();
 						};
 						t.Start();
 					}
