@@ -220,7 +220,7 @@ namespace Draderel.Torvalia {
 											//prüfen in Liste der Logistiker vorhanden?
 											if (iLogistiker != null && lInterLogistiker.Any(p => p.Name.Equals(iLogistiker.Name))) {
 												//für alle versandarten
-												foreach (var vart in wawi.Select<Wawi.JTL.Table.TVersandart>().Where(Wawi.JTL.Table.TVersandart.Columns.Id, logistiker.Id).Execute()) {
+												foreach (var vart in wawi.Select<Wawi.JTL.Table.TVersandart>().Where(Wawi.JTL.Table.TVersandart.Columns.Logistik, logistiker.Id).Execute()) {
 													//zuweissen
 													vart.AdressExportVorlage = Convert.ToInt32(exportVorlageId);
 													wawi.Save(vart);

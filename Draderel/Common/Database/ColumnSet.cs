@@ -36,6 +36,8 @@ namespace Draderel.Common.Database
 
         public Column LieferscheinPos => new Column(nameof(LieferscheinPos));
 
+        public Column Logistik => new Column(nameof(Logistik));
+
         public Column Versand => new Column(nameof(Versand));
 
         internal IEnumerable<Column> Registered => columns ?? new Column[0];

@@ -75,7 +75,7 @@ namespace Draderel.Tests.Torvalia
             }
         }
 
-        private UShop AddShop()
+        private UShop AddShop(bool workstation = false)
         {
             var settings = new JObject
             {
@@ -86,6 +86,7 @@ namespace Draderel.Tests.Torvalia
                 ["TorvaliaParcel"] = new JArray(new JObject { ["Height"] = 10, ["With"] = 20, ["Length"] = 30, ["Weight"] = 300, ["Description"] = "Karton" }),
                 ["TorvaliaPickup"] = "Tomorrow",
                 ["TorvaliaUseDefaultPrinter"] = false,
+                ["TorvaliaConsiderWorkstation"] = workstation,
                 ["NnInhaber"] = "Draderel GmbH", ["NnBank"] = "Testbank", ["NnIban"] = "DE02 1203 0000 0000 2020 51", ["NnBic"] = "BYLADEM1001",
             }.ToObject<ShopSettings>();
             return unicorn.AddShop("label", Marketplaces.Shipcloud, true, settings);
@@ -185,6 +186,35 @@ namespace Draderel.Tests.Torvalia
             int reported = 0;
             connector.RequestPickup(null, new LabelInfo { Logistiker = new Draderel.Common.Exchange.Logistiker.DHL(), ShopId = "unknown" }, l => reported++, e => reported++);
             Assert.Equal(1, reported);
+        }
+
+        /// <summary>
+        ///     A workstation on the old schema: the start gives the address export template to the shipping methods of
+        ///     the allowed carrier (DHL, kSpediteur 1).
+        /// </summary>
+        [Fact]
+        public void TheStartGivesTheAddressTemplateToTheShippingMethodsOfTheAllowedCarrier()
+        {
+            WawiDatabase.Execute("UPDATE tversion SET cVersion = '1.0.5000.1'; DELETE FROM tAdressExportVorlage WHERE cName LIKE 'IXOS-%';" +
+                                 "INSERT INTO tVersandart (kVersandart, cName, nLogistik) VALUES (9001, 'DHL Express', 1)");
+            AddShop(true);
+            try
+            {
+                using (var messageBox = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    messageBox.Tick += (sender, args) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList().ForEach(f => f.Close());
+                    messageBox.Start();
+                    TaskCheckTorvalia.SetExportForWorkplace();
+                }
+
+                DatabaseConnector.DoWith(wawi => Assert.NotEqual(string.Empty, Scalar(wawi, "SELECT COALESCE(kVerpackung, '') FROM tVersandart WHERE kVersandart = 9001")),
+                    WawiDatabase.Access);
+            }
+            finally
+            {
+                WawiDatabase.Execute("DELETE FROM tVersandart WHERE kVersandart = 9001; DELETE FROM tAdressExportVorlage WHERE cName LIKE 'IXOS-%'; DELETE FROM tExportVorlage;" +
+                                     "UPDATE tVersandart SET kVerpackung = NULL; UPDATE tspediteur SET nExportVorlage = NULL");
+            }
         }
 
         private static string Scalar(DatabaseConnector wawi, string sql)
