@@ -21,7 +21,7 @@ namespace Draderel.Tests.Marketplace
     {
         private readonly string login = "seller-" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-        private UShop AddShop(UnicornDatabase database, RicardoStandIn standIn, string password = "secret")
+        private UShop AddShop(UnicornDatabase database, RicardoStandIn standIn, string password = "secret", double aufpreis = 0)
         {
             var settings = new RicardoShopSettings
             {
@@ -33,6 +33,7 @@ namespace Draderel.Tests.Marketplace
                 Login = login,
                 Password = password,
                 Kategorien = { ["12"] = "38577" },
+                Artikel = { Aufpreis = aufpreis },
                 Zahlungsarten = { new ZahlungsartEinstellung { Aktiv = true, VersandZahlungen = { new VersandZahlung { ZahlungsartenDuMarktplatz = "Vorkasse, Kreditkarte" } } } },
             };
             return database.AddShop("ricardo", Marketplaces.Ricardo, true, settings);
@@ -194,6 +195,34 @@ namespace Draderel.Tests.Marketplace
         }
 
         [Fact]
+        public void AnUploadRetriedAfterARefusedTokenAddsTheSurchargeOnce()
+        {
+            using (var standIn = new RicardoStandIn(login, "secret"))
+            using (var database = new UnicornDatabase())
+            {
+                UShop shop = AddShop(database, standIn, aufpreis: 0.1);
+                try
+                {
+                    // A stored token Ricardo no longer knows, though it has not run out: each attempt is refused.
+                    DatabaseConnector.DoWithUnicorn(unicorn =>
+                    {
+                        unicorn.Execute("INSERT INTO x_Connector_SerializedTokensValues (Name, Value) VALUES ('" + login + "', '{\"access_token\":\"Bearer revoked\",\"expires\":\"2100-01-01T00:00:00\"}')");
+                        unicorn.Execute("INSERT INTO x_Connector_SerializedTokens (Name, Value, MarketplaceConnector, ShopName, Mandant) VALUES ('" + login + "', '" + login
+                            + "', 'Draderel.Marketplace.Ricardo.RicardoConnector', '" + unicorn.Escape(shop.Name) + "', '1')");
+                    });
+                    Artikel artikel = Teekanne();
+                    Connector.Use(shop, c => c.AddArtikel(artikel, s => Assert.Fail("uploaded"), e => { }));
+
+                    Assert.Equal(21.89, artikel.VK);
+                }
+                finally
+                {
+                    RemoveTokens(shop);
+                }
+            }
+        }
+
+        [Fact]
         public void ARefusedLoginIsLoggedAndNothingIsRecorded()
         {
             using (var standIn = new RicardoStandIn(login, "secret"))
@@ -230,6 +259,11 @@ namespace Draderel.Tests.Marketplace
                     artikel.MarktPlatzId = 4711;
                     Connector.Use(shop, c => c.SetArtikel(artikel, s => Assert.Fail("changed: " + s), e => errors = e));
 
+                    Assert.Contains("4711 is not an open article", errors.Single().Message);
+
+                    // Without retries the change is sent once, and refused as well.
+                    errors = null;
+                    Connector.Use(shop, c => ((global::Draderel.Marketplace.Ricardo.RicardoConnector)c).SetArtikel(artikel, s => Assert.Fail("changed: " + s), e => errors = e, false));
                     Assert.Contains("4711 is not an open article", errors.Single().Message);
                 }
                 finally

@@ -139,8 +139,10 @@ namespace Draderel.Marketplace.Ricardo
 
             CheckToken();
             string createdId = null;
+            double vk = artikel.VK;
             for (int retry = 0; retry < MAXIMUM_RETRY_COUNT; retry++)
             {
+                artikel.VK = vk;
                 try
                 {
                     ArticleInformationParameter articleInformation = GetArticleInformationParameter(ricardoSettings, unicorn, Shop, artikel, ArtikelSettings, helper.GetPortalKatId(artikel.KategorieId, Shop.Id), ActiveZahlungsarten);
@@ -279,9 +281,11 @@ namespace Draderel.Marketplace.Ricardo
 
             CheckToken();
 
-            int retries = allowRetry ? MAXIMUM_RETRY_COUNT : 0;
+            int retries = allowRetry ? MAXIMUM_RETRY_COUNT : 1;
+            double vk = artikel.VK;
             for (int retry = 0; retry < retries; retry++)
             {
+                artikel.VK = vk;
                 if (retry > 0)
                 {
                     FileLogger.LogMarketplaceAction("Read", "POST", Name, Shop.ShopName, Shop.MarktplatzId.ToString(), artikel.KategorieId.ToString(), artikel.ArtikelId.ToString(), typeof(Article), "{ \"Id\": " + artikel.MarktPlatzId + " }");
