@@ -203,9 +203,20 @@ namespace Draderel.Marketplace.MelmeFen
 			{
 				item = new bidder.version1.Item
 				{
+					item_id = long.Parse(info.ExterneBestellId),
 					name = info.ChangedDate + "_STORNO",
 				}
 			});
+
+			if (srv.result != "200")
+			{
+				if (onError != null)
+					onError(new List<ItemError>() { new ItemError { Description = srv.message } });
+
+				return;
+			}
+
+			onSuccess(info.ExterneBestellId);
 		}
 
 		#endregion

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using Draderel.Common.Database;
 using Draderel.Common.Database.Unicorn;
@@ -88,6 +89,30 @@ namespace Draderel.Tests.Marketplace
                 Assert.Equal("Der Artikelname muss mindestens 60 Zeichen lang sein.", error.Description);
                 Assert.Equal("A-1", error.ErrorValue);
                 Assert.Equal(4, error.Count);
+            }
+        }
+
+        [Fact]
+        public void ACancellationCancelsTheSaleAndOneTheServiceDoesNotKnowIsReported()
+        {
+            using (var standIn = new SoapStandIn())
+            using (var database = new UnicornDatabase())
+            {
+                UShop shop = database.AddShop("melmefen", Marketplaces.MelmeFen, true, Settings(standIn));
+                standIn.Send("POST", "/melmefen/purchase", "{\"itemnum\": " + AddItem(standIn) + ", \"buyer\": \"Erika\"}", "application/json");
+                string id = (string)standIn.State()["melmefen"]["transactions"][0]["transaction_id"];
+                string cancelled = null;
+                List<ItemError> errors = null;
+
+                Connector.Use(shop, c =>
+                {
+                    c.SetStorno(new Storno(new Bestellung { Id = id }), s => cancelled = s, e => Assert.Fail(e[0].Description));
+                    c.SetStorno(new Storno(new Bestellung { Id = "999" }), s => Assert.Fail("cancelled " + s), e => errors = e);
+                });
+
+                Assert.Equal(id, cancelled);
+                Assert.Equal("cancelled", (string)standIn.State()["melmefen"]["transactions"][0]["status"]);
+                Assert.Equal("unknown transaction 999", errors.Single().Description);
             }
         }
 
