@@ -136,9 +136,10 @@ namespace Draderel.Utils
 
         public partial class ApiResponse
         {
+            /// <summary>An answer of the code given (0: none came, <see cref="IsDefined"/>), with the message's reason.</summary>
             public ApiResponse(int code, HttpResponseMessage message, string body = null)
             {
-                this.StatusCode = code != 0 ? code : (int)message.StatusCode;
+                this.StatusCode = code;
                 this.StatusMessage = message.ReasonPhrase;
                 this.Body = body;
                 this.Location = null;
