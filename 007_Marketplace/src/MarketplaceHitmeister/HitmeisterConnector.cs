@@ -250,12 +250,11 @@ namespace Draderel.Marketplace.Hitmeister
 
         public override void DeleteArtikel(Artikel artikel, Action<string> onSuccess, Action<List<ItemError>> onError)
         {
-            var listing = CreateRequest($"/listing/set/{artikel.Artikelnummer}")
-                .Delete();
-
             Try(artikel, onSuccess, onError,
                 a =>
                 {
+                    var listing = CreateRequest($"/listing/set/{artikel.Artikelnummer}")
+                        .Delete();
                     return listing;
                 }, "ClearListing");
         }
@@ -284,7 +283,7 @@ namespace Draderel.Marketplace.Hitmeister
                 onSuccess(artikel.Artikelnummer);
                 return;
             }
-            onError(new List<ItemError> { ItemError.New(artikel, ErrorMessage.ServerError) });
+            onError(new List<ItemError> { ItemError.New(artikel, response.IsDefined() ? ErrorMessage.ServerError : ErrorMessage.ServerOffline) });
         }
 
         private Option<HitmeisterCreateArtikel> FindByEan(Artikel artikel)

@@ -44,6 +44,11 @@ namespace Draderel.Tests.Marketplace
                     Assert.Empty(UArtikel.GetAll(unicorn, shop, "Artikel"));
                 });
                 Assert.Empty(standIn.State()["listings"]);
+
+                // A delete the marketplace does not answer is reported as such.
+                standIn.Dispose();
+                MarketplaceConnector.Use(shop, connector => connector.DeleteArtikel(artikel, s => Assert.Fail("deleted"), e => errors = e));
+                Assert.Equal(ErrorMessage.ServerOffline.Code, errors.Single().Code);
             }
         }
 
