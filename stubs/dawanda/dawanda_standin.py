@@ -88,7 +88,7 @@ class Handler(BaseHTTPRequestHandler):
         sys.stderr.write("dawanda-standin: " + (fmt % args) + "\n")
 
     def answer(self, status, body, content_type=API_VERSION):
-        data = (ET.tostring(body, encoding="unicode") if isinstance(body, ET.Element) else body or "").encode("utf-8")
+        data = ('<?xml version="1.0" encoding="UTF-8"?>' + ET.tostring(body, encoding="unicode") if isinstance(body, ET.Element) else body or "").encode("utf-8")
         self.send_response(status)
         self.send_header("Content-Type", content_type)
         self.send_header("Content-Length", str(len(data)))

@@ -106,6 +106,10 @@ namespace Draderel.Tests.Marketplace
                 {
                     MarketplaceConnector.Use(shop, other => { });
                     Assert.Single(connector.Bestellungen);
+
+                    // Settings entered anew are checked with their own key.
+                    Assert.False(connector.ValidateCredentials(Settings(standIn, "wrong-key")));
+                    Assert.True(connector.ValidateCredentials(Settings(standIn, ProviderKey)));
                 });
             }
         }

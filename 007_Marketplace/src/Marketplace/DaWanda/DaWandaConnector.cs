@@ -446,7 +446,12 @@ namespace Draderel.Marketplace.DaWanda {
     }
 
     public override bool ValidateCredentials(ShopSettings shopSettings) {
+      var stored = this.shopSettings;
+      this.shopSettings = shopSettings;
+      Configure();
       var response = Request("GET", "shop_categories.xml", null);
+      this.shopSettings = stored;
+      Configure();
       return response.Status == HttpStatusCode.OK && response.Data.StartsWith("<?xml");
     }
 
