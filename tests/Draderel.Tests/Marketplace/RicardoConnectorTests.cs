@@ -44,6 +44,17 @@ namespace Draderel.Tests.Marketplace
             return new Artikel { Name = "Teekanne", Beschreibung = "Porzellan\n1 l", ModellNr = "TK-1", KategorieId = 12, VK = 19.9 };
         }
 
+        /// <summary>A token an earlier run stored for the shop's login, valid until <paramref name="expires"/>.</summary>
+        private void StoreToken(UShop shop, string token, string expires)
+        {
+            DatabaseConnector.DoWithUnicorn(unicorn =>
+            {
+                unicorn.Execute("INSERT INTO x_Connector_SerializedTokensValues (Name, Value) VALUES ('" + login + "', '{\"access_token\":\"" + token + "\",\"expires\":\"" + expires + "\"}')");
+                unicorn.Execute("INSERT INTO x_Connector_SerializedTokens (Name, Value, MarketplaceConnector, ShopName, Mandant) VALUES ('" + login + "', '" + login
+                    + "', 'Draderel.Marketplace.Ricardo.RicardoConnector', '" + unicorn.Escape(shop.Name) + "', '1')");
+            });
+        }
+
         private void RemoveTokens(UShop shop)
         {
             DatabaseConnector.DoWithUnicorn(unicorn =>
@@ -63,12 +74,7 @@ namespace Draderel.Tests.Marketplace
                 try
                 {
                     // A token an earlier run stored, which has run out since, is not sent again.
-                    DatabaseConnector.DoWithUnicorn(unicorn =>
-                    {
-                        unicorn.Execute("INSERT INTO x_Connector_SerializedTokensValues (Name, Value) VALUES ('" + login + "', '{\"access_token\":\"Bearer stale\",\"expires\":\"2000-01-01T00:00:00\"}')");
-                        unicorn.Execute("INSERT INTO x_Connector_SerializedTokens (Name, Value, MarketplaceConnector, ShopName, Mandant) VALUES ('" + login + "', '" + login
-                            + "', 'Draderel.Marketplace.Ricardo.RicardoConnector', '" + unicorn.Escape(shop.Name) + "', '1')");
-                    });
+                    StoreToken(shop, "Bearer stale", "2000-01-01T00:00:00");
                     string id = null;
                     Connector.Use(shop, c => c.AddArtikel(Teekanne(), s => id = s, Assert.Empty));
 
@@ -204,12 +210,7 @@ namespace Draderel.Tests.Marketplace
                 try
                 {
                     // A stored token Ricardo no longer knows, though it has not run out: each attempt is refused.
-                    DatabaseConnector.DoWithUnicorn(unicorn =>
-                    {
-                        unicorn.Execute("INSERT INTO x_Connector_SerializedTokensValues (Name, Value) VALUES ('" + login + "', '{\"access_token\":\"Bearer revoked\",\"expires\":\"2100-01-01T00:00:00\"}')");
-                        unicorn.Execute("INSERT INTO x_Connector_SerializedTokens (Name, Value, MarketplaceConnector, ShopName, Mandant) VALUES ('" + login + "', '" + login
-                            + "', 'Draderel.Marketplace.Ricardo.RicardoConnector', '" + unicorn.Escape(shop.Name) + "', '1')");
-                    });
+                    StoreToken(shop, "Bearer revoked", "2100-01-01T00:00:00");
                     Artikel artikel = Teekanne();
                     Connector.Use(shop, c => c.AddArtikel(artikel, s => Assert.Fail("uploaded"), e => { }));
 
